@@ -91,8 +91,8 @@ namespace Print_QR_Code_Normal
                 // ICV and PIH: this PC's last recorded invoice (one chain per PC, as each PC is one EGS unit)
                 int icv = 1;
                 string pih = ZkFirstPih;
-                var last = ZkRows("SELECT Icv, InvoiceHash FROM Invoices" + sim + " WHERE pc = @pc AND Icv = (SELECT MAX(Icv) FROM Invoices" + sim + " WHERE pc = @pc)", "@pc", Environment.MachineName);
-                if (last.Count > 0 && V(last[0], "InvoiceHash") != "") { icv = Convert.ToInt32(last[0]["Icv"]) + 1; pih = V(last[0], "InvoiceHash"); }
+                var last = ZkRows("SELECT ICV, InvoiceHash FROM Invoices" + sim + " WHERE pc = @pc AND ICV = (SELECT MAX(ICV) FROM Invoices" + sim + " WHERE pc = @pc)", "@pc", Environment.MachineName);
+                if (last.Count > 0 && V(last[0], "InvoiceHash") != "") { icv = Convert.ToInt32(last[0]["ICV"]) + 1; pih = V(last[0], "InvoiceHash"); }
 
                 // Amounts: line = QTY1 * PRICE, VAT at RATEVAT %, the invoice discount DIS comes off the highest rate
                 DateTime dt = DateTime.FromOADate(Convert.ToDouble(h["DTINV"], ZkInv));
@@ -226,20 +226,20 @@ namespace Print_QR_Code_Normal
                 if (ok && standard && (string)j["clearedInvoice"] != null)
                     xml = Encoding.UTF8.GetString(Convert.FromBase64String((string)j["clearedInvoice"]));
 
-                using (var cmd = new SqlCommand("INSERT INTO Invoices" + sim + " (InvoiceType, InvoiceTypeCode, ReportingStatus, pc, Icv, Uuid, InvoiceHash, QRCode, InvoiceXml, Message, SendDate)"
-                    + " VALUES (@InvoiceType, @InvoiceTypeCode, @ReportingStatus, @pc, @Icv, @Uuid, @InvoiceHash, @QRCode, @InvoiceXml, @Message, @SendDate)", Conn))
+                using (var cmd = new SqlCommand("INSERT INTO Invoices" + sim + " (InvoiceType, InvoiceTypeCode, ReportingStatus, pc, ICV, UUID, InvoiceHash, QRCode, InvoiceXml, MessageInv, DTSEND)"
+                    + " VALUES (@InvoiceType, @InvoiceTypeCode, @ReportingStatus, @pc, @ICV, @UUID, @InvoiceHash, @QRCode, @InvoiceXml, @MessageInv, @DTSEND)", Conn))
                 {
                     cmd.Parameters.AddWithValue("@InvoiceType", no1);
                     cmd.Parameters.AddWithValue("@InvoiceTypeCode", Convert.ToInt32(code));
                     cmd.Parameters.AddWithValue("@ReportingStatus", status);
                     cmd.Parameters.AddWithValue("@pc", Environment.MachineName);
-                    cmd.Parameters.AddWithValue("@Icv", icv);
-                    cmd.Parameters.AddWithValue("@Uuid", uuid);
+                    cmd.Parameters.AddWithValue("@ICV", icv);
+                    cmd.Parameters.AddWithValue("@UUID", uuid);
                     cmd.Parameters.AddWithValue("@InvoiceHash", hash);
                     cmd.Parameters.AddWithValue("@QRCode", qr);
                     cmd.Parameters.AddWithValue("@InvoiceXml", xml);
-                    cmd.Parameters.AddWithValue("@Message", MessageInv);
-                    cmd.Parameters.AddWithValue("@SendDate", DateTime.Now.ToOADate());
+                    cmd.Parameters.AddWithValue("@MessageInv", MessageInv);
+                    cmd.Parameters.AddWithValue("@DTSEND", DateTime.Now);
                     cmd.ExecuteNonQuery();
                 }
                 return ok;

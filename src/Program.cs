@@ -26,6 +26,9 @@ namespace Print_QR_Code_Normal
                     monitor.MyName = args.Length > 2 ? args[2] : "";
                     Application.Run(monitor);
                     break;
+                case "BillingMonitorSql":
+                    Application.Run(new BillingMonitorSql());
+                    break;
                 default:
                     Application.Run(My.MyProject.Forms.PrintQRInv);
                     break;

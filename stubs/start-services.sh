@@ -22,12 +22,13 @@ if ! mysqladmin ping --silent 2>/dev/null; then
 fi
 if ! mysql -e "USE SAFE" 2>/dev/null; then
   mysql -e "CREATE DATABASE SAFE CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS 'safe'@'localhost' IDENTIFIED BY 'safe'; GRANT ALL ON SAFE.* TO 'safe'@'localhost';"
-  mysql --default-character-set=utf8mb4 SAFE < src/Database/safe.sql
+  sed 's/INT IDENTITY(1,1)/INT AUTO_INCREMENT PRIMARY KEY/' src/Database/safe.sql | mysql --default-character-set=utf8mb4 SAFE
 fi
 
 # The SQL Server stand-in (SAFE database from src/Database/safe.sql) and the ZATCA stand-in
-pgrep -f "SqlServer.exe" >/dev/null || (nohup mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe --port 14330 --init SAFE=src/Database/safe.sql >"$LOG/sqlserver.log" 2>&1 &)
-pgrep -f "Zatca.exe" >/dev/null || (nohup mono stubs/Zatca/bin/Debug/net48/Zatca.exe --port 18443 >"$LOG/zatca.log" 2>&1 &)
+up() { (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null; }
+up 14330 || (nohup mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe --port 14330 --init SAFE=src/Database/safe.sql >"$LOG/sqlserver.log" 2>&1 &)
+up 18443 || (nohup mono stubs/Zatca/bin/Debug/net48/Zatca.exe --port 18443 >"$LOG/zatca.log" 2>&1 &)
 
 # SAFE1/BASIC settings (Mono keeps the registry under ~/.mono/registry)
 mkdir -p /tmp/orx
@@ -37,4 +38,4 @@ k.SetValue("DBPATH", "127.0.0.1,14330"); k.SetValue("DBNAME", "SAFE"); k.SetValu
 k.SetValue("USER1", "sa"); k.SetValue("PCNAME", "SAFEPC"); k.SetValue("SETFLD", "/tmp/orx");
 CS
 csharp "$LOG/settings.cs"
-for i in $(seq 30); do (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 1; done
+for i in $(seq 30); do up 14330 && up 18443 && break; sleep 1; done

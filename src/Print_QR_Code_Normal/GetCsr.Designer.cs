@@ -88,6 +88,7 @@ namespace Print_QR_Code_Normal
             Label2.Name = "Label2";
             Label2.Size = new Size(430, 80);
             Label2.TabIndex = 1;
+            Label2.TextAlign = ContentAlignment.TopRight;
             // 
             // Label4
             // 

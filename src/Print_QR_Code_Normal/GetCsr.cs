@@ -64,7 +64,7 @@ namespace Print_QR_Code_Normal
             }
 
             Label2.Text = "الجهاز : " + Environment.MachineName + "\r\n" + "البائع : " + SellerName + "\r\n" + "الرقم الضريبي : " + SellerTRN + "\r\n"
-                + "البيئة : " + (ModuleQR.Sim == "Sim" ? "محاكاة" : "إنتاج") + "  " + SharedData.APIUrl;
+                + "البيئة : " + (ModuleQR.Sim == "Sim" ? "محاكاة" : "إنتاج") + "\r\n" + SharedData.APIUrl;
         }
 
         private async void Button1_Click(object sender, EventArgs e)

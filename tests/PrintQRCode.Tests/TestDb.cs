@@ -26,6 +26,7 @@ namespace PrintQRCode.Tests
             ModuleQR.DBpath1 = Server;
             ModuleQR.UserSql = "sa";
             ModuleQR.SqlPassword = "<SQL_PASSWORD>";
+            SqlConnection.ClearAllPools();
             using (var master = new SqlConnection(string.Format("User ID=sa; Password=<SQL_PASSWORD>; Initial Catalog=master; Server={0}; Encrypt=false", Server)))
             {
                 master.Open();
