@@ -20,7 +20,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -39,7 +39,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -57,7 +57,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -75,7 +75,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -93,7 +93,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -111,7 +111,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -129,7 +129,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -147,7 +147,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
@@ -155,6 +155,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += " FROM " + TablePrefix + "1 WHERE NO1 = " + Conversions.ToString(NoInv);
                     break;
                 case 11:
+                case 12:
                     SqlCmd = "";
                     SqlCmd += "SELECT KIND,STK,PCNAME1,ACCNO,USER1,NO1,NO2,MANUAL,NAME1";
                     SqlCmd += ",EXP,ADRS,TEL,MOB,'' AS DEBTOR2,'' AS PAID1,'' AS PAID2,CASH2";
@@ -165,7 +166,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT SUM(QTY1) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLQTY";
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
-                    SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
+                    SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
                     SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
                     SqlCmd += ",'' AS COSTNO,'' AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";

@@ -593,17 +593,5 @@ namespace Print_QR_Code_Normal
             }
             return false;
         }
-
-        // ================================================================ not written yet
-
-        public static bool SetPcName()
-        {
-            throw new NotImplementedException();
-        }
-
-        public static bool SetPcNameSafe()
-        {
-            throw new NotImplementedException();
-        }
     }
 }

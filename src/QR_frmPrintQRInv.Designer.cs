@@ -365,7 +365,7 @@ namespace Print_QR_Code_Normal
 
         private void BtnZatca1_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(ModuleQR.UserSql) | string.IsNullOrEmpty(ModuleQR.SqlPassword) | string.IsNullOrEmpty(MyDB) | string.IsNullOrEmpty(ModuleQR.DBpath1))
+            if (string.IsNullOrEmpty(ModuleQR.UserSql) | string.IsNullOrEmpty(ModuleQR.SqlPassword) | string.IsNullOrEmpty(ModuleQR.MyDB) | string.IsNullOrEmpty(ModuleQR.DBpath1))
             {
                 MessageBox.Show("Wrong Data Link!", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

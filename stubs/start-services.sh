@@ -24,6 +24,8 @@ if ! mysql -e "USE SAFE" 2>/dev/null; then
   mysql -e "CREATE DATABASE SAFE CHARACTER SET utf8mb4; CREATE USER IF NOT EXISTS 'safe'@'localhost' IDENTIFIED BY 'safe'; GRANT ALL ON SAFE.* TO 'safe'@'localhost';"
   sed 's/INT IDENTITY(1,1)/INT AUTO_INCREMENT PRIMARY KEY/' src/Database/safe.sql | mysql --default-character-set=utf8mb4 SAFE
 fi
+# the tests make their own databases safetest...
+mysql -e "GRANT ALL ON \`safetest%\`.* TO 'safe'@'localhost'"
 
 # The SQL Server stand-in (SAFE database from src/Database/safe.sql) and the ZATCA stand-in
 up() { (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null; }

@@ -207,7 +207,7 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 
 				FldStr = n;
 				strFormat.Trimming = StringTrimming.Word;
-				e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+				e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 				stringForPage = FldStr.Substring(0, numChars);
 				e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 			}
@@ -234,7 +234,7 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 				RectDraw = new RectangleF(X1, printY, W1, H1);
 				FldStr = Conversions.ToString(DR["TEXTSTR"]);
 				strFormat.Trimming = StringTrimming.Word;
-				e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+				e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 				stringForPage = FldStr.Substring(0, numChars);
 				e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 			}
@@ -318,7 +318,7 @@ private void DrawTextField(MySqlDataReader DR, PrintPageEventArgs e, string text
 	RectDraw = new RectangleF(X1, printY, W1, H1);
 	FldStr = text;
 	strFormat.Trimming = StringTrimming.Word;
-	e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+	e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 	stringForPage = FldStr.Substring(0, numChars);
 	e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 }

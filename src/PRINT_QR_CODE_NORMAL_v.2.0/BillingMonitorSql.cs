@@ -212,7 +212,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = detailCode;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -231,7 +231,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = headerCode;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -250,7 +250,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TIME1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -269,7 +269,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TIME2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -288,7 +288,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = Conversions.ToString(NoInv);
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -307,7 +307,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = KIND;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -326,7 +326,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = CASH;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -345,7 +345,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = DEBTOR;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -364,7 +364,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = ACCNAME1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -383,7 +383,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = DEBTOR2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -402,7 +402,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = ACCNAME2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -421,7 +421,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = number2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -440,7 +440,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = NAME1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -459,7 +459,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = ADRS;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -478,7 +478,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TEL;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -497,7 +497,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = MOB;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -516,7 +516,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = EXP;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -535,7 +535,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = ModuleQR.MyVatNo;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -554,7 +554,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = VatInv;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -573,7 +573,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = Conversions.ToString((int)pageNumber);
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -592,7 +592,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = AllQty;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -611,7 +611,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = UserName;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -630,7 +630,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = UserMob;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -675,7 +675,7 @@ public partial class BillingMonitorSql : Form
 					}
 					FldStr = balanceText;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -694,7 +694,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TOTAL1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -713,7 +713,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = Discount;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -732,7 +732,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = VatAmount;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -751,7 +751,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = DISVAT;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -770,7 +770,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TOTAL2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -789,7 +789,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = aTOTAL1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -808,7 +808,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = amountDiscount;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -827,7 +827,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = amountVat;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -846,7 +846,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = aDISVAT;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -865,7 +865,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = aTOTAL2;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -885,7 +885,7 @@ public partial class BillingMonitorSql : Form
 					FldStr = Conversions.ToString(DR["TEXTSTR"]);
 					strFormat.Trimming = StringTrimming.Word;
 					numLines = 0;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -904,7 +904,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = StkNo;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -923,7 +923,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = StkAcc;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -942,7 +942,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = StkName;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -961,7 +961,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = TotalDis1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -980,7 +980,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = aTOTALDIS1;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -999,7 +999,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = companyNumber;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1018,7 +1018,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = CostNO;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1037,7 +1037,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = CostName;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1056,7 +1056,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = Manual;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1075,7 +1075,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = AllDZ;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1094,7 +1094,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = LP_DAY;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1113,7 +1113,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = lastPrintDriver;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1132,7 +1132,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = LP_PAY;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1151,7 +1151,7 @@ public partial class BillingMonitorSql : Form
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 					FldStr = LP_NOT;
 					strFormat.Trimming = StringTrimming.Word;
-					e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
 					e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 				}
@@ -1179,7 +1179,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1196,7 +1196,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1225,7 +1225,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1242,7 +1242,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1271,7 +1271,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1288,7 +1288,7 @@ public partial class BillingMonitorSql : Form
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 						strFormat.Trimming = StringTrimming.Word;
-						e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+						e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 						stringForPage = FldStr.Substring(0, numChars);
 						e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 					}
@@ -1306,7 +1306,7 @@ public partial class BillingMonitorSql : Form
 				RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 				FldStr = NatAdrLine;
 				strFormat.Trimming = StringTrimming.Word;
-				e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+				e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 				stringForPage = FldStr.Substring(0, numChars);
 				e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 			}
@@ -1316,7 +1316,7 @@ public partial class BillingMonitorSql : Form
 				RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
 				FldStr = NatAdrTable;
 				strFormat.Trimming = StringTrimming.Word;
-				e.Graphics.MeasureString(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
+				e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 				stringForPage = FldStr.Substring(0, numChars);
 				e.Graphics.DrawString(stringForPage, PrintFont, Brushes.Black, RectDraw, strFormat);
 			}

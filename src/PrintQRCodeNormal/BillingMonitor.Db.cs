@@ -27,8 +27,13 @@ namespace Print_QR_Code_Normal
                 command.CommandText = "SELECT NOVER FROM CHKVER";
                 if (Conversions.ToInteger(command.ExecuteScalar()) < 2)
                 {
-                    command.CommandText = "ALTER TABLE PRNSAL1 ADD DEFMARG SMALLINT DEFAULT 0;";
-                    command.ExecuteNonQuery();
+                    // a PRNSAL1 made by version 2 already has the column
+                    command.CommandText = "SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'PRNSAL1' AND column_name = 'DEFMARG'";
+                    if (Conversions.ToInteger(command.ExecuteScalar()) == 0)
+                    {
+                        command.CommandText = "ALTER TABLE PRNSAL1 ADD DEFMARG SMALLINT DEFAULT 0;";
+                        command.ExecuteNonQuery();
+                    }
                     command.CommandText = "UPDATE CHKVER SET NOVER = 2;";
                     command.ExecuteNonQuery();
                 }

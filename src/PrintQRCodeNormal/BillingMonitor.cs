@@ -18,8 +18,8 @@ namespace Print_QR_Code_Normal
         public string MyName = "";
         private MySqlConnection Conn = new MySqlConnection();
         private Timer Timer1 = new Timer();
-        private PrintDocument PrintDoc = new PrintDocument();
-        private PrintDocument PrintPosal = new PrintDocument();
+        private PrintDocument PrintDoc = new PagePrintDocument();
+        private PrintDocument PrintPosal = new PagePrintDocument();
         private readonly DateTime StartTime = DateTime.Now;
         private MySqlCommand ReceiptCommand = new MySqlCommand();
         private MySqlDataReader DataReader;
@@ -177,6 +177,10 @@ namespace Print_QR_Code_Normal
 
         private void BillingMonitor_Shown(object sender, EventArgs e)
         {
+            if (IsDisposed)
+            {
+                return; // closed in Load (Mono still raises Shown)
+            }
             this.Hide();
             Application.DoEvents();
         }
@@ -238,6 +242,8 @@ namespace Print_QR_Code_Normal
                     ProjectData.ClearProjectError();
                 }
                 SetPrinter();
+                Timer1.Interval = 1000;
+                Timer1.Start();
             }
             catch (Exception ex)
             {
@@ -253,9 +259,9 @@ namespace Print_QR_Code_Normal
             {
                 ReceiptCommand.Connection = Conn;
                 DeleteTBLPRNQR();
-                ReceiptCommand.CommandText = "CREATE TABLE TBLPRNQR(PCNAME NVARCHAR(512) DEFAULT '',SELPRN NVARCHAR(1024) DEFAULT '',KIND SMALLINT,NO1 INT,STATE1 SMALLINT,DBNAME NVARCHAR(256) DEFAULT '',INDEX1 INT IDENTITY(1,1));";
+                ReceiptCommand.CommandText = "CREATE TABLE TBLPRNQR(PCNAME NVARCHAR(512) DEFAULT '',SELPRN NVARCHAR(1024) DEFAULT '',KIND SMALLINT,NO1 INT,STATE1 SMALLINT,DBNAME NVARCHAR(256) DEFAULT '',INDEX1 INT AUTO_INCREMENT PRIMARY KEY);";
                 ReceiptCommand.ExecuteNonQuery();
-                ReceiptCommand.CommandText = "CREATE VIEW VIEWPRNQR WITH Encryption AS SELECT KIND,NO1,INDEX1,PCNAME,SELPRN,DBNAME FROM TBLPRNQR WHERE STATE1 = 1;";
+                ReceiptCommand.CommandText = "CREATE VIEW VIEWPRNQR AS SELECT KIND,NO1,INDEX1,PCNAME,SELPRN,DBNAME FROM TBLPRNQR WHERE STATE1 = 1;";
                 ReceiptCommand.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -275,7 +281,7 @@ namespace Print_QR_Code_Normal
             {
                 value = "";
                 command.Connection = Conn;
-                command.CommandText = "SELECT NAME FROM SYSOBJECTS WHERE name='TBLQRSET' AND type = 'U'";
+                command.CommandText = "SELECT TABLE_NAME FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name='TBLQRSET'";
                 value = Conversions.ToString(command.ExecuteScalar());
                 if (string.IsNullOrEmpty(value))
                 {
@@ -451,7 +457,7 @@ namespace Print_QR_Code_Normal
             try
             {
                 command.Connection = Conn;
-                command.CommandText = "SELECT NAME FROM SYSOBJECTS WHERE name='CHKVER' AND type = 'U'";
+                command.CommandText = "SELECT TABLE_NAME FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name='CHKVER'";
                 if (string.IsNullOrEmpty(Conversions.ToString(command.ExecuteScalar())))
                 {
                     CreateTBLPRNQR();
@@ -471,7 +477,7 @@ namespace Print_QR_Code_Normal
             try
             {
                 command.Connection = Conn;
-                command.CommandText = "SELECT NAME FROM SYSOBJECTS WHERE name='TBLPRNQR' AND type = 'U'";
+                command.CommandText = "SELECT TABLE_NAME FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name='TBLPRNQR'";
                 if (string.IsNullOrEmpty(Conversions.ToString(command.ExecuteScalar())))
                 {
                     CreateTBLPRNQR();

@@ -48,9 +48,9 @@ namespace Print_QR_Code_Normal
             this.components = new Container();
             this.Timer1 = new Timer(this.components);
             this.Timer1.Tick += new EventHandler(this.Timer1_Tick);
-            this.PrintDoc = new PrintDocument();
+            this.PrintDoc = new PagePrintDocument();
             this.PrintDoc.PrintPage += new PrintPageEventHandler(this.PrintDoc_PrintPage);
-            this.PrintPosal = new PrintDocument();
+            this.PrintPosal = new PagePrintDocument();
             this.PrintPosal.PrintPage += new PrintPageEventHandler(this.PrintPosal_PrintPage);
             this.ResultGrid = new DataGridView();
             ((ISupportInitialize)this.ResultGrid).BeginInit();
@@ -59,7 +59,6 @@ namespace Print_QR_Code_Normal
             // Timer1
             // 
             this.Timer1.Interval = 1000;
-            this.Timer1.Enabled = true;
             // 
             // ResultGrid: the print queue rows (VIEWPRNQR), an in-memory list as in BillingMonitor; not placed on the form
             // 
@@ -209,19 +208,33 @@ namespace Print_QR_Code_Normal
 
         private void BillingMonitorSql_Shown(object sender, EventArgs e)
         {
+            if (IsDisposed)
+            {
+                return; // closed in Load (Mono still raises Shown)
+            }
             this.Hide();
             Application.DoEvents();
         }
 
-        // The shared SQL Server connection (ModuleQR.Conn) and this form's second connection, on the print database
+        // The SAFE1 settings (as PrintQRInv reads them), the shared SQL Server connection (ModuleQR.Conn) and this
+        // form's second connection on the print database, then the company, printer and QR settings; the timer.
         private void BillingMonitorSql_Load(object sender, EventArgs e)
         {
             try
             {
-                if (ModuleQR.Conn == null || ModuleQR.Conn.State != ConnectionState.Open)
+                ModuleQR.DBpath1 = Interaction.GetSetting("SAFE1", "BASIC", "DBPATH", "");
+                ModuleQR.DBName1 = Interaction.GetSetting("SAFE1", "BASIC", "DBNAME", "");
+                ModuleQR.UserSql = Interaction.GetSetting("SAFE1", "BASIC", "USER1", "");
+                ModuleQR.SqlPassword = "<SQL_PASSWORD>";
+                ModuleQR.MyName = Interaction.GetSetting("SAFE1", "BASIC", "PCNAME", Environment.MachineName);
+                ModuleQR.MyNameRep = ModuleQR.MyName;
+                if (ModuleQR.DBpath1.Trim() == "" | ModuleQR.DBName1.Trim() == "" | ModuleQR.UserSql.Trim() == "")
                 {
-                    ModuleQR.SetConnSQL(ModuleQR.DBName1, null);
+                    Interaction.MsgBox(ModuleQR.GetLang(5, 1), MsgBoxStyle.Critical, ModuleQR.GetLang(28, 1));
+                    Close();
+                    return;
                 }
+                ModuleQR.SetConnSQL(ModuleQR.DBName1, null);
                 if (ModuleQR.Conn.State == ConnectionState.Closed)
                 {
                     Interaction.MsgBox(ModuleQR.GetLang(5, 1), MsgBoxStyle.Critical, ModuleQR.GetLang(2, 1));
@@ -229,14 +242,81 @@ namespace Print_QR_Code_Normal
                     return;
                 }
                 ModuleQR.SetConnSQL(ModuleQR.DBName1, Conn2);
+                Text = "BillingMonitorSql - DB NAME : " + ModuleQR.DBName1 + " - PC NAME : " + ModuleQR.MyNameRep;
                 PrintDoc.PrintController = new StandardPrintController();
                 PrintPosal.PrintController = new StandardPrintController();
+                LoadPrintSettings();
+                Timer1.Start();
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, "BillingMonitorSql_Load");
                 ProjectData.ClearProjectError();
+            }
+        }
+
+        // Seller (COMPANY2, TBLTAX), this PC's printers (PRNSET), QR settings (TBLQRSET kinds 1 and 2, defaults as
+        // PrintQRInv's) and page orientation / default margins (PRNSAL1), as BillingMonitor's SetPrinter loads them.
+        private void LoadPrintSettings()
+        {
+            DataRow company = FirstRow("SELECT * FROM COMPANY2", null);
+            if (company != null)
+            {
+                ModuleQR.PharName = Conversions.ToString(company["NAME_A"]);
+                ModuleQR.PharAdrs = Conversions.ToString(company["ADDRESS1"]);
+                ModuleQR.PharTel = Conversions.ToString(company["TEL"]);
+                ModuleQR.CommercialRegisterText = Conversions.ToString(company["CR"]);
+            }
+            DataRow tax = FirstRow("SELECT * FROM TBLTAX", null);
+            if (tax != null)
+            {
+                ModuleQR.MyVatNo = Conversions.ToString(tax["VATNO"]);
+            }
+            DataRow printers = FirstRow("SELECT * FROM PRNSET WHERE PCNAME1 = @PcName", ModuleQR.MyNameRep);
+            if (printers != null)
+            {
+                ModuleQR.PRNUSER = Conversions.ToString(printers["PRNUSER"]);
+                ModuleQR.PAPUSER = Conversions.ToString(printers["PAPUSER"]);
+                ModuleQR.PRNSAL = Conversions.ToString(printers["PRNSAL"]);
+                ModuleQR.PAPSAL = Conversions.ToString(printers["PAPSAL"]);
+            }
+            DataRow qr1 = FirstRow("SELECT * FROM TBLQRSET WHERE QRkind = 1", null);
+            DataRow qr2 = FirstRow("SELECT * FROM TBLQRSET WHERE QRkind = 2", null);
+            ModuleQR.QRsize1 = qr1 == null ? (byte)1 : Conversions.ToByte(qr1["QRsize"]);
+            ModuleQR.QRec1 = qr1 == null ? (byte)1 : Conversions.ToByte(qr1["QRec"]);
+            ModuleQR.QrSpacingOne = qr1 == null ? 0 : Conversions.ToInteger(qr1["QRspc"]);
+            ModuleQR.Dmatrix1 = qr1 == null || Conversions.ToBoolean(Information.IsDBNull(qr1["Dmatrix"]) ? 0 : qr1["Dmatrix"]);
+            ModuleQR.QRsize2 = qr2 == null ? (byte)1 : Conversions.ToByte(qr2["QRsize"]);
+            ModuleQR.QRec2 = qr2 == null ? (byte)1 : Conversions.ToByte(qr2["QRec"]);
+            ModuleQR.QrSpacingTwo = qr2 == null ? 0 : Conversions.ToInteger(qr2["QRspc"]);
+            ModuleQR.Dmatrix2 = qr2 == null || Conversions.ToBoolean(Information.IsDBNull(qr2["Dmatrix"]) ? 0 : qr2["Dmatrix"]);
+            DataRow page = FirstRow("SELECT * FROM PRNSAL1 WHERE PCNAME1 = @PcName", ModuleQR.MyNameRep);
+            if (page != null)
+            {
+                ModuleQR.Landscape = Conversions.ToInteger(page["ORIE"]) == 1;
+                ModuleQR.DEFMARG = page.Table.Columns.Contains("DEFMARG") && !Information.IsDBNull(page["DEFMARG"]) && Conversions.ToInteger(page["DEFMARG"]) == 1;
+            }
+        }
+
+        private DataRow FirstRow(string sql, string pcName)
+        {
+            try
+            {
+                using (SqlCommand cmd = new SqlCommand(sql, ModuleQR.Conn))
+                {
+                    cmd.Parameters.AddWithValue("@PcName", pcName ?? "");
+                    DataTable table = new DataTable();
+                    new SqlDataAdapter(cmd).Fill(table);
+                    return table.Rows.Count > 0 ? table.Rows[0] : null;
+                }
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                ProjectData.ClearProjectError();
+                return null;
             }
         }
 
@@ -256,8 +336,15 @@ namespace Print_QR_Code_Normal
                     {
                         if (ModuleQR.Conn.State == ConnectionState.Open)
                         {
-                            Task.Run(() => { ShowPrintInv(); })
-                                .ContinueWith(t => Invoke((Action)(() => { TimerRun = false; })));
+                            // On the UI thread: ShowPrintInv fills the grid and shows message boxes
+                            try
+                            {
+                                ShowPrintInv();
+                            }
+                            finally
+                            {
+                                TimerRun = false;
+                            }
                         }
                         else
                         {

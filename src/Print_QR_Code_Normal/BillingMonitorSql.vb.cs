@@ -55,6 +55,7 @@ namespace Print_QR_Code_Normal
 			PrintDoc.PrintController = new StandardPrintController();
 			PrintPosal.PrintController = new StandardPrintController();
 			NoInv = No1;
+			KindInv = Kind; // PrintInv() picks the title and the address block by KindInv
 			printer = SelPrn;
 			GetTblRep(Kind);
 			SqlCmd = GetSqlCmd(Kind);

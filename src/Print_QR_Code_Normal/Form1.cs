@@ -281,6 +281,8 @@ namespace Print_QR_Code_Normal
                 Fsw.Path = ModuleQR.FOLDER1;
                 Fsw.IncludeSubdirectories = false;
                 Fsw.Filter = "*.orx";
+                Fsw.NotifyFilter = NotifyFilters.FileName; // one event per file dropped, not one more per write
+                Fsw.SynchronizingObject = this;            // events on the UI thread: they set Label1
                 Fsw.EnableRaisingEvents = true;
             }
             catch (Exception ex)

@@ -31,23 +31,14 @@ namespace Print_QR_Code_Normal
                     {
                         if (Conn.State == ConnectionState.Open)
                         {
+                            // On the UI thread: ShowPrintInv fills the grid and shows message boxes
+                            try
                             {
-                                Task.Run(
-                                        () =>
-                                        {
-                                            ShowPrintInv();
-                                        }
-                                    )
-                                    .ContinueWith(
-                                        t =>
-                                            Invoke(
-                                                (Action)
-                                                    (() =>
-                                                    {
-                                                        TimerRun = false;
-                                                    })
-                                            )
-                                    );
+                                ShowPrintInv();
+                            }
+                            finally
+                            {
+                                TimerRun = false;
                             }
                         }
                         else
@@ -140,6 +131,7 @@ namespace Print_QR_Code_Normal
             PrintDoc.PrintController = new StandardPrintController();
             PrintPosal.PrintController = new StandardPrintController();
             NoInv = No1;
+            KindInv = Kind; // PrintInv() picks the title and the address block by KindInv
             PRINTER = SelPrn;
             GetTblRep(Kind);
             SqlCmd = GetSqlCmd(Kind);

@@ -88,6 +88,7 @@ namespace Print_QR_Code_Normal
         public PrintQRInv()
         {
             Shown += PrintQRInv_Shown;
+            Load += PrintQRInv_Load;
 
             ConnCloud = "";
             Timer1 = new System.Windows.Forms.Timer();

@@ -186,7 +186,7 @@ namespace Print_QR_Code_Normal
                             }
 
                             string SQLSt = "";
-                            SQLSt = SQLSt + "SELECT IIF(QTY1 - QTYFREE != 0";
+                            SQLSt = SQLSt + "SELECT IF(QTY1 - QTYFREE != 0";
                             SQLSt = SQLSt + ",DISEXP1 / (QTY1 - QTYFREE) / (SELECT PRICEPUR FROM TBLITEMEXP WHERE KINDINV = 3 AND TBLITEMEXP.DIS1 = DISEXP1 AND TBLITEMEXP.NO1 = " + TablePrefix + "2.NO1 AND TBLITEMEXP.NOIT = @NOIT) * 100";
                             SQLSt = SQLSt + ",0) as DIS1 FROM " + TablePrefix + "2 WHERE NO1 = @NoInv AND NOIT = @NOIT AND INDEX1 = @Index1";
                             Rs3.Connection = Conn;

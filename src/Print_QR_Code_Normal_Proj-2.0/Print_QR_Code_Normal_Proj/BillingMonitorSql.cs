@@ -178,6 +178,7 @@ namespace Print_QR_Code_Normal
                     break;
 
                 case 11:
+                case 12:
                     //طلبية من مورد اجل
                     SqlCmd = "";
                     SqlCmd += "SELECT KIND,STK,PCNAME1,ACCNO,USER1,NO1,NO2,MANUAL,NAME1";

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using MySql.Data.MySqlClient;
+using Print_QR_Code_Normal;
+using Xunit;
+
+namespace PrintQRCode.Tests
+{
+    // The print spoolers (BillingMonitor on MariaDB, BillingMonitorSql on the SQL Server stand-in) and Form1,
+    // each run as its start runs it, on its own UI thread; printed invoices are found in ~/PDF by their QR code.
+    public class SpoolerTests
+    {
+        private const string MariaDb = "Server=127.0.0.1;Uid=safe;Pwd=safe;CharSet=utf8mb4";
+
+        [Fact]
+        public void BillingMonitorPrintsItsQueueOnMariaDbAndMarksItPrinted()
+        {
+            string conn = FreshMariaDb("safetest_spool");
+            Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 2; INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME,INDEX1) VALUES ('OTHERPC','',1,1006,1,'SAFE',7)");
+            DateTime start = DateTime.Now;
+            var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
+            List<string> boxes = Ui.Run(monitor, f => Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2") == "2");
+            Assert.Empty(boxes);
+            Assert.Equal("2", Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2"));
+            Assert.Equal("1", Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 7"));    // another PC's invoice
+            Assert.Equal("2", Sql(conn, "SELECT NOVER FROM CHKVER"));                         // CheckDB2, DEFMARG already there
+            Assert.True(Printed(start, "2025-01-15T10:20:00Z", "51.58"), "invoice 1001 with its QR code");
+        }
+
+        [Fact]
+        public void BillingMonitorRefusesAWrongConnection()
+        {
+            var monitor = new BillingMonitor { ConnCloud = MariaDb + ";Database=safetest_none;Pwd=wrong", MyName = "SAFEPC" };
+            List<string> boxes = Ui.Run(monitor, f => false);
+            Assert.Equal(new[] { ModuleQR.GetLang(5, 1) }, boxes);
+            Assert.True(monitor.IsDisposed);
+        }
+
+        [Fact]
+        public void BillingMonitorPrintInvPrintsTheKindItIsGiven()
+        {
+            string conn = FreshMariaDb("safetest_printinv");
+            Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2");
+            DateTime start = DateTime.Now;
+            var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
+            List<string> boxes = Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(2001, 3, "SAFEPC", "", "SAFE"));
+            Assert.Empty(boxes);
+            Assert.Equal("مردود مبيعات آجل", Field(monitor, "KIND"));                         // credit, kind 3
+            Assert.True(Printed(start, "2025-02-10T11:00:00Z", "85.1"), "credit note 2001 with its QR code");
+        }
+
+        [Fact]
+        public void BillingMonitorMakesTheQueueTableWhenItIsMissing()
+        {
+            string conn = FreshMariaDb("safetest_create");
+            Sql(conn, "DROP VIEW VIEWPRNQR; DROP TABLE TBLPRNQR; DROP TABLE CHKVER");
+            List<string> boxes = Ui.Run(new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" }, f => true);
+            Assert.Empty(boxes);
+            Sql(conn, "INSERT INTO TBLPRNQR (PCNAME,KIND,NO1,STATE1) VALUES ('X',1,1001,1)");  // INDEX1 numbers itself
+            Assert.Equal("1", Sql(conn, "SELECT INDEX1 FROM VIEWPRNQR WHERE PCNAME = 'X'"));
+        }
+
+        [Fact]
+        public void BillingMonitorSqlPrintsItsQueueAndEmptiesIt()
+        {
+            TestDb.Use("spoolsql");
+            Exec("UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 4");   // 1003, a POS receipt
+            DateTime start = DateTime.Now;
+            List<string> boxes = WithSettings("spoolsql", "", () =>
+                Ui.Run(new BillingMonitorSql(), f => Exec("SELECT COUNT(*) FROM VIEWPRNQR") == "0"));
+            Assert.Empty(boxes);
+            Assert.Equal("2", Exec("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 4"));
+            Assert.True(Printed(start, "2025-03-10T12:05:00Z", "29.56"), "receipt 1003 with its QR code");
+        }
+
+        [Fact]
+        public void BillingMonitorSqlPrintInvPrintsTheKindItIsGiven()
+        {
+            TestDb.Use("spoolsqlinv");
+            Exec("UPDATE TBLPRNQR SET STATE1 = 2");
+            DateTime start = DateTime.Now;
+            var monitor = new BillingMonitorSql();
+            List<string> boxes = WithSettings("spoolsqlinv", "", () =>
+                Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(1006, 1, "SAFEPC", "", "SAFE")));
+            Assert.Empty(boxes);
+            Assert.Equal("فاتورة مبيعات آجلة", Field(monitor, "KIND"));
+            Assert.True(Printed(start, "2025-09-14T16:00:00Z", "4213.08"), "invoice 1006 with its QR code");
+        }
+
+        [Fact]
+        public void Form1CountsTheOrxFilesDroppedInItsFolder()
+        {
+            TestDb.Use("spoolform1");
+            string folder = Path.Combine(Path.GetTempPath(), "orx-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var form = new Form1();
+            List<string> boxes = WithSettings("spoolform1", folder, () => Ui.Run(form, f => form.Label1.Text == "2", shown: f =>
+            {
+                File.WriteAllText(Path.Combine(folder, "a.orx"), "1");
+                File.WriteAllText(Path.Combine(folder, "b.orx"), "2");
+                File.AppendAllText(Path.Combine(folder, "b.orx"), "3");
+                File.WriteAllText(Path.Combine(folder, "c.txt"), "4");
+            }, seconds: 20));
+            Assert.Empty(boxes);
+            Assert.Equal("2", form.Label1.Text);
+        }
+
+        [Fact]
+        public void ArabicCaptionsAreCountedWhole()
+        {
+            using (var bitmap = new Bitmap(400, 100))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (var font = new Font("DejaVu Sans", 10f))
+            {
+                string caption = "صيدلية الأمان الطبية";
+                int chars, lines;
+                g.MeasureFitted(caption, font, new SizeF(300f, 30f), new StringFormat(), out chars, out lines);
+                Assert.Equal(caption.Length, chars);
+                g.MeasureFitted(caption + " " + caption, font, new SizeF(60f, 18f), new StringFormat(), out chars, out lines);
+                Assert.InRange(chars, 2, caption.Length);   // the first line only
+            }
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        private static string FreshMariaDb(string name)
+        {
+            Sql(MariaDb, "DROP DATABASE IF EXISTS " + name + "; CREATE DATABASE " + name + " CHARACTER SET utf8mb4");
+            string conn = MariaDb + ";Database=" + name;
+            string sql = File.ReadAllText(Path.Combine(TestDb.Root, "src", "Database", "safe.sql")).Replace("INT IDENTITY(1,1)", "INT AUTO_INCREMENT PRIMARY KEY");
+            foreach (string statement in Regex.Split(sql, @";\s*\r?\n"))
+            {
+                string s = Regex.Replace(statement, @"^\s*--.*$", "", RegexOptions.Multiline).Trim();
+                if (s != "") Sql(conn, s);
+            }
+            return conn;
+        }
+
+        private static string Sql(string conn, string sql)
+        {
+            using (var con = new MySqlConnection(conn))
+            {
+                con.Open();
+                return Convert.ToString(new MySqlCommand(sql, con).ExecuteScalar());
+            }
+        }
+
+        private static string Exec(string sql)
+        {
+            using (var con = new SqlConnection(ModuleQR.Conn.ConnectionString))
+            {
+                con.Open();
+                return Convert.ToString(new SqlCommand(sql, con).ExecuteScalar());
+            }
+        }
+
+        private static string Field(object form, string name)
+        {
+            return (string)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // The SAFE1/BASIC settings the SQL Server side reads, pointed at the test database for the run, then put back.
+        private static T WithSettings<T>(string db, string folder, Func<T> run)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\VB and VBA Program Settings\SAFE1\BASIC"))
+            {
+                var values = new Dictionary<string, string> { { "DBPATH", TestDb.Server }, { "DBNAME", db }, { "USER1", "sa" }, { "PCNAME", "SAFEPC" }, { "SETFLD", folder } };
+                var old = values.Keys.ToDictionary(k => k, k => key.GetValue(k));
+                foreach (var v in values) key.SetValue(v.Key, v.Value);
+                try
+                {
+                    return run();
+                }
+                finally
+                {
+                    foreach (var v in old)
+                    {
+                        if (v.Value == null) key.DeleteValue(v.Key, false); else key.SetValue(v.Key, v.Value);
+                    }
+                }
+            }
+        }
+
+        // A PDF printed since start whose QR code (ZATCA TLV) has this timestamp (tag 3) and total (tag 4).
+        private static bool Printed(DateTime start, string timestamp, string total)
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            var tries = new Dictionary<string, int>();
+            for (int i = 0; i < 40; i++)
+            {
+                foreach (string pdf in Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTime(pdf) < start.AddSeconds(-1) || tries.ContainsKey(pdf) && tries[pdf] > 1) continue;
+                    tries[pdf] = tries.ContainsKey(pdf) ? tries[pdf] + 1 : 1;   // twice: cups-pdf may still be writing it
+                    foreach (string tlv in QrCodes(pdf))
+                    {
+                        Dictionary<int, string> tags = Tlv(tlv);
+                        if (tags.ContainsKey(4) && tags[3] == timestamp && tags[4] == total) return true;
+                    }
+                }
+                Thread.Sleep(500);
+            }
+            return false;
+        }
+
+        private static IEnumerable<string> QrCodes(string pdf)
+        {
+            string png = Path.Combine(Path.GetTempPath(), "qr-" + Guid.NewGuid().ToString("N"));
+            Run("pdftoppm", "-r 300 -png \"" + pdf + "\" " + png);
+            var codes = new List<string>();
+            foreach (string page in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(png) + "*.png"))
+            {
+                codes.AddRange(Run("zbarimg", "-q \"" + page + "\"").Split('\n').Where(l => l.StartsWith("QR-Code:")).Select(l => l.Substring(8).Trim()));
+                File.Delete(page);
+            }
+            return codes;
+        }
+
+        private static Dictionary<int, string> Tlv(string base64)
+        {
+            var tags = new Dictionary<int, string>();
+            byte[] b;
+            try { b = Convert.FromBase64String(base64); } catch (FormatException) { return tags; }
+            for (int i = 0; i + 1 < b.Length && i + 2 + b[i + 1] <= b.Length; i += 2 + b[i + 1])
+                tags[b[i]] = Encoding.UTF8.GetString(b, i + 2, b[i + 1]);
+            return tags;
+        }
+
+        private static string Run(string file, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+    }
+
+    // Runs a window as Application.Run does, on its own UI thread, until done(window) holds (checked while it runs)
+    // or the time is up; every message box it shows is closed and its text returned.
+    internal static class Ui
+    {
+        public static List<string> Run(Form form, Func<Form, bool> done, Action<Form> shown = null, int seconds = 60)
+        {
+            var boxes = new List<string>();
+            var thread = new Thread(() =>
+            {
+                DateTime end = DateTime.Now.AddSeconds(seconds);
+                bool wasShown = false;
+                form.Shown += (s, e) => { shown?.Invoke(form); wasShown = true; };
+                var timer = new System.Windows.Forms.Timer { Interval = 250 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
+                        box.Close();
+                    }
+                    if (!form.IsDisposed && form.IsHandleCreated && (wasShown && done(form) || DateTime.Now > end)) form.Close();
+                };
+                timer.Start();
+                Application.Run(form);
+                timer.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(seconds + 30)), "the window did not end");
+            return boxes;
+        }
+    }
+}
