@@ -122,6 +122,7 @@ namespace Print_QR_Code_Normal
             this.ComboBox1.Font = new global::System.Drawing.Font("Arial Narrow", 14.25f, global::System.Drawing.FontStyle.Bold, global::System.Drawing.GraphicsUnit.Point, global::System.Convert.ToByte(0));
             this.ComboBox1.ForeColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
             this.ComboBox1.FormattingEnabled = true;
+            this.ComboBox1.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboBox1.Items.AddRange(new object[] {
             "All days         -     جميع الأيام",
             "Saturday       -     السبت",

@@ -541,16 +541,22 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // Method to get the job at the specific time, if applicable
-        private void SetAuto()
+        // Reads the saved schedule (AutoSend{Sim}) and waits for it: any earlier wait is cancelled first
+        internal void SetAuto()
         {
+            if (cts != null)
+            {
+                cts.Cancel();
+                cts = null;
+            }
+
             try
             {
                 // Query to get the day and time for the job in the AutoSend table
-                string query = "SELECT Day, Time FROM AutoSend WHERE ss = 1";
+                string query = "SELECT Day, Time FROM AutoSend" + ModuleQR.Sim + " WHERE ss = 1";
 
                 // Open the connection to the database
-                using (SqlConnection conn = new SqlConnection(connString))
+                using (SqlConnection conn = new SqlConnection(ModuleQR.connString))
                 {
                     conn.Open();
 
@@ -565,12 +571,13 @@ namespace Print_QR_Code_Normal
                                 int day = Convert.ToInt32(reader["Day"]);
                                 TimeSpan time = reader.GetTimeSpan(reader.GetOrdinal("Time"));
 
-                                // Calculate the next job date based on the day
-                                DateTime nextRunDate = GetNextTargetDate(day);
-                                DateTime fullJobDateTime = new DateTime(nextRunDate.Year, nextRunDate.Month, nextRunDate.Day, time.Hours, time.Minutes, time.Seconds);
-
-                                // Show a message box with the date and time of the job
-                                System.Windows.Forms.MessageBox.Show("الوقت المستهدف: " + fullJobDateTime.ToString());
+                                cts = new CancellationTokenSource();
+                                Button7.Text = "Automatic Sending ( Stop )";
+                                _ = AutoSending(day, time, cts.Token);
+                            }
+                            else
+                            {
+                                Button7.Text = "Automatic Sending ( Start )";
                             }
                         }
                     }
@@ -581,25 +588,35 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // Method to calculate the next date for running the job, based on the day
-        private DateTime GetNextTargetDate(int day)
+        // Sends at each run of the schedule until cancelled
+        private async Task AutoSending(int day, TimeSpan time, CancellationToken cancellationToken)
         {
-            DateTime today = DateTime.Today;
+            DateTime from = DateTime.Now;
+            while (!cancellationToken.IsCancellationRequested)
+            {
+                DateTime fullJobDateTime = GetNextTargetDate(day, time, from);
+                if (await SendInvoices(fullJobDateTime - DateTime.Now, cancellationToken) < 0)
+                {
+                    break;
+                }
+                from = fullJobDateTime.AddSeconds(1);
+            }
+        }
 
-            // Start with the difference between today and the day the job should run
-            int daysUntilNextRun = checked(day - (int)today.DayOfWeek + 7) % 7;
+        // The next run at or after now: day 0 = all days, 1 = Saturday ... 7 = Friday (AutoSend's list), at time
+        internal static DateTime GetNextTargetDate(int day, TimeSpan time, DateTime now)
+        {
+            // Start with the difference between today and the day the job should run (Saturday = 1 -> DayOfWeek 6)
+            int daysUntilNextRun = day == 0 ? 0 : checked((day + 5) % 7 - (int)now.DayOfWeek + 7) % 7;
 
             // If it's the same day, check if the job should run today
-            if (daysUntilNextRun == 0)
+            if (daysUntilNextRun == 0 && now.TimeOfDay > time)
             {
-                if (DateTime.Now.TimeOfDay > new TimeSpan(3, 59, 0)) // The job will not run today, it will run next week
-                {
-                    daysUntilNextRun = 7; // Next week
-                }
+                daysUntilNextRun = day == 0 ? 1 : 7; // Tomorrow, or next week
             }
 
-            // Return the next job date
-            return today.AddDays(daysUntilNextRun);
+            // Return the next job date and time
+            return now.Date.AddDays(daysUntilNextRun) + time;
         }
 
         // Reads the application settings
@@ -633,6 +650,7 @@ namespace Print_QR_Code_Normal
                 try
                 {
                     ModuleQR.StartLink = Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(ConfigurationManager.AppSettings["StartLink"]);
+                    ModuleQR.StartLinkRead = true;
                 }
                 catch (Exception ex1)
                 {
@@ -658,7 +676,7 @@ namespace Print_QR_Code_Normal
 
                 if (!string.IsNullOrEmpty(AAA))
                 {
-                    ModuleQR.MyDB = AAA;
+                    ModuleQR.MyDB = ModuleQR.DBName1 = AAA;   // SendInv and CusNat connect through DBName1
                 }
 
                 AAA = ConfigurationManager.AppSettings["DBpath1"];
@@ -682,16 +700,29 @@ namespace Print_QR_Code_Normal
         // Used by the automatic sending
         private CancellationTokenSource cts;
         private string connString;
-        private async void SendInvoices(TimeSpan delay, CancellationToken cancellationToken)
+        // Waits for delay, then sends the unsent invoices as SendInv does; the number sent, or -1 when cancelled
+        internal async Task<int> SendInvoices(TimeSpan delay, CancellationToken cancellationToken)
         {
             try
             {
                 // Wait for the specified delay
-                await Task.Delay(delay, cancellationToken);
+                await Task.Delay(delay > TimeSpan.Zero ? delay : TimeSpan.Zero, cancellationToken);
             }
             catch (TaskCanceledException ex)
             {
-                MessageBox.Show("تم إلغاء الحدث المجدول.");
+                return -1;
+            }
+
+            try
+            {
+                using (SendInv sender = new SendInv())
+                {
+                    return await sender.SendAll();
+                }
+            }
+            catch (Exception ex)
+            {
+                return 0;
             }
         }
 
@@ -752,6 +783,7 @@ namespace Print_QR_Code_Normal
 
             Cursor = Cursors.Default;
             ModuleQR.ObjectEnabled(this, true);
+            SetAuto();
         }
 
         private void Start_Closing(object sender, CancelEventArgs e)
@@ -765,6 +797,7 @@ namespace Print_QR_Code_Normal
         public void ChangeSending(string ButtonText)
         {
             Button7.Text = ButtonText;
+            SetAuto();   // the saved schedule: wait for it, or stop
         }
 
         private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -868,6 +901,7 @@ namespace Print_QR_Code_Normal
             }
 
             TextBox1.Clear();
+            SetAuto();   // the other mode's schedule
         }
 
         private void Button7_Click(object sender, EventArgs e)

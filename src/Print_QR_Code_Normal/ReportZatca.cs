@@ -39,7 +39,7 @@ namespace Print_QR_Code_Normal
                 using (SqlConnection con = new SqlConnection(ModuleQR.connString))
                 {
                     var table = new DataTable();
-                    new SqlDataAdapter("SELECT * FROM Invoices" + ModuleQR.Sim + " ORDER BY InvoiceType", con).Fill(table);
+                    new SqlDataAdapter("SELECT InvoiceType, InvoiceTypeCode, ReportingStatus, DTSEND, MessageInv FROM Invoices" + ModuleQR.Sim + " ORDER BY DTSEND", con).Fill(table);
                     DataGridView1.DataSource = table;
                     Text = "Report on invoices sent to Zatca" + (ModuleQR.Sim == "" ? " - Production" : " - Simulation") + " : " + table.Rows.Count;
                 }
