@@ -177,10 +177,6 @@ namespace Print_QR_Code_Normal
         // The two arguments are never anything but "" in src.
         public static void CheckDB(string a, string b)
         {
-            if (string.IsNullOrEmpty(DBName1))
-            {
-                DBName1 = MyDB;   // SendInv and CusNat build their connection from DBName1
-            }
             if (Conn == null || Conn.State != ConnectionState.Open)
             {
                 SetConnSQL(MyDB, null);

@@ -160,7 +160,7 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private void SetLinePrn(System.Drawing.Printing.PrintPageEventArgs e, float Y1, float Col1, float Col2, float Col3, float Col4, float Col5)
+        internal static void SetLinePrn(System.Drawing.Printing.PrintPageEventArgs e, string TextPrint2, float Y1, float Col1, float Col2, float Col3, float Col4, float Col5)
         {
             try
             {
@@ -309,7 +309,7 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private bool HasArabicChars(string text)
+        private static bool HasArabicChars(string text)
         {
             foreach (char c in text)
             {
@@ -365,7 +365,7 @@ namespace Print_QR_Code_Normal
                 e.Graphics.DrawString(TextPrint1, PrintFont, Brushes.Black, new RectangleF(10, DY1, e.PageSettings.PaperSize.Width, PrintTextHeight), stfmt1);
                 DY1 = DY1 + e.Graphics.MeasureString(TextPrint1, PrintFont).Height;
                 //  نكتب عنوان الخطوط العريضه ثم  نطبع الخطوط تحت بيانات الفاتورة 
-                SetLinePrn(e, DY1, 70, 40, 60, 50, 70);
+                SetLinePrn(e, TextPrint2, DY1, 70, 40, 60, 50, 70);
 
                 // مسافة الخطوط من الاسفل
                 DY1 += e.Graphics.MeasureString(TextPrint2, PrintFont).Height + 30;

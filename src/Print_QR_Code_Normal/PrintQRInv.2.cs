@@ -116,6 +116,7 @@ namespace Print_QR_Code_Normal
 							}
 						}
 						KindInv = Conversions.ToInteger(RowsGrid[2, row].Value);
+						ExitSub = false;
 						switch (KindInv)
 						{
 						case 2:
@@ -124,9 +125,8 @@ namespace Print_QR_Code_Normal
 							{
 								PrintPosal.PrinterSettings.PrinterName = ModuleQR.PRNSAL;
 							}
-							LblPrnCount2.Text = Conversions.ToString(Conversion.Val(LblPrnCount2.Text) + 1.0);
 							PrintPointSal(NoInv);
-							PrintPosal.Print();
+							if (!ExitSub) PrintPosal.Print();
 							break;
 						default:
 							if (Operators.CompareString(printerName, "", TextCompare: false) != 0)
@@ -137,12 +137,16 @@ namespace Print_QR_Code_Normal
 							{
 								PrintDoc.PrinterSettings.PrinterName = ModuleQR.PRNUSER;
 							}
-							LblPrnCount1.Text = Conversions.ToString(Conversion.Val(LblPrnCount1.Text) + 1.0);
 							PrintDoc.DefaultPageSettings.Landscape = ModuleQR.Landscape;
 							PrintDoc.OriginAtMargins = !ModuleQR.DEFMARG;
 							PrintInv();
-							PrintDoc.Print();
+							if (!ExitSub) PrintDoc.Print();
 							break;
+						}
+						if (!ExitSub && KindInv <= 10)
+						{
+							Control counter = Controls.Find("LblPrnCount" + KindInv.ToString(), true)[0];
+							counter.Text = Conversions.ToString(Conversion.Val(counter.Text) + 1.0);
 						}
 					}
 				}

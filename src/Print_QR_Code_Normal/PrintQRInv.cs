@@ -95,6 +95,7 @@ namespace Print_QR_Code_Normal
                     }
 
                 case 7:
+                case 12:
                     {
                         SqlCmd = "";
                         SqlCmd = SqlCmd + "SELECT KIND,STK,PCNAME1,ACCNO,USER1,NO1,NO2,MANUAL,NAME1";

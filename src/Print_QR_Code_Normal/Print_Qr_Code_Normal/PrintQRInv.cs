@@ -92,8 +92,8 @@ namespace Print_QR_Code_Normal
 
             ConnCloud = "";
             Timer1 = new System.Windows.Forms.Timer();
-            PrintDoc = new System.Drawing.Printing.PrintDocument();
-            PrintPosal = new System.Drawing.Printing.PrintDocument();
+            PrintDoc = new PagePrintDocument();
+            PrintPosal = new PagePrintDocument();
             StartTime = System.DateTime.Now;
             CreateCommand = new SqlCommand();
             RowsGrid = new DataGridView();

@@ -206,7 +206,7 @@ namespace Print_QR_Code_Normal
                                     {
                                         FldStr = SetArabic(FldStr);
                                     }
-                                    strFormat.Alignment = StringAlignment.Center;
+                                    strFormat.Alignment = fieldAlign[fieldNo] == 2 | fieldAlign[fieldNo] == 32 | fieldAlign[fieldNo] == 512 ? StringAlignment.Center : StringAlignment.Near;
                                     strFormat.Trimming = StringTrimming.Word;
                                     fieldHeight[fieldNo] = bottomLimit - fieldY[fieldNo];
                                     sizeMeasure = new SizeF(fieldWidth[fieldNo], fieldHeight[fieldNo]);

@@ -293,6 +293,7 @@ namespace Print_QR_Code_Normal
                 Sr3 = DateTime.Now.ToString(ModuleQR.FormatDT);
                 Sr4 = TextBox4.Text.Trim();
                 Sr5 = TextBox5.Text.Trim();
+                SrA6 = SrA7 = SrA8 = SrA9 = SrB6 = SrB7 = SrB8 = SrB9 = "";
                 if (ModuleQR.QRcheckA1)
                 {
                     SrA6 = "1000095";

@@ -129,6 +129,7 @@ namespace Print_QR_Code_Normal
                                         KIND = "فاتورة مبيعات مؤقتة";
                                         break;
                                     }
+                                case 12: KIND = "فاتورة مشتريات مؤقتة"; break;
                             }
                         }
                         else if (Operators.ConditionalCompareObjectEqual(InvoiceReader["KIND"], 2, false))
@@ -189,6 +190,7 @@ namespace Print_QR_Code_Normal
                                         KIND = "فاتورة مبيعات مؤقتة";
                                         break;
                                     }
+                                case 12: KIND = "فاتورة مشتريات مؤقتة"; break;
                             }
                         }
                         CASH = Conversions.ToString(Interaction.IIf(Information.IsDBNull(InvoiceReader["CASH"]), "", InvoiceReader["CASH"]));
@@ -273,6 +275,7 @@ namespace Print_QR_Code_Normal
                     else
                     {
                         InvoiceReader.Close();
+                        ExitSub = true;
                         Interaction.MsgBox("Sorry, Invoice number " + NoInv + " does not exist!", Microsoft.VisualBasic.MsgBoxStyle.Critical, "");
                         return;
                     }

@@ -66,7 +66,7 @@ namespace Print_QR_Code_Normal
                                 {
                                     //INSERT DATA NEW PC NAME IN TABLE PRNSAL1
                                     CreateCommand.Connection = ModuleQR.Conn;
-                                    CreateCommand.CommandText = "INSERT INTO PRNSAL1(PCNAME1,RATE,SELPRN,SIZE1,ORIE,MT,MB,MR,ML,HL,FL,SW,SH,ADDSPC,DTSAVE,RESO,RECTD) SELECT PCNAME1,RATE,SELPRN,SIZE1,ORIE,MT,MB,MR,ML,HL,FL,SW,SH,ADDSPC,DTSAVE,RESO,RECTD FROM [" + OldDB + "].DBO.PRNSAL1 WHERE PCNAME1 = @PCNAME1;";
+                                    CreateCommand.CommandText = "INSERT INTO PRNSAL1(PCNAME1,RATE,SELPRN,SIZE1,ORIE,MT,MB,MR,ML,HL,FL,SW,SH,ADDSPC,DTSAVE,RESO,RECTD,DEFMARG) SELECT PCNAME1,RATE,SELPRN,SIZE1,ORIE,MT,MB,MR,ML,HL,FL,SW,SH,ADDSPC,DTSAVE,RESO,RECTD,DEFMARG FROM [" + OldDB + "].DBO.PRNSAL1 WHERE PCNAME1 = @PCNAME1;";
                                     CreateCommand.ExecuteNonQuery();
 
                                     //INSERT DATA NEW PC NAME IN TABLE PRNSAL2
@@ -77,6 +77,7 @@ namespace Print_QR_Code_Normal
                                 }
                                 CreateCommand.Parameters.Clear();
                             }
+                            SetPrinter();
                         }
                     }
                     catch (Exception ex)

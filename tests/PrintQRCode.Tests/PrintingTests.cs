@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Print_QR_Code_Normal;
+using Xunit;
+using ZXing;
+
+namespace PrintQRCode.Tests
+{
+    // The print queue of the Print QR Code window (A4 layout and POS receipt) and the QR settings window.
+    // Pages are rendered by a PreviewPrintController, so what is checked is what the printer would get.
+    public class PrintingTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, Private).Invoke(form, args);
+        }
+
+        private static T Member<T>(object form, string name)
+        {
+            var p = form.GetType().GetProperty(name, Private);
+            return (T)(p != null ? p.GetValue(form) : form.GetType().GetField(name, Private).GetValue(form));
+        }
+
+        private static object Scalar(string sql)
+        {
+            return new SqlCommand(sql, ModuleQR.Conn).ExecuteScalar();
+        }
+
+        // Runs action and closes each message box it shows (Mono's MessageBoxForm); returns their texts.
+        private static List<string> Messages(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return texts;
+        }
+
+        // The Print QR Code window started on a fresh sample database with only the given queue rows waiting.
+        private static PrintQRInv Window(string db, params int[] queued)
+        {
+            TestDb.Use(db);
+            Scalar("UPDATE TBLPRNQR SET STATE1 = 2; " + string.Join("", queued.Select(i => "UPDATE TBLPRNQR SET STATE1 = 1 WHERE INDEX1 = " + i + ";")));
+            string[] settings = { "DBPATH", TestDb.Server, "DBNAME", db, "DBNOW", db, "USER1", "sa", "PCNAME", "SAFEPC" };
+            for (int i = 0; i < settings.Length; i += 2) Interaction.SaveSetting("SAFE1", "BASIC", settings[i], settings[i + 1]);
+            var form = new PrintQRInv();
+            Assert.Empty(Messages(() => Call(form, "PrintQRInv_Shown", form, EventArgs.Empty)));
+            form.Timer1.Stop();
+            form.PrintDoc.PrintController = new PreviewPrintController();
+            form.PrintPosal.PrintController = new PreviewPrintController();
+            return form;
+        }
+
+        private static Image[] Pages(PrintDocument doc)
+        {
+            return ((PreviewPrintController)doc.PrintController).GetPreviewPageInfo().Select(p => p.Image).ToArray();
+        }
+
+        private static string Read(Image page, BarcodeFormat format)
+        {
+            var reader = new BarcodeReader { AutoRotate = false };
+            reader.Options.TryHarder = true;
+            reader.Options.PossibleFormats = new List<BarcodeFormat> { format };
+            using (var big = new Bitmap(page, page.Width * 2, page.Height * 2))
+            {
+                var result = reader.Decode(big);
+                return result == null ? null : result.Text;
+            }
+        }
+
+        private static string Tlv(string time, string total, string vat)
+        {
+            return ModuleQR.SetTLVstr("صيدلية الأمان الطبية", "310458692300003", time, total, vat, "", "", "", "");
+        }
+
+        [Fact]
+        public void A4InvoiceFromTheQueuePrintsWithTheQrOfThatInvoiceAndLeavesTheQueue()
+        {
+            using (var form = Window("t_print_a4", 2))
+            {
+                Assert.Empty(Messages(() => Call(form, "ShowPrintInv")));
+                Image[] pages = Pages(form.PrintDoc);
+                Assert.Single(pages);
+                Assert.Equal(Tlv("2025-01-15T10:20:00Z", "51.58", "6.73"), Read(pages[0], BarcodeFormat.QR_CODE));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2")));
+                Assert.Equal("1", form.LblPrnCount1.Text);
+            }
+        }
+
+        [Fact]
+        public void PosReceiptFromTheQueuePrintsBarcodeAndQrOnThePosPrinter()
+        {
+            using (var form = Window("t_print_pos", 4))
+            {
+                Assert.Empty(Messages(() => Call(form, "ShowPrintInv")));
+                Image receipt = Pages(form.PrintPosal).Single();
+                Assert.Equal("1003", Read(receipt, BarcodeFormat.CODE_128));
+                Assert.Equal(Tlv("2025-03-10T12:05:00Z", "29.56", "3.86"), Read(receipt, BarcodeFormat.QR_CODE));
+                Assert.Equal("PDF", form.PrintPosal.PrinterSettings.PrinterName);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 4")));
+                Assert.Equal("1", form.LblPrnCount2.Text);
+                Assert.Contains("20.44  :  الباقـي للعميــل", Member<string>(form, "TextPrint3"));
+            }
+        }
+
+        [Fact]
+        public void SetQrSavesTheChosenQrAndExitReloadsTheSavedValues()
+        {
+            TestDb.Use("t_setqr");
+            Call(new PrintQRInv(), "SetPrinter");
+            var setQr = new SetQR();
+            setQr.Show();
+            setQr.ComboBox1.SelectedIndex = 1;
+            setQr.RadioButton3.Checked = true;
+            Assert.Equal(new[] { "Successful Operation" }, Messages(() => Call(setQr, "Button1_Click", setQr, EventArgs.Empty)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT QRec FROM TBLQRSET WHERE QRkind = 2")));
+            setQr.RadioButton6.Checked = true;
+            Assert.Equal(4, ModuleQR.QRec2);
+            setQr.Close();
+            Assert.Equal(1, ModuleQR.QRec2);
+            Assert.Equal(3, ModuleQR.QRec1);
+        }
+
+        [Fact]
+        public void TestPrintRefusesAnEmptyField()
+        {
+            TestDb.Use("t_testprint");
+            Call(new PrintQRInv(), "SetPrinter");
+            using (var setQr = new SetQR())
+            {
+                setQr.Show();
+                int printed = 0;
+                Member<PrintDocument>(setQr, "PrintDoc").PrintPage += (s, e) => printed++;
+                setQr.TextBox5.Text = "15";
+                Assert.Equal(new[] { "Please enter a value!" }, Messages(() => Call(setQr, "Button3_Click", setQr, EventArgs.Empty)));
+                Assert.Equal(0, printed);
+            }
+        }
+
+        [Fact]
+        public void ItemLinesOverOnePageContinueOnTheNextWithTheHeaderAgain()
+        {
+            using (var form = Window("t_print_pages", 3))
+            {
+                Call(form, "ShowPrintInv");
+                Assert.Equal(2, Pages(form.PrintDoc).Length);
+                Assert.Equal(2, Member<short>(form, "PageNumber"));
+                Assert.Equal("أربعة آلاف ومائتان وثلاثة عشر ريالاً وثماني هللات", Member<string>(form, "aTOTAL2"));
+                Assert.Equal("1447/03/22", Member<string>(form, "HijriDate"));
+            }
+        }
+
+        private static void Queue(int kind, int no1)
+        {
+            Scalar("INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME,INDEX1) VALUES ('SAFEPC',''," + kind + "," + no1 + ",1,'SAFE',20)");
+        }
+
+        [Theory]
+        [InlineData(3, 2001, "LblPrnCount3")]
+        [InlineData(7, 5001, "LblPrnCount7")]
+        [InlineData(10, 8001, "LblPrnCount10")]
+        public void EachKindCountsUnderItsOwnLabel(int kind, int no1, string counter)
+        {
+            using (var form = Window("t_print_count"))
+            {
+                Queue(kind, no1);
+                Call(form, "ShowPrintInv");
+                Assert.Equal("1", Member<Label>(form, counter).Text);
+                Assert.Equal("0", form.LblPrnCount1.Text);
+            }
+        }
+
+        [Fact]
+        public void TemporaryPurchaseInvoiceReadsItsHeader()
+        {
+            using (var form = Window("t_print_mpur"))
+            {
+                Queue(12, 9501);
+                Call(form, "ShowPrintInv");
+                Assert.Single(Pages(form.PrintDoc));
+                Assert.Equal("فاتورة مشتريات مؤقتة", Member<string>(form, "KIND"));
+                Assert.Equal("939.44", Member<string>(form, "TOTAL2"));
+                Assert.Equal("شركة سدير للأدوية", Member<string>(form, "ACCNAME1"));
+            }
+        }
+
+        [Fact]
+        public void MissingInvoiceIsNotPrintedButLeavesTheQueue()
+        {
+            using (var form = Window("t_print_missing"))
+            {
+                Queue(1, 9999);
+                int printed = 0;
+                form.PrintDoc.PrintPage += (s, e) => printed++;
+                Assert.Equal(new[] { "Sorry, Invoice number 9999 does not exist!" }, Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Equal(0, printed);
+                Assert.Equal("0", form.LblPrnCount1.Text);
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 20")));
+            }
+        }
+
+        [Fact]
+        public void CopyErrorCopiesTheErrorList()
+        {
+            using (var form = new PrintQRInv())
+            {
+                form.ListBox1.Items.AddRange(new object[] { "1 - first", "2 - second" });
+                Assert.Equal(new[] { "Copy completed successfully" }, Messages(() => Call(form, "Button3_Click", form, EventArgs.Empty)));
+                Assert.Equal("1 - first\r\n2 - second\r\n", Clipboard.GetText().Replace(Environment.NewLine, "\r\n"));
+            }
+        }
+    }
+}
