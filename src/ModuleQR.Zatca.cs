@@ -83,7 +83,7 @@ namespace Print_QR_Code_Normal
                     var a = ZkRows("SELECT BNO,STR,SNO,DIS,POC,CIT FROM NATADR WHERE NO1 = @No1", "@No1", (int)D(h, credit ? "NO3" : "NO2"));
                     if (a.Count > 0)
                     {
-                        cus.StreetName = V(a[0], "STR"); cus.AdditionalStreetAddress = V(a[0], "BNO"); cus.BuildingNumber = V(a[0], "SNO");
+                        cus.StreetName = V(a[0], "STR"); cus.AdditionalStreetAddress = V(a[0], "SNO"); cus.BuildingNumber = V(a[0], "BNO");
                         cus.DistrictName = V(a[0], "DIS"); cus.ZipCode = V(a[0], "POC"); cus.CityName = V(a[0], "CIT"); cus.RegionName = cus.CityName;
                     }
                 }

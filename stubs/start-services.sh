@@ -17,6 +17,7 @@ lpadmin -d PDF
 
 # MariaDB with the SAFE database for BillingMonitor
 if ! mysqladmin ping --silent 2>/dev/null; then
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld 2>/dev/null || true
   (mysqld_safe >"$LOG/mariadb.log" 2>&1 &)
   for i in $(seq 30); do mysqladmin ping --silent 2>/dev/null && break; sleep 1; done
 fi

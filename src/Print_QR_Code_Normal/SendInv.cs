@@ -77,6 +77,21 @@ namespace Print_QR_Code_Normal
             DataGridView2.Columns[0].Width = 200;
             DataGridView2.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             DataGridView2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            DataGridView1.CellValueChanged += FitRows;
+            DataGridView2.CellValueChanged += FitRows;
+            _ = DataGridView2.Handle;   // made now: made later, when its tab is first shown, it binds afresh and loses SetGridView2's columns
+        }
+
+        // Mono sizes a row for one line of text without its padding (the 14pt cells then draw nothing) and never for
+        // wrapped text: each row is made as high as its State text (the answer from ZATCA, with its reasons) needs,
+        // but no higher than the grid shows (Mono cannot move the current cell on from a row higher than that).
+        private void FitRows(object sender, EventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            int most = Math.Max(30, grid.ClientSize.Height - grid.ColumnHeadersHeight - SystemInformation.HorizontalScrollBarHeight);
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Height = Math.Min(most, Math.Max(30, TextRenderer.MeasureText(Conversions.ToString(row.Cells[0].Value) + " ", grid.DefaultCellStyle.Font,
+                    new Size(grid.Columns[0].Width - 8, 0), TextFormatFlags.WordBreak).Height + 8));
         }
 
         private void SendInv_Shown(object sender, EventArgs e)
@@ -100,6 +115,7 @@ namespace Print_QR_Code_Normal
                     Button1.Text = "Stop Send";
                     PB1.Maximum = DataGridView1.RowCount - 1;
                     ModuleQR.FindcHK = false;
+                    int notSent = 0;
                     var loopTo = DataGridView1.RowCount - 1;
                     for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
                     {
@@ -116,6 +132,8 @@ namespace Print_QR_Code_Normal
                             No1 = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(DataGridView1[2, i].Value));
                             bool recStatus = await ModuleQR.LoadInvZatca(No1, "ASAL");
                             DataGridView1[0, i].Value = ModuleQR.MessageInv;
+                            if (!recStatus)
+                                notSent++;
                         }
 
                         if (ModuleQR.FindcHK)
@@ -129,7 +147,7 @@ namespace Print_QR_Code_Normal
                     if (!ModuleQR.FindcHK)
                     {
                         Button1.Text = "Send All";
-                        MessageBox.Show("Invoices were sent successfully", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(notSent == 0 ? "Invoices were sent successfully" : notSent + " invoice(s) were not accepted, see State", "Warning message", MessageBoxButtons.OK, notSent == 0 ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
                     }
                 }
                 else
@@ -225,7 +243,7 @@ namespace Print_QR_Code_Normal
 
         private void DataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex != 0 && DataGridView1.RowCount > e.RowIndex && DataGridView1.ColumnCount > 3 && !Information.IsDBNull(RuntimeHelpers.GetObjectValue(DataGridView1[3, 1].Value)) && !(Information.IsNothing(DataGridView1[3, 1])))
+            if (e.RowIndex >= 0 && DataGridView1.RowCount > e.RowIndex && DataGridView1.ColumnCount > 3 && !Information.IsDBNull(RuntimeHelpers.GetObjectValue(DataGridView1[3, e.RowIndex].Value)) && !(Information.IsNothing(DataGridView1[3, e.RowIndex])))
             {
                 int No1 = Conversions.ToInteger(DataGridView1[3, e.RowIndex].Value);
                 string VatInv = Conversions.ToString(DataGridView1[6, e.RowIndex].Value);
@@ -237,7 +255,7 @@ namespace Print_QR_Code_Normal
 
         private void DataGridView2_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex != 0 && DataGridView2.RowCount > e.RowIndex && DataGridView2.ColumnCount > 4 && !Information.IsDBNull(RuntimeHelpers.GetObjectValue(DataGridView2[4, 1].Value)) && !(Information.IsNothing(DataGridView2[4, 1])))
+            if (e.RowIndex >= 0 && DataGridView2.RowCount > e.RowIndex && DataGridView2.ColumnCount > 4 && !Information.IsDBNull(RuntimeHelpers.GetObjectValue(DataGridView2[4, e.RowIndex].Value)) && !(Information.IsNothing(DataGridView2[4, e.RowIndex])))
             {
                 int No1 = Conversions.ToInteger(DataGridView2[4, e.RowIndex].Value);
                 string VatInv = Conversions.ToString(DataGridView2[7, e.RowIndex].Value);
@@ -273,7 +291,7 @@ namespace Print_QR_Code_Normal
             DataGridView1.ScrollBars = ScrollBars.Both;
             if (ModuleQR.HasVScrollBar(DataGridView1))
                 DataGridView1.Columns[4].Width = 380;
-            DataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            FitRows(DataGridView1, null);
             DataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
@@ -305,7 +323,7 @@ namespace Print_QR_Code_Normal
             DataGridView2.ScrollBars = ScrollBars.Both;
             if (ModuleQR.HasVScrollBar(DataGridView2))
                 DataGridView2.Columns[5].Width = 320;
-            DataGridView2.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
+            FitRows(DataGridView2, null);
         }
 
         private void FillInv()
@@ -485,8 +503,8 @@ namespace Print_QR_Code_Normal
                 { "IdentityType", () => ModuleQR.MySup.IdentityType = "CRN" },
                 { "SellerTRN", () => ModuleQR.MySup.SellerTRN = ModuleQR.SellerTRN },
                 { "StreetName", () => ModuleQR.MySup.StreetName = ModuleQR.stValue },
-                { "AdditionalStreetAddress", () => ModuleQR.MySup.AdditionalStreetAddress = ModuleQR.bnValue },
-                { "BuildingNumber", () => ModuleQR.MySup.BuildingNumber = ModuleQR.snValue },
+                { "AdditionalStreetAddress", () => ModuleQR.MySup.AdditionalStreetAddress = ModuleQR.snValue },
+                { "BuildingNumber", () => ModuleQR.MySup.BuildingNumber = ModuleQR.bnValue },
                 { "CityName", () => ModuleQR.MySup.CityName = ModuleQR.ciValue },
                 { "CountryCode", () => ModuleQR.MySup.CountryCode = "SA" },
                 { "DistrictName", () => ModuleQR.MySup.DistrictName = ModuleQR.diValue },
@@ -554,8 +572,8 @@ namespace Print_QR_Code_Normal
                 ModuleQR.MyCus.IdentityType = "NAT";
                 ModuleQR.MyCus.VatRegNumber = VatInv;
                 ModuleQR.MyCus.StreetName = st;
-                ModuleQR.MyCus.AdditionalStreetAddress = bn;
-                ModuleQR.MyCus.BuildingNumber = sn;
+                ModuleQR.MyCus.AdditionalStreetAddress = sn;
+                ModuleQR.MyCus.BuildingNumber = bn;
                 ModuleQR.MyCus.CityName = ci;
                 ModuleQR.MyCus.CountryCode = "SA";
                 ModuleQR.MyCus.DistrictName = di;
@@ -601,8 +619,7 @@ namespace Print_QR_Code_Normal
                         object cellValue0 = DataGridView1[0, i].Value;
                         object cellValue2 = DataGridView1[2, i].Value;
 
-                        if (cellValue0 != null && !Information.IsDBNull(cellValue0) &&
-                            Operators.CompareString(cellValue0.ToString(), "", false) == 0 &&
+                        if (Operators.ConditionalCompareObjectEqual(cellValue0, "", false) &&
                             cellValue2 != null && !Information.IsDBNull(cellValue2))
                         {
                             string No1Value = cellValue2.ToString();
@@ -659,8 +676,7 @@ namespace Print_QR_Code_Normal
                         object cellValue0 = DataGridView2[0, i].Value;
                         object cellValue2 = DataGridView2[2, i].Value;
 
-                        if (cellValue0 != null && !Information.IsDBNull(cellValue0) &&
-                            Operators.CompareString(cellValue0.ToString(), "", false) == 0 &&
+                        if (Operators.ConditionalCompareObjectEqual(cellValue0, "", false) &&
                             cellValue2 != null && !Information.IsDBNull(cellValue2))
                         {
                             string No1Value = cellValue2.ToString();

@@ -50,6 +50,8 @@ namespace Print_QR_Code_Normal
         private bool ExitSub;
         private void ZatkaAddPC_Load(object sender, EventArgs e)
         {
+            if (ModuleQR.StartLink > DateTimePicker1.MinDate)
+                DateTimePicker1.Value = ModuleQR.StartLink;   // the Start Link in use, not today (which would hide every older unsent invoice)
         }
 
         private void Button1_Click(object sender, EventArgs e)
@@ -106,6 +108,8 @@ namespace Print_QR_Code_Normal
                 TextBox1.Focus();
                 return;
             }
+
+            TextBox1.Clear();   // this form is shown again (ShowDialog, then Close only hides it): the password is typed anew
 
             ModuleQR.StartLink = DateTimePicker1.Value.Date;
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
