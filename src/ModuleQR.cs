@@ -118,6 +118,17 @@ namespace Print_QR_Code_Normal
                 UserSql, SqlPassword, db, DBpath1);
         }
 
+        // The print side's settings (registry SAFE1/BASIC), as Form1_Load reads them
+        public static void ReadBasicSettings()
+        {
+            DBpath1 = Microsoft.VisualBasic.Interaction.GetSetting("SAFE1", "BASIC", "DBPATH", "");
+            DBName1 = Microsoft.VisualBasic.Interaction.GetSetting("SAFE1", "BASIC", "DBNAME", "");
+            UserSql = Microsoft.VisualBasic.Interaction.GetSetting("SAFE1", "BASIC", "USER1", "");
+            SqlPassword = "<SQL_PASSWORD>";
+            MyName = Microsoft.VisualBasic.Interaction.GetSetting("SAFE1", "BASIC", "PCNAME", Environment.MachineName);
+            FOLDER1 = Microsoft.VisualBasic.Interaction.GetSetting("SAFE1", "BASIC", "SETFLD", "");
+        }
+
         // con = Nothing: (re)create and open Conn; else set and open con. Errors are swallowed: callers test .State
         public static void SetConnSQL(string db, SqlConnection con)
         {

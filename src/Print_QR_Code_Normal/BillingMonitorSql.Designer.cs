@@ -222,11 +222,7 @@ namespace Print_QR_Code_Normal
         {
             try
             {
-                ModuleQR.DBpath1 = Interaction.GetSetting("SAFE1", "BASIC", "DBPATH", "");
-                ModuleQR.DBName1 = Interaction.GetSetting("SAFE1", "BASIC", "DBNAME", "");
-                ModuleQR.UserSql = Interaction.GetSetting("SAFE1", "BASIC", "USER1", "");
-                ModuleQR.SqlPassword = "<SQL_PASSWORD>";
-                ModuleQR.MyName = Interaction.GetSetting("SAFE1", "BASIC", "PCNAME", Environment.MachineName);
+                ModuleQR.ReadBasicSettings();
                 ModuleQR.MyNameRep = ModuleQR.MyName;
                 if (ModuleQR.DBpath1.Trim() == "" | ModuleQR.DBName1.Trim() == "" | ModuleQR.UserSql.Trim() == "")
                 {
@@ -336,28 +332,22 @@ namespace Print_QR_Code_Normal
                     {
                         if (ModuleQR.Conn.State == ConnectionState.Open)
                         {
-                            // On the UI thread: ShowPrintInv fills the grid and shows message boxes
-                            try
-                            {
-                                ShowPrintInv();
-                            }
-                            finally
-                            {
-                                TimerRun = false;
-                            }
+                            ShowPrintInv(); // on the UI thread: it fills the grid and shows message boxes
                         }
                         else
                         {
                             ModuleQR.SetConnSQL(ModuleQR.DBName1, null);
-                            TimerRun = false;
                         }
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
                         Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                        TimerRun = false;
                         ProjectData.ClearProjectError();
+                    }
+                    finally
+                    {
+                        TimerRun = false;
                     }
                 }
             }

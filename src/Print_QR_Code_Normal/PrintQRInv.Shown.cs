@@ -16,12 +16,7 @@ namespace Print_QR_Code_Normal
             {
                 try
                 {
-                    ModuleQR.DBpath1 = Interaction.GetSetting("SAFE1", "BASIC", "DBPATH", "");
-                    ModuleQR.DBName1 = Interaction.GetSetting("SAFE1", "BASIC", "DBNAME", "");
-                    ModuleQR.UserSql = Interaction.GetSetting("SAFE1", "BASIC", "USER1", "");
-                    ModuleQR.SqlPassword = "<SQL_PASSWORD>";
-                    ModuleQR.MyName = Interaction.GetSetting("SAFE1", "BASIC", "PCNAME", Environment.MachineName);
-                    ModuleQR.FOLDER1 = Interaction.GetSetting("SAFE1", "BASIC", "SETFLD", "");
+                    ModuleQR.ReadBasicSettings();
                 }
                 catch (Exception ex)
                 {
