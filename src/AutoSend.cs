@@ -44,33 +44,6 @@ namespace Print_QR_Code_Normal
             RadioButton1.Checked = true;
             SetupDataGridView();
             ComboBox1.SelectedIndex = 0;
-            LoadSchedule();
-        }
-
-        // Shows the saved schedule (AutoSend{Sim}), if there is one
-        internal void LoadSchedule()
-        {
-            try
-            {
-                using (var conn = new SqlConnection(connString))
-                {
-                    conn.Open();
-                    using (var cmd = new SqlCommand("SELECT ss, Day, Time FROM AutoSend" + ModuleQR.Sim, conn))
-                    using (var reader = cmd.ExecuteReader())
-                    {
-                        if (reader.Read())
-                        {
-                            if (Convert.ToBoolean(reader["ss"])) RadioButton1.Checked = true; else RadioButton2.Checked = true;
-                            ComboBox1.SelectedIndex = Convert.ToInt32(reader["Day"]);
-                            DateTimePicker1.Value = DateTime.Today + reader.GetTimeSpan(reader.GetOrdinal("Time"));
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
         }
 
         private void SetupDataGridView()
@@ -95,16 +68,6 @@ namespace Print_QR_Code_Normal
         private void Button1_Click(object sender, EventArgs e)
         {
             // Save settings
-            try
-            {
-                SaveData(); // Store the schedule in the database (first: Start reads it back)
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error Save Data!" + "\r\n" + ex.Message, "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
             var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
 
             if (RadioButton1.Checked)
@@ -121,6 +84,8 @@ namespace Print_QR_Code_Normal
             }
 
             config.Save(System.Configuration.ConfigurationSaveMode.Modified);
+
+            SaveData(); // Store the schedule in the database
         }
 
         private void Button2_Click(object sender, EventArgs e)
@@ -141,7 +106,7 @@ namespace Print_QR_Code_Normal
             MessageBox.Show("Invoices sent at: " + DateTime.Now.ToString());
         }
 
-        internal void SaveData()
+        private void SaveData()
         {
             using (var conn = new SqlConnection(connString))
             {
@@ -152,11 +117,7 @@ namespace Print_QR_Code_Normal
                     cmd.Parameters.AddWithValue("@ss", RadioButton1.Checked);
                     cmd.Parameters.AddWithValue("@Day", Convert.ToInt32(ComboBox1.SelectedIndex));
                     cmd.Parameters.AddWithValue("@Time", DateTimePicker1.Value.TimeOfDay);
-                    if (cmd.ExecuteNonQuery() == 0) // no row yet
-                    {
-                        cmd.CommandText = "INSERT INTO AutoSend" + ModuleQR.Sim + " (ss, Time, Day) VALUES (@ss, @Time, @Day)";
-                        cmd.ExecuteNonQuery();
-                    }
+                    cmd.ExecuteNonQuery();
                 }
             }
         }

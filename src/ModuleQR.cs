@@ -58,13 +58,6 @@ namespace Print_QR_Code_Normal
         public static bool Landscape;
         public static bool DEFMARG;
 
-        // CR is read by SendInv; COMPANY2.CR is loaded into CommercialRegisterText: one value
-        public static string CR
-        {
-            get { return CommercialRegisterText; }
-            set { CommercialRegisterText = value; }
-        }
-
         // ---------------------------------------------------------------- QR settings (TBLQRSET)
         public static byte QRsize1;
         public static byte QRsize2;

@@ -542,7 +542,7 @@ namespace Print_QR_Code_Normal
         }
 
         // Reads the saved schedule (AutoSend{Sim}) and waits for it: any earlier wait is cancelled first
-        internal void SetAuto()
+        private void SetAuto()
         {
             if (cts != null)
             {
@@ -574,6 +574,9 @@ namespace Print_QR_Code_Normal
                                 cts = new CancellationTokenSource();
                                 Button7.Text = "Automatic Sending ( Stop )";
                                 _ = AutoSending(day, time, cts.Token);
+
+                                // Show a message box with the date and time of the job
+                                System.Windows.Forms.MessageBox.Show("الوقت المستهدف: " + GetNextTargetDate(day, time, DateTime.Now).ToString());
                             }
                             else
                             {
@@ -604,7 +607,7 @@ namespace Print_QR_Code_Normal
         }
 
         // The next run at or after now: day 0 = all days, 1 = Saturday ... 7 = Friday (AutoSend's list), at time
-        internal static DateTime GetNextTargetDate(int day, TimeSpan time, DateTime now)
+        private static DateTime GetNextTargetDate(int day, TimeSpan time, DateTime now)
         {
             // Start with the difference between today and the day the job should run (Saturday = 1 -> DayOfWeek 6)
             int daysUntilNextRun = day == 0 ? 0 : checked((day + 5) % 7 - (int)now.DayOfWeek + 7) % 7;
@@ -701,7 +704,7 @@ namespace Print_QR_Code_Normal
         private CancellationTokenSource cts;
         private string connString;
         // Waits for delay, then sends the unsent invoices as SendInv does; the number sent, or -1 when cancelled
-        internal async Task<int> SendInvoices(TimeSpan delay, CancellationToken cancellationToken)
+        private async Task<int> SendInvoices(TimeSpan delay, CancellationToken cancellationToken)
         {
             try
             {
@@ -710,6 +713,7 @@ namespace Print_QR_Code_Normal
             }
             catch (TaskCanceledException ex)
             {
+                MessageBox.Show("تم إلغاء الحدث المجدول.");
                 return -1;
             }
 
@@ -797,7 +801,14 @@ namespace Print_QR_Code_Normal
         public void ChangeSending(string ButtonText)
         {
             Button7.Text = ButtonText;
-            SetAuto();   // the saved schedule: wait for it, or stop
+            // AutoSend saves the schedule after this call: wait for it, or stop, once AutoSend is closed
+            My.MyProject.Forms.AutoSend.FormClosed -= AutoSend_FormClosed;
+            My.MyProject.Forms.AutoSend.FormClosed += AutoSend_FormClosed;
+        }
+
+        private void AutoSend_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            SetAuto();
         }
 
         private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)

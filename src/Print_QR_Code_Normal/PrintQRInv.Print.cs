@@ -307,7 +307,7 @@ namespace Print_QR_Code_Normal
                 {
                     TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID2, "0.00") + "  :  المدفوع شـبـكـة" + "\r\n";
                 }
-                if (PAID1 + PAID2 > TOTAL2)
+                if (PAID1 + PAID2 != TOTAL2)
                 {
                     TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "  :  الباقـي للعميــل" + "\r\n";
                 }

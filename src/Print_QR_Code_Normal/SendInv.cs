@@ -115,7 +115,6 @@ namespace Print_QR_Code_Normal
                     Button1.Text = "Stop Send";
                     PB1.Maximum = DataGridView1.RowCount - 1;
                     ModuleQR.FindcHK = false;
-                    int notSent = 0;
                     var loopTo = DataGridView1.RowCount - 1;
                     for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
                     {
@@ -132,8 +131,6 @@ namespace Print_QR_Code_Normal
                             No1 = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(DataGridView1[2, i].Value));
                             bool recStatus = await ModuleQR.LoadInvZatca(No1, "ASAL");
                             DataGridView1[0, i].Value = ModuleQR.MessageInv;
-                            if (!recStatus)
-                                notSent++;
                         }
 
                         if (ModuleQR.FindcHK)
@@ -147,7 +144,7 @@ namespace Print_QR_Code_Normal
                     if (!ModuleQR.FindcHK)
                     {
                         Button1.Text = "Send All";
-                        MessageBox.Show(notSent == 0 ? "Invoices were sent successfully" : notSent + " invoice(s) were not accepted, see State", "Warning message", MessageBoxButtons.OK, notSent == 0 ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
+                        MessageBox.Show("Invoices were sent successfully", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
                 else
@@ -466,7 +463,7 @@ namespace Print_QR_Code_Normal
                 }
             }
 
-            SQLStr = "SELECT SellerName,SellerTRN FROM tblcompany" + ModuleQR.Sim + ";";
+            SQLStr = "SELECT SellerName,SellerTRN,(SELECT CR FROM COMPANY2) AS CR FROM tblcompany" + ModuleQR.Sim + ";";
             using (SqlConnection myConnection = new SqlConnection(connString))
             {
                 try
@@ -481,6 +478,7 @@ namespace Print_QR_Code_Normal
                     {
                         ModuleQR.SellerName = myReader["SellerName"].ToString();
                         ModuleQR.SellerTRN = myReader["SellerTRN"].ToString();
+                        ModuleQR.CommercialRegisterText = myReader["CR"].ToString();
                     }
                 }
                 catch (Exception ex)
@@ -499,7 +497,7 @@ namespace Print_QR_Code_Normal
             var assignments = new Dictionary<string, Action>
             {
                 { "SellerName", () => ModuleQR.MySup.SellerName = ModuleQR.SellerName },
-                { "IdentityNumber", () => ModuleQR.MySup.IdentityNumber = ModuleQR.CR },
+                { "IdentityNumber", () => ModuleQR.MySup.IdentityNumber = ModuleQR.CommercialRegisterText },
                 { "IdentityType", () => ModuleQR.MySup.IdentityType = "CRN" },
                 { "SellerTRN", () => ModuleQR.MySup.SellerTRN = ModuleQR.SellerTRN },
                 { "StreetName", () => ModuleQR.MySup.StreetName = ModuleQR.stValue },

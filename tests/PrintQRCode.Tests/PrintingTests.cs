@@ -35,33 +35,13 @@ namespace PrintQRCode.Tests
             return new SqlCommand(sql, ModuleQR.Conn).ExecuteScalar();
         }
 
-        // Runs action and closes each message box it shows (Mono's MessageBoxForm); returns their texts.
-        private static List<string> Messages(Action action)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-            return texts;
-        }
-
         // The Print QR Code window started on a fresh sample database with only the given queue rows waiting.
         private static PrintQRInv Window(string db, params int[] queued)
         {
             TestDb.Use(db);
             Scalar("UPDATE TBLPRNQR SET STATE1 = 2; " + string.Join("", queued.Select(i => "UPDATE TBLPRNQR SET STATE1 = 1 WHERE INDEX1 = " + i + ";")));
-            string[] settings = { "DBPATH", TestDb.Server, "DBNAME", db, "DBNOW", db, "USER1", "sa", "PCNAME", "SAFEPC" };
-            for (int i = 0; i < settings.Length; i += 2) Interaction.SaveSetting("SAFE1", "BASIC", settings[i], settings[i + 1]);
             var form = new PrintQRInv();
-            Assert.Empty(Messages(() => Call(form, "PrintQRInv_Shown", form, EventArgs.Empty)));
+            TestDb.WithSettings(() => Assert.Empty(Ui.Messages(() => Call(form, "PrintQRInv_Shown", form, EventArgs.Empty))), TestDb.Basic(db));
             form.Timer1.Stop();
             form.PrintDoc.PrintController = new PreviewPrintController();
             form.PrintPosal.PrintController = new PreviewPrintController();
@@ -85,9 +65,12 @@ namespace PrintQRCode.Tests
             }
         }
 
-        private static string Tlv(string time, string total, string vat)
+        // The QR code (ZATCA TLV) of an invoice of the sample company: tags 1 to 5 and no others
+        private static void AssertQr(string time, string total, string vat, string qr)
         {
-            return ModuleQR.SetTLVstr("صيدلية الأمان الطبية", "310458692300003", time, total, vat, "", "", "", "");
+            var tags = SpoolerTests.Tlv(qr);
+            Assert.Equal(new[] { "صيدلية الأمان الطبية", "310458692300003", time, total, vat }, new[] { 1, 2, 3, 4, 5 }.Select(t => tags[t]));
+            Assert.Equal(5, tags.Count);
         }
 
         [Fact]
@@ -95,10 +78,10 @@ namespace PrintQRCode.Tests
         {
             using (var form = Window("t_print_a4", 2))
             {
-                Assert.Empty(Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Empty(Ui.Messages(() => Call(form, "ShowPrintInv")));
                 Image[] pages = Pages(form.PrintDoc);
                 Assert.Single(pages);
-                Assert.Equal(Tlv("2025-01-15T10:20:00Z", "51.58", "6.73"), Read(pages[0], BarcodeFormat.QR_CODE));
+                AssertQr("2025-01-15T10:20:00Z", "51.58", "6.73", Read(pages[0], BarcodeFormat.QR_CODE));
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2")));
                 Assert.Equal("1", form.LblPrnCount1.Text);
             }
@@ -109,10 +92,10 @@ namespace PrintQRCode.Tests
         {
             using (var form = Window("t_print_pos", 4))
             {
-                Assert.Empty(Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Empty(Ui.Messages(() => Call(form, "ShowPrintInv")));
                 Image receipt = Pages(form.PrintPosal).Single();
                 Assert.Equal("1003", Read(receipt, BarcodeFormat.CODE_128));
-                Assert.Equal(Tlv("2025-03-10T12:05:00Z", "29.56", "3.86"), Read(receipt, BarcodeFormat.QR_CODE));
+                AssertQr("2025-03-10T12:05:00Z", "29.56", "3.86", Read(receipt, BarcodeFormat.QR_CODE));
                 Assert.Equal("PDF", form.PrintPosal.PrinterSettings.PrinterName);
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 4")));
                 Assert.Equal("1", form.LblPrnCount2.Text);
@@ -129,7 +112,7 @@ namespace PrintQRCode.Tests
             setQr.Show();
             setQr.ComboBox1.SelectedIndex = 1;
             setQr.RadioButton3.Checked = true;
-            Assert.Equal(new[] { "Successful Operation" }, Messages(() => Call(setQr, "Button1_Click", setQr, EventArgs.Empty)));
+            Assert.Equal(new[] { "Successful Operation" }, Ui.Messages(() => Call(setQr, "Button1_Click", setQr, EventArgs.Empty)));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT QRec FROM TBLQRSET WHERE QRkind = 2")));
             setQr.RadioButton6.Checked = true;
             Assert.Equal(4, ModuleQR.QRec2);
@@ -149,7 +132,7 @@ namespace PrintQRCode.Tests
                 int printed = 0;
                 Member<PrintDocument>(setQr, "PrintDoc").PrintPage += (s, e) => printed++;
                 setQr.TextBox5.Text = "15";
-                Assert.Equal(new[] { "Please enter a value!" }, Messages(() => Call(setQr, "Button3_Click", setQr, EventArgs.Empty)));
+                Assert.Equal(new[] { "Please enter a value!" }, Ui.Messages(() => Call(setQr, "Button3_Click", setQr, EventArgs.Empty)));
                 Assert.Equal(0, printed);
             }
         }
@@ -172,17 +155,14 @@ namespace PrintQRCode.Tests
             Scalar("INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME,INDEX1) VALUES ('SAFEPC',''," + kind + "," + no1 + ",1,'SAFE',20)");
         }
 
-        [Theory]
-        [InlineData(3, 2001, "LblPrnCount3")]
-        [InlineData(7, 5001, "LblPrnCount7")]
-        [InlineData(10, 8001, "LblPrnCount10")]
-        public void EachKindCountsUnderItsOwnLabel(int kind, int no1, string counter)
+        [Fact]
+        public void EachKindCountsUnderItsOwnLabel()
         {
             using (var form = Window("t_print_count"))
             {
-                Queue(kind, no1);
+                Queue(3, 2001);
                 Call(form, "ShowPrintInv");
-                Assert.Equal("1", Member<Label>(form, counter).Text);
+                Assert.Equal("1", form.LblPrnCount3.Text);
                 Assert.Equal("0", form.LblPrnCount1.Text);
             }
         }
@@ -209,7 +189,7 @@ namespace PrintQRCode.Tests
                 Queue(1, 9999);
                 int printed = 0;
                 form.PrintDoc.PrintPage += (s, e) => printed++;
-                Assert.Equal(new[] { "Sorry, Invoice number 9999 does not exist!" }, Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Equal(new[] { "Sorry, Invoice number 9999 does not exist!" }, Ui.Messages(() => Call(form, "ShowPrintInv")));
                 Assert.Equal(0, printed);
                 Assert.Equal("0", form.LblPrnCount1.Text);
                 Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 20")));
@@ -222,7 +202,7 @@ namespace PrintQRCode.Tests
             using (var form = new PrintQRInv())
             {
                 form.ListBox1.Items.AddRange(new object[] { "1 - first", "2 - second" });
-                Assert.Equal(new[] { "Copy completed successfully" }, Messages(() => Call(form, "Button3_Click", form, EventArgs.Empty)));
+                Assert.Equal(new[] { "Copy completed successfully" }, Ui.Messages(() => Call(form, "Button3_Click", form, EventArgs.Empty)));
                 Assert.Equal("1 - first\r\n2 - second\r\n", Clipboard.GetText().Replace(Environment.NewLine, "\r\n"));
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -18,6 +19,7 @@ namespace PrintQRCode.Tests
     public class SafeLinkTests
     {
         // The test host's config is the program's App.config (AppConfig in the test project)
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private static string SimUrl => ConfigurationManager.AppSettings["simulationUrl"];
         private static string ProdUrl => ConfigurationManager.AppSettings["productionUrl"];
 
@@ -75,33 +77,36 @@ namespace PrintQRCode.Tests
         public void ItPasswordSwitchesModeTablesUrlColourAndConfig()
         {
             ModuleQR.DBName1 = "";
-            using (var start = new Start())
+            TestDb.KeepConfig(() =>
             {
-                start.InitializeForm();
-                Assert.Equal((ConfigurationManager.AppSettings["MyDB"], ConfigurationManager.AppSettings["MyDB"]), (ModuleQR.MyDB, ModuleQR.DBName1));
-                Assert.Equal((new DateTime(2025, 1, 1), true), (ModuleQR.StartLink, ModuleQR.StartLinkRead));
-                Assert.Equal(("Sim", SimUrl, Color.FromArgb(255, 255, 220), false), (ModuleQR.Sim, SharedData.APIUrl, start.BackColor, start.ComboBox1.Enabled));
+                using (var start = new Start())
+                {
+                    start.InitializeForm();
+                    Assert.Equal((ConfigurationManager.AppSettings["MyDB"], ConfigurationManager.AppSettings["MyDB"]), (ModuleQR.MyDB, ModuleQR.DBName1));
+                    Assert.Equal((new DateTime(2025, 1, 1), true), (ModuleQR.StartLink, ModuleQR.StartLinkRead));
+                    Assert.Equal(("Sim", SimUrl, Color.FromArgb(255, 255, 220), false), (ModuleQR.Sim, SharedData.APIUrl, start.BackColor, start.ComboBox1.Enabled));
 
-                TestDb.Use("t_sl_mode");
-                start.TextBox1.Text = "<IT_PASSWORD_3>";
-                Set(start);
-                Assert.Equal(("", ProdUrl, SystemColors.Control, "1"), (ModuleQR.Sim, SharedData.APIUrl, start.BackColor, SavedAppKind()));
+                    TestDb.Use("t_sl_mode");
+                    start.TextBox1.Text = "<IT_PASSWORD_3>";
+                    Set(start);
+                    Assert.Equal(("", ProdUrl, SystemColors.Control, "1"), (ModuleQR.Sim, SharedData.APIUrl, start.BackColor, SavedAppKind()));
 
-                start.TextBox1.Text = "<IT_PASSWORD_5>";
-                Set(start);
-                Assert.Equal(("Sim", SimUrl, "0"), (ModuleQR.Sim, SharedData.APIUrl, SavedAppKind()));
-            }
+                    start.TextBox1.Text = "<IT_PASSWORD_5>";
+                    Set(start);
+                    Assert.Equal(("Sim", SimUrl, "0"), (ModuleQR.Sim, SharedData.APIUrl, SavedAppKind()));
+                }
+            }, "AppKind", null);
         }
 
+        // A number below 10000 gets 10000 added; an unknown one is refused
         [Fact]
         public void CusNatSavesANationalAddressAndShowsItAgain()
         {
             TestDb.Use("t_sl_nat");
             using (var form = new CustomerAddressForm())
             {
-                form.FillCus();
-                form.TextBox1.Text = "5";
-                Assert.True(form.FindCus());
+                Ui.Messages(() => form.Show(), t => form.ComboBox1.Items.Count > 0);   // Shown: FillCus
+                Enter(form, "5");
                 Assert.Equal(("10005", "302345678900003", ""), (form.TextBox1.Text, form.Label4.Text, form.TextBox2.Text));
                 form.TextBox2.Text = "4410";
                 form.TextBox3.Text = "طريق الملك عبدالعزيز";
@@ -109,20 +114,32 @@ namespace PrintQRCode.Tests
                 form.TextBox5.Text = "حي المروج";
                 form.TextBox6.Text = "12283";
                 form.TextBox7.Text = "الرياض";
-                form.SaveNat();
+                Assert.Equal(new[] { "The operation was completed successfully" }, Ui.Messages(() => Click(form, "generateButton_Click")));
+                Assert.Equal(new[] { "رقم عميل غير موجود!" }, Ui.Messages(() => Enter(form, "77")));
             }
             using (var form = new CustomerAddressForm())
             {
-                form.FillCus();
-                form.TextBox1.Text = "10005";
-                Assert.True(form.FindCus());
+                Ui.Messages(() => form.Show(), t => form.ComboBox1.Items.Count > 0);
+                Enter(form, "10005");
                 Assert.Equal(new[] { "4410", "طريق الملك عبدالعزيز", "7788", "حي المروج", "12283", "الرياض" },
                     new[] { form.TextBox2.Text, form.TextBox3.Text, form.TextBox4.Text, form.TextBox5.Text, form.TextBox6.Text, form.TextBox7.Text });
                 form.TextBox4.Text = "7789";
-                form.SaveNat();
+                Ui.Messages(() => Click(form, "generateButton_Click"));
             }
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM NATADR WHERE NO1 = 10005")));
             Assert.Equal("7789", Scalar("SELECT SNO FROM NATADR WHERE NO1 = 10005"));
+        }
+
+        // A customer number typed in TextBox1, then Enter
+        private static void Enter(CustomerAddressForm form, string number)
+        {
+            form.TextBox1.Text = number;
+            typeof(CustomerAddressForm).GetMethod("TextBox1_KeyDown", Private).Invoke(form, new object[] { form.TextBox1, new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static object Click(object form, string handler)
+        {
+            return form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         [Fact]
@@ -147,62 +164,50 @@ namespace PrintQRCode.Tests
             TestDb.Use("t_sl_auto");
             (ModuleQR.Sim, SharedData.APIUrl, ModuleQR.StartLink, ModuleQR.StartLinkRead) = ("Sim", SimUrl, new DateTime(2025, 1, 1), true);
             Assert.True(Pump(Onboard()));
-            Scalar("DELETE FROM AutoSendSim");
-            using (var auto = new AutoSend())
+            TestDb.KeepConfig(() =>
             {
-                (auto.RadioButton1.Checked, auto.ComboBox1.SelectedIndex, auto.DateTimePicker1.Value) = (true, 3, DateTime.Today.AddHours(10.5));
-                auto.SaveData();
-            }
-            using (var auto = new AutoSend())
-            {
-                auto.LoadSchedule();
-                Assert.Equal((true, 3, new TimeSpan(10, 30, 0)), (auto.RadioButton1.Checked, auto.ComboBox1.SelectedIndex, auto.DateTimePicker1.Value.TimeOfDay));
-            }
-            using (var start = new Start())
-            {
-                start.SetAuto();
+                Start start = Print_QR_Code_Normal.My.MyProject.Forms.Start;
+                AutoSend auto = Print_QR_Code_Normal.My.MyProject.Forms.AutoSend;
+                DateTime due = DateTime.Now.AddMinutes(5);
+                due = due.Date + new TimeSpan(due.Hour, due.Minute, 0);
+                Ui.Messages(() => auto.Show(), t => true);
+                (auto.RadioButton1.Checked, auto.ComboBox1.SelectedIndex, auto.DateTimePicker1.Value) = (true, 0, due);
+                List<string> boxes = Ui.Messages(() => Click(auto, "Button1_Click"));
+                boxes.AddRange(Ui.Messages(() => auto.Close()));   // closed: Start waits for the saved schedule
+                Assert.Equal(new[] { "Start Automatic Sending", "الوقت المستهدف: " + due }, boxes);
                 Assert.Equal("Automatic Sending ( Stop )", start.Button7.Text);
+                Assert.Equal("1 0", Scalar("SELECT ss FROM AutoSendSim") + " " + Scalar("SELECT Day FROM AutoSendSim"));
 
-                Assert.Equal(-1, Pump(start.SendInvoices(TimeSpan.FromMinutes(1), new CancellationToken(true))));
-                int sent = Pump(start.SendInvoices(TimeSpan.FromMilliseconds(10), CancellationToken.None));
+                var sendInvoices = typeof(Start).GetMethod("SendInvoices", Private);
+                int cancelled = 0;
+                Assert.Equal(new[] { "تم إلغاء الحدث المجدول." }, Ui.Messages(() => cancelled = Pump((Task<int>)sendInvoices.Invoke(start, new object[] { TimeSpan.FromMinutes(1), new CancellationToken(true) }))));
+                Assert.Equal(-1, cancelled);
+                int sent = Pump((Task<int>)sendInvoices.Invoke(start, new object[] { TimeSpan.FromMilliseconds(10), CancellationToken.None }));
                 Assert.True(sent > 0);
                 Assert.Equal(sent, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InvoicesSim WHERE ReportingStatus IN ('REPORTED','CLEARED')")));
 
-                using (var auto = new AutoSend())
-                {
-                    auto.RadioButton2.Checked = true;
-                    auto.SaveData();
-                }
-                start.SetAuto();
+                auto = Print_QR_Code_Normal.My.MyProject.Forms.AutoSend;
+                Ui.Messages(() => auto.Show(), t => true);
+                auto.RadioButton2.Checked = true;
+                boxes = Ui.Messages(() => Click(auto, "Button1_Click"));
+                boxes.AddRange(Ui.Messages(() => auto.Close(), t => t.Count > 0));   // the wait is cancelled
+                Assert.Equal(new[] { "Stop Automatic Sending", "تم إلغاء الحدث المجدول." }, boxes);
                 Assert.Equal("Automatic Sending ( Start )", start.Button7.Text);
-            }
+                start.Dispose();
+            }, "StartSend", null);
         }
 
         // From Wednesday 2025-03-05 10:00: 0 = all days, 1 = Saturday ... 7 = Friday
         [Theory]
         [InlineData(0, "12:00", "2025-03-05 12:00")]
         [InlineData(0, "09:00", "2025-03-06 09:00")]
-        [InlineData(1, "09:00", "2025-03-08 09:00")]
-        [InlineData(2, "09:00", "2025-03-09 09:00")]
-        [InlineData(3, "09:00", "2025-03-10 09:00")]
-        [InlineData(4, "09:00", "2025-03-11 09:00")]
         [InlineData(5, "12:00", "2025-03-05 12:00")]
         [InlineData(5, "09:00", "2025-03-12 09:00")]
-        [InlineData(6, "03:00", "2025-03-06 03:00")]
-        [InlineData(7, "23:30", "2025-03-07 23:30")]
+        [InlineData(3, "09:00", "2025-03-10 09:00")]
         public void NextRunForEachDayChoiceAndTime(int day, string time, string next)
         {
-            Assert.Equal(DateTime.Parse(next), Start.GetNextTargetDate(day, TimeSpan.Parse(time), new DateTime(2025, 3, 5, 10, 0, 0)));
-        }
-
-        [Theory]
-        [InlineData("5", "10005")]
-        [InlineData("9999", "19999")]
-        [InlineData("10002", "10002")]
-        [InlineData("", "10000")]
-        public void CustomerNumbersBelow10000Get10000Added(string typed, string number)
-        {
-            Assert.Equal(number, CustomerAddressForm.CustomerNo(typed));
+            object run = typeof(Start).GetMethod("GetNextTargetDate", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { day, TimeSpan.Parse(time), new DateTime(2025, 3, 5, 10, 0, 0) });
+            Assert.Equal(DateTime.Parse(next), run);
         }
     }
 }

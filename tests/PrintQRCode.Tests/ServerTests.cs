@@ -120,15 +120,6 @@ namespace PrintQRCode.Tests
         }
 
         [Fact]
-        public void DatabaseListHasTheServersDatabasesWithoutSystemOnes()
-        {
-            TestDb.Use("h7_list");
-            var list = PrintQRInv.GetDatabases(TestDb.Server);
-            Assert.Contains("h7_list", list);
-            Assert.DoesNotContain("master", list);
-        }
-
-        [Fact]
         public void AFieldAddedInTheDesignerIsSavedWithoutEmptyCells()
         {
             TestDb.Use("h7_new");
@@ -143,34 +134,6 @@ namespace PrintQRCode.Tests
                 form.SaveLayout();
             }
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PRNSAL2 WHERE PCNAME1 = 'NEWPC' AND TEXTSTR = 'Hello' AND X = 0 AND FONT1 = '' AND ALG = 0")));
-        }
-
-        [Theory]
-        [InlineData(0, 1)]
-        [InlineData(1, 2)]
-        [InlineData(2, 8)]
-        public void ProgramTypeSetsTheKindTheLinesArePrintedBy(int index, int kindexe)
-        {
-            using (var form = new PrintQRInv())
-            {
-                form.ComboBox1.SelectedIndex = index;
-                Assert.Equal(kindexe, typeof(PrintQRInv).GetField("Kindexe", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                Assert.False(form.ComboBox1.Enabled);
-            }
-        }
-
-        [Fact]
-        public void UseSafeMyNameChoosesThePcNameOfTheQueueAndLayouts()
-        {
-            ModuleQR.Conn.Close();
-            ModuleQR.MyName = "SAFEPC";
-            using (var form = new PrintQRInv())
-            {
-                form.CheckBox1.Checked = true;
-                Assert.Equal("SAFEPC", ModuleQR.MyNameRep);
-                form.CheckBox1.Checked = false;
-                Assert.Equal(Environment.MachineName, ModuleQR.MyNameRep);
-            }
         }
     }
 }

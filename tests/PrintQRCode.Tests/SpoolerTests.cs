@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,7 +9,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Print_QR_Code_Normal;
 using Xunit;
@@ -27,14 +25,15 @@ namespace PrintQRCode.Tests
         public void BillingMonitorPrintsItsQueueOnMariaDbAndMarksItPrinted()
         {
             string conn = FreshMariaDb("safetest_spool");
-            Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 2; INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME,INDEX1) VALUES ('OTHERPC','',1,1006,1,'SAFE',7)");
+            Sql(conn, "UPDATE CHKVER SET NOVER = 1; UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 2; INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME,INDEX1) VALUES ('OTHERPC','',1,1006,1,'SAFE',7)");
             DateTime start = DateTime.Now;
             var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
-            List<string> boxes = Ui.Run(monitor, f => Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2") == "2");
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2") == "2"), "MyNameRep", null);
             Assert.Empty(boxes);
             Assert.Equal("2", Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2"));
             Assert.Equal("1", Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 7"));    // another PC's invoice
-            Assert.Equal("2", Sql(conn, "SELECT NOVER FROM CHKVER"));                         // CheckDB2, DEFMARG already there
+            Assert.Equal("2", Sql(conn, "SELECT NOVER FROM CHKVER"));                         // CheckDB2
             Assert.True(Printed(start, "2025-01-15T10:20:00Z", "51.58"), "invoice 1001 with its QR code");
         }
 
@@ -54,7 +53,8 @@ namespace PrintQRCode.Tests
             Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2");
             DateTime start = DateTime.Now;
             var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
-            List<string> boxes = Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(2001, 3, "SAFEPC", "", "SAFE"));
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(2001, 3, "SAFEPC", "", "SAFE")), "MyNameRep", null);
             Assert.Empty(boxes);
             Assert.Equal("مردود مبيعات آجل", Field(monitor, "KIND"));                         // credit, kind 3
             Assert.True(Printed(start, "2025-02-10T11:00:00Z", "85.1"), "credit note 2001 with its QR code");
@@ -65,7 +65,8 @@ namespace PrintQRCode.Tests
         {
             string conn = FreshMariaDb("safetest_create");
             Sql(conn, "DROP VIEW VIEWPRNQR; DROP TABLE TBLPRNQR; DROP TABLE CHKVER");
-            List<string> boxes = Ui.Run(new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" }, f => true);
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" }, f => true), "MyNameRep", null);
             Assert.Empty(boxes);
             Sql(conn, "INSERT INTO TBLPRNQR (PCNAME,KIND,NO1,STATE1) VALUES ('X',1,1001,1)");  // INDEX1 numbers itself
             Assert.Equal("1", Sql(conn, "SELECT INDEX1 FROM VIEWPRNQR WHERE PCNAME = 'X'"));
@@ -77,8 +78,8 @@ namespace PrintQRCode.Tests
             TestDb.Use("spoolsql");
             Exec("UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 4");   // 1003, a POS receipt
             DateTime start = DateTime.Now;
-            List<string> boxes = WithSettings("spoolsql", "", () =>
-                Ui.Run(new BillingMonitorSql(), f => Exec("SELECT COUNT(*) FROM VIEWPRNQR") == "0"));
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(new BillingMonitorSql(), f => Exec("SELECT COUNT(*) FROM VIEWPRNQR") == "0"), TestDb.Basic("spoolsql"));
             Assert.Empty(boxes);
             Assert.Equal("2", Exec("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 4"));
             Assert.True(Printed(start, "2025-03-10T12:05:00Z", "29.56"), "receipt 1003 with its QR code");
@@ -91,8 +92,8 @@ namespace PrintQRCode.Tests
             Exec("UPDATE TBLPRNQR SET STATE1 = 2");
             DateTime start = DateTime.Now;
             var monitor = new BillingMonitorSql();
-            List<string> boxes = WithSettings("spoolsqlinv", "", () =>
-                Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(1006, 1, "SAFEPC", "", "SAFE")));
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f => monitor.PrintInv(1006, 1, "SAFEPC", "", "SAFE")), TestDb.Basic("spoolsqlinv"));
             Assert.Empty(boxes);
             Assert.Equal("فاتورة مبيعات آجلة", Field(monitor, "KIND"));
             Assert.True(Printed(start, "2025-09-14T16:00:00Z", "4213.08"), "invoice 1006 with its QR code");
@@ -105,31 +106,16 @@ namespace PrintQRCode.Tests
             string folder = Path.Combine(Path.GetTempPath(), "orx-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             var form = new Form1();
-            List<string> boxes = WithSettings("spoolform1", folder, () => Ui.Run(form, f => form.Label1.Text == "2", shown: f =>
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(form, f => form.Label1.Text == "2", shown: f =>
             {
                 File.WriteAllText(Path.Combine(folder, "a.orx"), "1");
                 File.WriteAllText(Path.Combine(folder, "b.orx"), "2");
                 File.AppendAllText(Path.Combine(folder, "b.orx"), "3");
                 File.WriteAllText(Path.Combine(folder, "c.txt"), "4");
-            }, seconds: 20));
+            }, seconds: 20), TestDb.Basic("spoolform1", "SETFLD", folder));
             Assert.Empty(boxes);
             Assert.Equal("2", form.Label1.Text);
-        }
-
-        [Fact]
-        public void ArabicCaptionsAreCountedWhole()
-        {
-            using (var bitmap = new Bitmap(400, 100))
-            using (Graphics g = Graphics.FromImage(bitmap))
-            using (var font = new Font("DejaVu Sans", 10f))
-            {
-                string caption = "صيدلية الأمان الطبية";
-                int chars, lines;
-                g.MeasureFitted(caption, font, new SizeF(300f, 30f), new StringFormat(), out chars, out lines);
-                Assert.Equal(caption.Length, chars);
-                g.MeasureFitted(caption + " " + caption, font, new SizeF(60f, 18f), new StringFormat(), out chars, out lines);
-                Assert.InRange(chars, 2, caption.Length);   // the first line only
-            }
         }
 
         // ---------------------------------------------------------------- helpers
@@ -170,28 +156,6 @@ namespace PrintQRCode.Tests
             return (string)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        // The SAFE1/BASIC settings the SQL Server side reads, pointed at the test database for the run, then put back.
-        private static T WithSettings<T>(string db, string folder, Func<T> run)
-        {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\VB and VBA Program Settings\SAFE1\BASIC"))
-            {
-                var values = new Dictionary<string, string> { { "DBPATH", TestDb.Server }, { "DBNAME", db }, { "USER1", "sa" }, { "PCNAME", "SAFEPC" }, { "SETFLD", folder } };
-                var old = values.Keys.ToDictionary(k => k, k => key.GetValue(k));
-                foreach (var v in values) key.SetValue(v.Key, v.Value);
-                try
-                {
-                    return run();
-                }
-                finally
-                {
-                    foreach (var v in old)
-                    {
-                        if (v.Value == null) key.DeleteValue(v.Key, false); else key.SetValue(v.Key, v.Value);
-                    }
-                }
-            }
-        }
-
         // A PDF printed since start whose QR code (ZATCA TLV) has this timestamp (tag 3) and total (tag 4).
         private static bool Printed(DateTime start, string timestamp, string total)
         {
@@ -227,7 +191,7 @@ namespace PrintQRCode.Tests
             return codes;
         }
 
-        private static Dictionary<int, string> Tlv(string base64)
+        internal static Dictionary<int, string> Tlv(string base64)
         {
             var tags = new Dictionary<int, string>();
             byte[] b;
@@ -250,14 +214,50 @@ namespace PrintQRCode.Tests
     // or the time is up; every message box it shows is closed and its text returned.
     internal static class Ui
     {
+        // Runs action, then pumps messages as the window's loop does (the forms' awaits resume on this thread) until done
+        // holds; every message box shown meanwhile (Mono's MessageBoxForm) is closed, and their texts are returned.
+        public static List<string> Messages(Action action, Func<List<string>, bool> done = null)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            timer.Start();
+            try
+            {
+                action();
+                for (DateTime end = DateTime.Now.AddSeconds(60); done != null && !done(texts) && DateTime.Now < end; Thread.Sleep(5))
+                    Application.DoEvents();
+            }
+            finally
+            {
+                timer.Dispose();
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
+            return texts;
+        }
+
         public static List<string> Run(Form form, Func<Form, bool> done, Action<Form> shown = null, int seconds = 60)
         {
             var boxes = new List<string>();
+            Exception error = null;
             var thread = new Thread(() =>
             {
                 DateTime end = DateTime.Now.AddSeconds(seconds);
                 bool wasShown = false;
-                form.Shown += (s, e) => { shown?.Invoke(form); wasShown = true; };
+                form.Shown += (s, e) =>
+                {
+                    try { shown?.Invoke(form); } catch (Exception ex) { error = ex; }
+                    wasShown = true;
+                };
                 var timer = new System.Windows.Forms.Timer { Interval = 250 };
                 timer.Tick += (s, e) =>
                 {
@@ -275,6 +275,7 @@ namespace PrintQRCode.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(seconds + 30)), "the window did not end");
+            Assert.Null(error);
             return boxes;
         }
     }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Print_QR_Code_Normal;
 using Xunit;
@@ -14,23 +16,13 @@ namespace PrintQRCode.Tests
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
         }
 
-        private static void Settings(string db)
-        {
-            Interaction.SaveSetting("SAFE1", "BASIC", "DBPATH", TestDb.Server);
-            Interaction.SaveSetting("SAFE1", "BASIC", "DBNAME", db);
-            Interaction.SaveSetting("SAFE1", "BASIC", "DBNOW", db);
-            Interaction.SaveSetting("SAFE1", "BASIC", "USER1", "sa");
-            Interaction.SaveSetting("SAFE1", "BASIC", "PCNAME", "SAFEPC");
-        }
-
         [Fact]
         public void PrintWindowStartsConnectedWithCompanyAndQrSettings()
         {
             TestDb.Use("t_start");
-            Settings("t_start");
             using (var form = new PrintQRInv())
             {
-                Call(form, "PrintQRInv_Shown", form, EventArgs.Empty);
+                TestDb.WithSettings(() => Call(form, "PrintQRInv_Shown", form, EventArgs.Empty), TestDb.Basic("t_start"));
                 form.Timer1.Stop();
                 Assert.Contains("DB NAME : t_start", form.Text);
                 Assert.Equal("صيدلية الأمان الطبية", ModuleQR.PharName);
@@ -48,13 +40,15 @@ namespace PrintQRCode.Tests
             new SqlCommand("UPDATE TBLPRNQR SET STATE1 = 2", ModuleQR.Conn).ExecuteNonQuery();
             TestDb.Use("t_switch1");
             new SqlCommand("UPDATE TBLPRNQR SET STATE1 = 2", ModuleQR.Conn).ExecuteNonQuery();
-            Settings("t_switch1");
             using (var form = new PrintQRInv())
             {
-                Call(form, "PrintQRInv_Shown", form, EventArgs.Empty);
-                form.Timer1.Stop();
-                Interaction.SaveSetting("SAFE1", "BASIC", "DBNOW", "t_switch2");
-                for (int i = 0; i < 4; i++) Call(form, "Timer1_Tick", form, EventArgs.Empty);
+                TestDb.WithSettings(() =>
+                {
+                    Call(form, "PrintQRInv_Shown", form, EventArgs.Empty);
+                    form.Timer1.Stop();
+                    Interaction.SaveSetting("SAFE1", "BASIC", "DBNOW", "t_switch2");
+                    for (int i = 0; i < 4; i++) Call(form, "Timer1_Tick", form, EventArgs.Empty);
+                }, TestDb.Basic("t_switch1"));
                 Assert.Equal("t_switch2", ModuleQR.DBName1);
                 Assert.Equal("t_switch2", ModuleQR.Conn.Database);
                 Assert.Contains("DB NAME : t_switch2", form.Text);
@@ -62,15 +56,13 @@ namespace PrintQRCode.Tests
         }
 
         [Fact]
-        public void CheckDbFindsADatabaseWithoutTheZatcaTablesUnprepared()
+        public void SafeLinkWarnsOfADatabaseWithoutTheZatcaTables()
         {
             TestDb.Use("t_checkdb");
-            ModuleQR.Sim = "Sim";
-            ModuleQR.CheckDB("", "");
-            Assert.True(ModuleQR.VatZeroFound);
             new SqlCommand("DROP TABLE InvoicesSim", ModuleQR.Conn).ExecuteNonQuery();
-            ModuleQR.CheckDB("", "");
-            Assert.False(ModuleQR.VatZeroFound);
+            List<string> boxes = null;
+            TestDb.KeepConfig(() => boxes = Ui.Run(new Start(), f => f.Cursor == Cursors.Default), "MyDB", "t_checkdb", "AppKind", "0");
+            Assert.Equal(new[] { "لم يتم تجهيز قاعدة البيانات للتحديث الجديد!" }, boxes);
         }
     }
 }

@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SqlClient;
+using System.Linq;
+using Microsoft.Win32;
 using System.IO;
 using System.Text.RegularExpressions;
 using Print_QR_Code_Normal;
@@ -45,6 +50,77 @@ namespace PrintQRCode.Tests
             ModuleQR.DBName1 = name;
             ModuleQR.MyDB = name;
             ModuleQR.SetConnSQL(name, null);
+        }
+
+        // Runs run with the appSettings given as key, value pairs (a null value is only kept) in the config the program
+        // saves to, then puts back what was there
+        public static void KeepConfig(Action run, params string[] pairs)
+        {
+            var old = new Dictionary<string, string>();
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                old[pairs[i]] = ConfigurationManager.AppSettings[pairs[i]];
+            }
+            try
+            {
+                SetConfig(pairs);
+                run();
+            }
+            finally
+            {
+                SetConfig(old.SelectMany(v => new[] { v.Key, v.Value }).ToArray());
+            }
+        }
+
+        private static void SetConfig(string[] pairs)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            bool changed = false;
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                if (pairs[i + 1] == null) continue;
+                config.AppSettings.Settings[pairs[i]].Value = pairs[i + 1];
+                changed = true;
+            }
+            if (!changed) return;   // Mono saves an unchanged config without its appSettings
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        // Runs run with the SAFE1/BASIC values given as name, value pairs (a null value is only kept), then puts back what was there
+        public static void WithSettings(Action run, params string[] pairs)
+        {
+            var old = new Dictionary<string, object>();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Basic1))
+            {
+                for (int i = 0; i < pairs.Length; i += 2)
+                {
+                    old[pairs[i]] = key.GetValue(pairs[i]);
+                    if (pairs[i + 1] != null) key.SetValue(pairs[i], pairs[i + 1]);
+                }
+            }
+            try
+            {
+                run();
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Basic1))
+                {
+                    foreach (var v in old)
+                    {
+                        if (v.Value == null) key.DeleteValue(v.Key, false); else key.SetValue(v.Key, v.Value);
+                    }
+                }
+            }
+        }
+
+        private const string Basic1 = @"Software\VB and VBA Program Settings\SAFE1\BASIC";
+
+        // The SAFE1/BASIC values the print side reads, pointed at db on the stand-in
+        public static string[] Basic(string db, params string[] more)
+        {
+            return new[] { "DBPATH", Server, "DBNAME", db, "DBNOW", db, "USER1", "sa", "PCNAME", "SAFEPC" }.Concat(more).ToArray();
         }
     }
 }

@@ -252,7 +252,7 @@ namespace Print_QR_Code_Normal
             Button2.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold);
             Button2.Location = new Point(365, 19);
             Button2.Name = "Button2";
-            Button2.Size = new Size(77, 26);
+            Button2.Size = new Size(77, 22);
             Button2.TabIndex = 15;
             Button2.Text = "Exit";
             Button2.UseVisualStyleBackColor = true;
@@ -263,7 +263,7 @@ namespace Print_QR_Code_Normal
             generateButton.Font = new Font("Segoe UI", 9.75f, FontStyle.Bold);
             generateButton.Location = new Point(16, 19);
             generateButton.Name = "generateButton";
-            generateButton.Size = new Size(77, 26);
+            generateButton.Size = new Size(77, 22);
             generateButton.TabIndex = 14;
             generateButton.Text = "Save Nat";
             generateButton.UseVisualStyleBackColor = true;
@@ -378,26 +378,6 @@ namespace Print_QR_Code_Normal
 
         private void generateButton_Click(object sender, EventArgs e)
         {
-            if (ComboBox1.SelectedItem == null)
-            {
-                MessageBox.Show("الرجاء اختيار عميل من القائمة", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-
-            try
-            {
-                SaveNat();
-                MessageBox.Show("The operation was completed successfully", "successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Error Insert Data!" + "\r\n" + ex.Message, "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        // "Save Nat": inserts or updates the chosen customer's national address in NATADR
-        internal void SaveNat()
-        {
             var selectedCustomer = (CustomerItem)ComboBox1.SelectedItem;
             Mycus = Convert.ToInt32(selectedCustomer.Number);
             Mybn = TextBox2.Text;
@@ -415,21 +395,29 @@ namespace Print_QR_Code_Normal
             BEGIN
                 UPDATE NATADR SET BNO = @BNO, STR = @STR, SNO = @SNO, DIS = @DIS, POC = @POC, CIT = @CIT where NO1 = @NO1
             END";
-            using (var connection = new SqlConnection(connString))
-            using (var cmd = new SqlCommand(insupdateString, connection))
+            try
             {
-                cmd.Parameters.AddWithValue("@NO1", Mycus);
-                cmd.Parameters.AddWithValue("@usr", ModuleQR.TimeStampKind);
-                cmd.Parameters.AddWithValue("@BNO", Mybn);
-                cmd.Parameters.AddWithValue("@STR", Myst);
-                cmd.Parameters.AddWithValue("@SNO", Mysn);
-                cmd.Parameters.AddWithValue("@DIS", Mydi);
-                cmd.Parameters.AddWithValue("@POC", Mypo);
-                cmd.Parameters.AddWithValue("@CIT", Myci);
-                cmd.Parameters.AddWithValue("@COU", "SA");
-                cmd.Parameters.AddWithValue("@DTSAVE", DateTime.Now.ToOADate());
-                connection.Open();
-                cmd.ExecuteNonQuery();
+                using (var connection = new SqlConnection(connString))
+                using (var cmd = new SqlCommand(insupdateString, connection))
+                {
+                    cmd.Parameters.AddWithValue("@NO1", Mycus);
+                    cmd.Parameters.AddWithValue("@usr", ModuleQR.TimeStampKind);
+                    cmd.Parameters.AddWithValue("@BNO", Mybn);
+                    cmd.Parameters.AddWithValue("@STR", Myst);
+                    cmd.Parameters.AddWithValue("@SNO", Mysn);
+                    cmd.Parameters.AddWithValue("@DIS", Mydi);
+                    cmd.Parameters.AddWithValue("@POC", Mypo);
+                    cmd.Parameters.AddWithValue("@CIT", Myci);
+                    cmd.Parameters.AddWithValue("@COU", "SA");
+                    cmd.Parameters.AddWithValue("@DTSAVE", DateTime.Now.ToOADate());
+                    connection.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                MessageBox.Show("The operation was completed successfully", "successfully", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error Insert Data!" + "\r\n" + ex.Message, "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -516,7 +504,7 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        internal void FillCus()
+        private void FillCus()
         {
             ModuleQR.FindDB = false;
             string Mysql = "SELECT NO1,NAME_A,VATCUS FROM CARDCUS ORDER BY NO1";
@@ -567,7 +555,24 @@ namespace Print_QR_Code_Normal
         {
             if (e.KeyValue == 13)
             {
-                if (!FindCus())
+                ModuleQR.FindDB = false;
+                if (Conversion.Val(TextBox1.Text) < 10000)
+                {
+                    TextBox1.Text = (Conversion.Val(TextBox1.Text) + 10000).ToString();
+                }
+                string xNum = TextBox1.Text;
+
+                foreach (var item in ComboBox1.Items)
+                {
+                    if (((CustomerItem)item).Number == xNum)
+                    {
+                        ModuleQR.FindDB = true;
+                        ComboBox1.SelectedItem = item;
+                        break;
+                    }
+                }
+
+                if (!ModuleQR.FindDB)
                 {
                     MessageBox.Show("رقم عميل غير موجود!");
                 }
@@ -575,35 +580,6 @@ namespace Print_QR_Code_Normal
                 TextBox1.SelectAll();
                 TextBox1.Focus();
             }
-        }
-
-        // The customer typed in TextBox1 (below 10000: 10000 is added), chosen in the list if it is there
-        internal bool FindCus()
-        {
-            ModuleQR.FindDB = false;
-            TextBox1.Text = CustomerNo(TextBox1.Text);
-            string xNum = TextBox1.Text;
-
-            foreach (var item in ComboBox1.Items)
-            {
-                if (((CustomerItem)item).Number == xNum)
-                {
-                    ModuleQR.FindDB = true;
-                    ComboBox1.SelectedItem = item;
-                    break;
-                }
-            }
-
-            return ModuleQR.FindDB;
-        }
-
-        internal static string CustomerNo(string typed)
-        {
-            if (Conversion.Val(typed) < 10000)
-            {
-                typed = (Conversion.Val(typed) + 10000).ToString();
-            }
-            return typed;
         }
     }
 }
