@@ -19,7 +19,6 @@ namespace Microsoft.VisualBasic.CompilerServices
     public sealed class ProjectData
     {
         public static void SetProjectError(Exception ex) { Information.ErrObj.Exception = ex; }
-        public static void SetProjectError(Exception ex, int lErl) { Information.ErrObj.Exception = ex; }
         public static void ClearProjectError() { Information.ErrObj.Exception = null; }
         public static void EndApp() { Environment.Exit(0); }
     }
@@ -32,7 +31,6 @@ namespace Microsoft.VisualBasic.CompilerServices
             s = s.Trim();
             if (double.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
             if (double.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d)) return d;
-            if (s.StartsWith("&H", StringComparison.OrdinalIgnoreCase)) return Convert.ToInt64(s.Substring(2), 16);
             throw new InvalidCastException("Conversion from string \"" + s + "\" to type 'Double' is not valid.");
         }
 
@@ -177,8 +175,7 @@ namespace Microsoft.VisualBasic.CompilerServices
         public static int CompareString(string Left, string Right, bool TextCompare)
         {
             Left = Left ?? ""; Right = Right ?? "";
-            int c = TextCompare ? string.Compare(Left, Right, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth) : string.CompareOrdinal(Left, Right);
-            return Math.Sign(c);
+            return Math.Sign(string.CompareOrdinal(Left, Right));
         }
 
         private static int CompareObject(object Left, object Right, bool TextCompare)

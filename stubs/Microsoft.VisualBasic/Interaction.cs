@@ -10,15 +10,11 @@ namespace Microsoft.VisualBasic
     [Flags]
     public enum MsgBoxStyle
     {
-        OkOnly = 0, OkCancel = 1, AbortRetryIgnore = 2, YesNoCancel = 3, YesNo = 4, RetryCancel = 5,
-        Critical = 16, Question = 32, Exclamation = 48, Information = 64,
-        DefaultButton1 = 0, DefaultButton2 = 256, DefaultButton3 = 512,
+        OkOnly = 0, Critical = 16,
         MsgBoxRight = 524288, MsgBoxRtlReading = 1048576
     }
 
-    public enum MsgBoxResult { Ok = 1, Cancel = 2, Abort = 3, Retry = 4, Ignore = 5, Yes = 6, No = 7 }
-
-    public enum CompareMethod { Binary = 0, Text = 1 }
+    public enum CompareMethod { Binary = 0 }
 
     public sealed class Constants
     {
@@ -29,23 +25,14 @@ namespace Microsoft.VisualBasic
 
     public sealed class Interaction
     {
-        public static MsgBoxResult MsgBox(object Prompt, MsgBoxStyle Buttons = MsgBoxStyle.OkOnly, object Title = null)
+        public static void MsgBox(object Prompt, MsgBoxStyle Buttons = MsgBoxStyle.OkOnly, object Title = null)
         {
-            var icon = MessageBoxIcon.None;
-            switch ((int)Buttons & 0x70)
-            {
-                case 16: icon = MessageBoxIcon.Error; break;
-                case 32: icon = MessageBoxIcon.Question; break;
-                case 48: icon = MessageBoxIcon.Warning; break;
-                case 64: icon = MessageBoxIcon.Information; break;
-            }
+            var icon = (Buttons & MsgBoxStyle.Critical) != 0 ? MessageBoxIcon.Error : MessageBoxIcon.None;
             var options = (MessageBoxOptions)0;
             if ((Buttons & MsgBoxStyle.MsgBoxRight) != 0) options |= MessageBoxOptions.RightAlign;
             if ((Buttons & MsgBoxStyle.MsgBoxRtlReading) != 0) options |= MessageBoxOptions.RtlReading;
-            var def = ((int)Buttons & 0x300) == 256 ? MessageBoxDefaultButton.Button2 : ((int)Buttons & 0x300) == 512 ? MessageBoxDefaultButton.Button3 : MessageBoxDefaultButton.Button1;
             string title = Title == null ? Application.ProductName : Title.ToString();
-            var r = MessageBox.Show(Prompt == null ? "" : Prompt.ToString(), title, (MessageBoxButtons)((int)Buttons & 7), icon, def, options);
-            return (MsgBoxResult)(int)r;
+            MessageBox.Show(Prompt == null ? "" : Prompt.ToString(), title, MessageBoxButtons.OK, icon, MessageBoxDefaultButton.Button1, options);
         }
 
         public static object IIf(bool Expression, object TruePart, object FalsePart)

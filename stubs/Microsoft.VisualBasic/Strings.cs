@@ -18,21 +18,17 @@ namespace Microsoft.VisualBasic
 
         public static string Replace(string Expression, string Find, string Replacement, int Start = 1, int Count = -1, CompareMethod Compare = CompareMethod.Binary)
         {
-            if (string.IsNullOrEmpty(Expression)) return Expression;
-            string s = Expression.Substring(Start - 1);
-            if (string.IsNullOrEmpty(Find) || Count == 0) return s;
-            var cmp = Compare == CompareMethod.Text ? StringComparison.CurrentCultureIgnoreCase : StringComparison.Ordinal;
+            if (string.IsNullOrEmpty(Expression) || string.IsNullOrEmpty(Find)) return Expression;
             var sb = new System.Text.StringBuilder();
-            int pos = 0, n = 0;
-            while (Count < 0 || n < Count)
+            int pos = 0;
+            while (true)
             {
-                int i = s.IndexOf(Find, pos, cmp);
+                int i = Expression.IndexOf(Find, pos, StringComparison.Ordinal);
                 if (i < 0) break;
-                sb.Append(s, pos, i - pos).Append(Replacement);
+                sb.Append(Expression, pos, i - pos).Append(Replacement);
                 pos = i + Find.Length;
-                n++;
             }
-            return sb.Append(s, pos, s.Length - pos).ToString();
+            return sb.Append(Expression, pos, Expression.Length - pos).ToString();
         }
 
         public static string Left(string str, int Length)
@@ -43,11 +39,10 @@ namespace Microsoft.VisualBasic
 
         public static int Len(string Expression) { return Expression == null ? 0 : Expression.Length; }
 
-        public static string[] Split(string Expression, string Delimiter = " ", int Limit = -1, CompareMethod Compare = CompareMethod.Binary)
+        public static string[] Split(string Expression, string Delimiter)
         {
             if (string.IsNullOrEmpty(Expression)) return new string[] { "" };
-            if (string.IsNullOrEmpty(Delimiter)) return new string[] { Expression };
-            return Limit < 0 ? Expression.Split(new[] { Delimiter }, StringSplitOptions.None) : Expression.Split(new[] { Delimiter }, Limit, StringSplitOptions.None);
+            return Expression.Split(new[] { Delimiter }, StringSplitOptions.None);
         }
 
         public static string Space(int Number) { return new string(' ', Number); }
