@@ -71,7 +71,7 @@ namespace SqlServerStub
             RunScript(Translate(Hide(sql)));
         }
 
-        // ---- literals: 'x' and N'x' are set aside as \u0001n\u0001 so that rewriting never touches them
+        // ---- literals: 'x' is set aside as \u0001n\u0001 so that rewriting never touches it
         string Hide(string sql)
         {
             lits = new List<string>();
@@ -81,9 +81,6 @@ namespace SqlServerStub
                 char c = sql[i];
                 if (c == '\'')
                 {
-                    if (sb.Length > 0 && (sb[sb.Length - 1] == 'N' || sb[sb.Length - 1] == 'n') &&
-                        (sb.Length == 1 || !(char.IsLetterOrDigit(sb[sb.Length - 2]) || sb[sb.Length - 2] == '_')))
-                        sb.Length--;                                   // N'..' is just '..' in SQLite
                     int j = i + 1;
                     while (j < sql.Length && (sql[j] != '\'' || (j + 1 < sql.Length && sql[j + 1] == '\''))) j += sql[j] == '\'' ? 2 : 1;
                     lits.Add(sql.Substring(i, Math.Min(j + 1, sql.Length) - i));
@@ -103,28 +100,18 @@ namespace SqlServerStub
         string Translate(string s)
         {
             s = Regex.Replace(s, @"\[([^\]]*)\]", "\"$1\"");                                    // [name] -> "name"
-            s = Regex.Replace(s, @"\b(?:master\.(?:dbo|sys)?\.)?sysdatabases\b|\b(?:master\.)?sys\.databases\b", m =>
+            s = Regex.Replace(s, @"\bsys\.databases\b", m =>
                 "(SELECT " + string.Join(" UNION ALL SELECT ", Directory.GetFiles(DataDir, "*.db").Select(Path.GetFileNameWithoutExtension)
-                    .Concat(new[] { "master" }).Distinct(StringComparer.OrdinalIgnoreCase).Select((n, k) => "'" + n + "' COLLATE NOCASE AS name, " + (k + 1) + " AS database_id, " + (k + 1) + " AS dbid"))
+                    .Concat(new[] { "master" }).Distinct(StringComparer.OrdinalIgnoreCase).Select(n => "'" + n + "' COLLATE NOCASE AS name"))
                 + ") AS databases", I);
             const string objs = "FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite_%'";
-            s = Regex.Replace(s, @"(?<![\w.])(?:""?dbo""?\.)?sysobjects\b|\bsys\.(?:objects|tables)\b",
-                "(SELECT name COLLATE NOCASE AS name, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS type, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS xtype " + objs + ") AS sysobjects", I);
-            s = Regex.Replace(s, @"\bINFORMATION_SCHEMA\.TABLES\b",
-                "(SELECT name COLLATE NOCASE AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE " + objs + ") AS TABLES", I);
-            s = Regex.Replace(s, @"\bINFORMATION_SCHEMA\.COLUMNS\b",
-                "(SELECT m.name COLLATE NOCASE AS TABLE_NAME, p.name COLLATE NOCASE AS COLUMN_NAME, p.type AS DATA_TYPE, p.cid + 1 AS ORDINAL_POSITION FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type IN ('table','view')) AS COLUMNS", I);
-            // [Db].DBO.T and Db..T: another database, attached under its own name
-            s = Regex.Replace(s, @"(?<![\w.""])""?(\w+)""?\.(?:""?dbo""?)?\.(?=""?\w)", m => Attach(m.Groups[1].Value), I);
-            s = Regex.Replace(s, @"(?<![\w.""])""?dbo""?\.(?=""?\w)", "", I);                    // dbo.T -> T
+            s = Regex.Replace(s, @"(?<![\w.])sysobjects\b",
+                "(SELECT name COLLATE NOCASE AS name, CASE type WHEN 'view' THEN 'V' ELSE 'U' END AS type " + objs + ") AS sysobjects", I);
+            // [Db].DBO.T: another database, attached under its own name
+            s = Regex.Replace(s, @"(?<![\w.""])""?(\w+)""?\.""?dbo""?\.(?=""?\w)", m => Attach(m.Groups[1].Value), I);
             s = Func(s, "IIF", a => a.Count == 3 ? "(CASE WHEN " + a[0] + " THEN " + a[1] + " ELSE " + a[2] + " END)" : null);
             s = Func(s, "RIGHT", a => a.Count == 2 ? "substr(" + a[0] + ",-(" + a[1] + "))" : null);
-            s = Func(s, "LEFT", a => a.Count == 2 ? "substr(" + a[0] + ",1," + a[1] + ")" : null);
-            s = Func(s, "LEN", a => a.Count == 1 ? "length(rtrim(" + a[0] + "))" : null);
-            s = Regex.Replace(s, @"\bISNULL\s*\(", "ifnull(", I);
-            s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "datetime('now','localtime')", I);
-            s = Regex.Replace(s, @"@@IDENTITY\b|\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", I);
-            s = Regex.Replace(s, @"\bWITH\s+(?:ENCRYPTION|SCHEMABINDING)(?:\s*,\s*\w+)*\s+AS\b", "AS", I);
+            s = Regex.Replace(s, @"\bWITH\s+ENCRYPTION\s+AS\b", "AS", I);
             return s;
         }
 
@@ -184,7 +171,7 @@ namespace SqlServerStub
             return i;
         }
 
-        static readonly string[] StatementWords = { "BEGIN", "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "SET", "PRINT", "RETURN", "EXEC", "USE" };
+        static readonly string[] StatementWords = { "BEGIN", "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER" };
 
         void RunScript(string s)
         {
@@ -230,21 +217,16 @@ namespace SqlServerStub
         {
             if (st.Length == 0) return;
             string word = Regex.Match(st, @"^\w+").Value.ToUpperInvariant();
-            if (word == "USE") { Use(Show(st.Substring(3)).Trim().Trim('"', '\'')); return; }
-            if (word == "SET" || word == "PRINT") return;                      // SET NOCOUNT ON and the like
             var dbDdl = Regex.Match(Show(st), @"^(CREATE|DROP)\s+DATABASE\s+(IF\s+EXISTS\s+)?""?(\w+)""?\s*$", I);
             if (dbDdl.Success) { CreateOrDrop(dbDdl.Groups[1].Value.ToUpperInvariant() == "CREATE", dbDdl.Groups[2].Success, dbDdl.Groups[3].Value); return; }
             ushort cur = word == "SELECT" ? (ushort)0xC1 : word == "INSERT" ? (ushort)0xC3 : word == "DELETE" ? (ushort)0xC4 : word == "UPDATE" ? (ushort)0xC5 : (ushort)0;
             if (Regex.IsMatch(st, @"^CREATE\s+TABLE\b", I))
             {
                 st = Regex.Replace(st, @"\b(?:TINYINT|SMALLINT|INT|INTEGER|BIGINT)\s+(?:NOT\s+NULL\s+)?IDENTITY\s*(?:\(\s*\d+\s*,\s*\d+\s*\))?", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
-                st = Regex.Replace(st, @"\(\s*MAX\s*\)|\b(?:NON)?CLUSTERED\b|\bON\s+""PRIMARY""", "", I);
                 st = Regex.Replace(st, @"\b(?:N?VARCHAR|N?CHAR|N?TEXT)\b(?:\s*\(\s*\d+\s*\))?", "$0 COLLATE NOCASE", I);   // SQL Server compares text without case
             }
             var into = Regex.Match(st, @"^SELECT\s+(.*?)\s+INTO\s+(""?\w+""?)\s+FROM\s+(.*)$", I);
             if (into.Success) { SelectInto(into.Groups[1].Value, into.Groups[2].Value.Trim('"'), into.Groups[3].Value); return; }
-            var top = Regex.Match(st, @"^SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?\s+", I);
-            if (top.Success) st = "SELECT " + top.Groups[1].Value + st.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
             db.Run(Show(st), prms, results.Add, cur);
         }
 
@@ -263,7 +245,6 @@ namespace SqlServerStub
                 if (!ifExists) throw new SqlError(3701, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission.");
                 return;
             }
-            if (found.Equals(Database, StringComparison.OrdinalIgnoreCase)) Use("master");
             foreach (var f in Directory.GetFiles(DataDir, found + ".db*")) File.Delete(f);
         }
 

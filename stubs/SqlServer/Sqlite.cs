@@ -56,11 +56,9 @@ namespace SqlServerStub
         const int ROW = 100, DONE = 101;
 
         IntPtr db;
-        public readonly string Path;
 
         public SqliteDb(string path)
         {
-            Path = path;
             if (sqlite3_open_v2(Encoding.UTF8.GetBytes(path + "\0"), out db, 0x2 | 0x4, IntPtr.Zero) != 0)
                 throw new SqlError(4060, "Cannot open database file " + path);
             sqlite3_busy_timeout(db, 10000);

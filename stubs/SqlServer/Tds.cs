@@ -231,7 +231,6 @@ namespace SqlServerStub
         {
             Console.WriteLine("[" + id + "] " + session.Database + ": " + (sql.Length > 300 ? sql.Substring(0, 300) + "..." : sql).Replace("\n", " ").Replace("\r", ""));
             var results = new List<Result>();
-            string before = session.Database;
             SqlError error = null;
             try { session.Execute(sql, prms, results); }
             catch (SqlError e) { error = e; }
@@ -239,7 +238,6 @@ namespace SqlServerStub
             if (error != null) Console.WriteLine("[" + id + "]   error " + error.Number + ": " + error.Message);
             Send(w =>
             {
-                if (session.Database != before) EnvChange(w, 1, session.Database, before);     // after USE
                 for (int i = 0; i < results.Count; i++)
                 {
                     var r = results[i];
@@ -258,17 +256,17 @@ namespace SqlServerStub
         static object Value(byte[] m, ref int p)
         {
             byte t = m[p++];
-            int fixedLen = t == 0x1F ? 0 : t == 0x30 || t == 0x32 ? 1 : t == 0x34 ? 2 : t == 0x38 || t == 0x3B || t == 0x3A || t == 0x7A ? 4
-                : t == 0x7F || t == 0x3E || t == 0x3D || t == 0x3C ? 8 : -1;
+            int fixedLen = t == 0x1F ? 0 : t == 0x30 || t == 0x32 ? 1 : t == 0x34 ? 2 : t == 0x38 || t == 0x3B || t == 0x3A ? 4
+                : t == 0x7F || t == 0x3E || t == 0x3D ? 8 : -1;
             if (fixedLen >= 0)
             {
                 p += fixedLen;
                 return t == 0x1F ? null : Fixed(t == 0x32 ? (byte)0x68 : t == 0x3B || t == 0x3E ? (byte)0x6D : t == 0x3D || t == 0x3A ? (byte)0x6F
-                    : t == 0x3C || t == 0x7A ? (byte)0x6E : (byte)0x26, m, p - fixedLen, fixedLen);
+                    : (byte)0x26, m, p - fixedLen, fixedLen);
             }
             switch (t)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24:           // INTN BITN FLTN DATETIMN MONEYN GUID
+                case 0x26: case 0x68: case 0x6D: case 0x6F:                                 // INTN BITN FLTN DATETIMN
                     { p++; int len = m[p++]; p += len; return len == 0 ? null : Fixed(t, m, p - len, len); }
                 case 0x6A: case 0x6C:                                                       // DECIMALN NUMERICN
                     {
@@ -278,18 +276,15 @@ namespace SqlServerStub
                         for (int i = 0; i < Math.Min(12, len - 1); i++) bits[i / 4] |= m[p - len + 1 + i] << (8 * (i % 4));
                         return (double)new decimal(bits[0], bits[1], bits[2], m[p - len] == 0, scale);
                     }
-                case 0x28: case 0x29: case 0x2A: case 0x2B:                                 // DATE TIME DATETIME2 DATETIMEOFFSET
+                case 0x29:                                                                  // TIME
                     {
-                        byte scale = t == 0x28 ? (byte)0 : m[p++];
+                        byte scale = m[p++];
                         int len = m[p++]; p += len;
                         if (len == 0) return null;
-                        int at = p - len, tlen = t == 0x28 ? 0 : t == 0x2B ? len - 5 : t == 0x2A ? len - 3 : len;
                         long ticks = 0;
-                        for (int i = tlen - 1; i >= 0; i--) ticks = (ticks << 8) | m[at + i];
+                        for (int i = len - 1; i >= 0; i--) ticks = (ticks << 8) | m[p - len + i];
                         for (int i = scale; i < 7; i++) ticks *= 10;
-                        if (t == 0x29) return new TimeSpan(ticks).ToString("c");
-                        int days = m[at + tlen] | (m[at + tlen + 1] << 8) | (m[at + tlen + 2] << 16);
-                        return new DateTime(1, 1, 1).AddDays(days).AddTicks(ticks).ToString("yyyy-MM-dd HH:mm:ss.fffffff", CultureInfo.InvariantCulture).TrimEnd('0').TrimEnd('.');
+                        return new TimeSpan(ticks).ToString("c");
                     }
                 case 0xE7: case 0xA7: case 0xEF: case 0xAF: case 0xA5: case 0xAD:           // (N)VARCHAR (N)CHAR VARBINARY BINARY
                     {
@@ -325,8 +320,6 @@ namespace SqlServerStub
                 case 0x26: return len == 1 ? m[p] : len == 2 ? BitConverter.ToInt16(m, p) : len == 4 ? (long)BitConverter.ToInt32(m, p) : BitConverter.ToInt64(m, p);
                 case 0x68: return (long)(m[p] != 0 ? 1 : 0);
                 case 0x6D: return len == 4 ? (double)BitConverter.ToSingle(m, p) : BitConverter.ToDouble(m, p);
-                case 0x6E: return len == 4 ? BitConverter.ToInt32(m, p) / 10000.0 : (((long)BitConverter.ToInt32(m, p) << 32) | BitConverter.ToUInt32(m, p + 4)) / 10000.0;
-                case 0x24: var g = new byte[16]; Array.Copy(m, p, g, 0, 16); return new Guid(g).ToString();
                 default:                                                                    // DATETIME, SMALLDATETIME
                     var d = len == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(m, p)).AddMinutes(BitConverter.ToUInt16(m, p + 2))
                                      : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(m, p)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(m, p + 4) / 0.3));
