@@ -43,7 +43,6 @@ namespace ZatcaStandIn
         static X509Certificate CaCert;
         static readonly SecureRandom Rnd = new SecureRandom();
         static readonly Dictionary<string, Csid> Tokens = new Dictionary<string, Csid>();   // base + token
-        static readonly Dictionary<string, Csid> Requests = new Dictionary<string, Csid>(); // base + requestID
         static readonly string[] Bases = { "/e-invoicing/simulation/", "/e-invoicing/core/" };
 
         static void Main(string[] args)
@@ -135,7 +134,7 @@ namespace ZatcaStandIn
                 {
                     ["validationResults"] = new JObject
                     {
-                        ["infoMessages"] = new JArray(Msg("INFO", "XSD_ZATCA_VALID", "XSD validation", "Complied with UBL 2.1 standards in line with ZATCA specifications", "PASS")),
+                        ["infoMessages"] = new JArray(),
                         ["warningMessages"] = new JArray(),
                         ["errorMessages"] = errors,
                         ["status"] = ok ? "PASS" : "ERROR"
@@ -251,7 +250,6 @@ namespace ZatcaStandIn
                 Vat = vat
             };
             Tokens[b + Token(c)] = c;
-            Requests[b + c.RequestId] = c;
             return c;
         }
 
