@@ -76,17 +76,6 @@ namespace Print_QR_Code_Normal
                 // Standard (B2B, clearance) when the buyer has a VAT number, else simplified (B2C, reporting)
                 string vatInv = V(h, "VATINV");
                 bool standard = vatInv != "";
-                var cus = MyCus;
-                if (standard && cus.VatRegNumber != vatInv)
-                {
-                    cus = new ZatcaCustomer { CustomerName = V(h, "NAME1"), VatRegNumber = vatInv };
-                    var a = ZkRows("SELECT BNO,STR,SNO,DIS,POC,CIT FROM NATADR WHERE NO1 = @No1", "@No1", (int)D(h, credit ? "NO3" : "NO2"));
-                    if (a.Count > 0)
-                    {
-                        cus.StreetName = V(a[0], "STR"); cus.AdditionalStreetAddress = V(a[0], "SNO"); cus.BuildingNumber = V(a[0], "BNO");
-                        cus.DistrictName = V(a[0], "DIS"); cus.ZipCode = V(a[0], "POC"); cus.CityName = V(a[0], "CIT"); cus.RegionName = cus.CityName;
-                    }
-                }
 
                 // ICV and PIH: this PC's last recorded invoice (one chain per PC, as each PC is one EGS unit)
                 int icv = 1;
@@ -148,8 +137,8 @@ namespace Print_QR_Code_Normal
                 string part2 = "<cac:Signature><cbc:ID>urn:oasis:names:specification:ubl:signature:Invoice</cbc:ID><cbc:SignatureMethod>urn:oasis:names:specification:ubl:dsig:enveloped:xades</cbc:SignatureMethod></cac:Signature>"
                     + "<cac:AccountingSupplierParty>" + Party(string.IsNullOrEmpty(MySup.IdentityType) ? "CRN" : MySup.IdentityType, MySup.IdentityNumber, MySup.StreetName, MySup.AdditionalStreetAddress, MySup.BuildingNumber,
                         MySup.DistrictName, MySup.CityName, MySup.PostalCode, MySup.CountryCode, MySup.SellerTRN, MySup.SellerName) + "</cac:AccountingSupplierParty>"
-                    + "<cac:AccountingCustomerParty>" + (standard ? Party(cus.IdentityType, cus.IdentityNumber, cus.StreetName, cus.AdditionalStreetAddress, cus.BuildingNumber,
-                        cus.DistrictName, cus.CityName, cus.ZipCode, cus.CountryCode, vatInv, cus.CustomerName)
+                    + "<cac:AccountingCustomerParty>" + (standard ? Party(MyCus.IdentityType, MyCus.IdentityNumber, MyCus.StreetName, MyCus.AdditionalStreetAddress, MyCus.BuildingNumber,
+                        MyCus.DistrictName, MyCus.CityName, MyCus.ZipCode, MyCus.CountryCode, vatInv, MyCus.CustomerName)
                         : "<cac:Party><cac:PartyLegalEntity><cbc:RegistrationName>" + E(V(h, "NAME1")) + "</cbc:RegistrationName></cac:PartyLegalEntity></cac:Party>") + "</cac:AccountingCustomerParty>"
                     + (standard ? "<cac:Delivery><cbc:ActualDeliveryDate>" + date + "</cbc:ActualDeliveryDate></cac:Delivery>" : "")
                     + "<cac:PaymentMeans><cbc:PaymentMeansCode>" + (V(h, "KIND") == "2" ? "30" : "10") + "</cbc:PaymentMeansCode>" + (credit ? "<cbc:InstructionNote>Return of goods</cbc:InstructionNote>" : "") + "</cac:PaymentMeans>"
