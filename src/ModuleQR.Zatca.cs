@@ -161,7 +161,7 @@ namespace Print_QR_Code_Normal
                 string sig = Convert.ToBase64String(signer.GenerateSignature());
                 string certB64 = Encoding.ASCII.GetString(Convert.FromBase64String(CsidPC));
                 var cert = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(certB64));
-                string qr = ZkTlv(MySup.SellerName, MySup.SellerTRN, date + "T" + time, A(inclusive), A(vat), hash, sig,
+                string qr = SetTLVstr(MySup.SellerName, MySup.SellerTRN, date + "T" + time, A(inclusive), A(vat), hash, sig,
                     Org.BouncyCastle.X509.SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(key.Public).GetDerEncoded(), standard ? null : cert.GetSignature());
                 string ext = "<ext:UBLExtensions><ext:UBLExtension><ext:ExtensionURI>urn:oasis:names:specification:ubl:dsig:enveloped:xades</ext:ExtensionURI><ext:ExtensionContent>"
                     + "<sig:UBLDocumentSignatures xmlns:sig=\"urn:oasis:names:specification:ubl:schema:xsd:CommonSignatureComponents-2\" xmlns:sac=\"urn:oasis:names:specification:ubl:schema:xsd:SignatureAggregateComponents-2\" xmlns:sbc=\"urn:oasis:names:specification:ubl:schema:xsd:SignatureBasicComponents-2\">"
@@ -256,21 +256,6 @@ namespace Print_QR_Code_Normal
             using (var s = (Stream)t.GetOutput(typeof(Stream)))
             using (var sha = System.Security.Cryptography.SHA256.Create())
                 return Convert.ToBase64String(sha.ComputeHash(s));
-        }
-
-        // Phase-2 QR: TLV (tag, length, value) from tag 1, strings as UTF-8, byte arrays as they are, null skipped; base64
-        private static string ZkTlv(params object[] values)
-        {
-            var ms = new MemoryStream();
-            for (int i = 0; i < values.Length; i++)
-            {
-                byte[] v = values[i] is string s ? Encoding.UTF8.GetBytes(s) : (byte[])values[i];
-                if (v == null) continue;
-                ms.WriteByte((byte)(i + 1));
-                ms.WriteByte((byte)v.Length);
-                ms.Write(v, 0, v.Length);
-            }
-            return Convert.ToBase64String(ms.ToArray());
         }
 
         private static List<Dictionary<string, object>> ZkRows(string sql, string par, object value)

@@ -288,32 +288,44 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // ================================================================ ZATCA QR (phase 1 TLV)
+        // ================================================================ ZATCA QR (TLV)
 
+        // Tags 1-9 from the values: text as UTF-8 (cut to 255 bytes), byte arrays (phase 2 tags 8 and 9) as they are;
+        // the optional tags 6-9 left out when empty or Nothing. Base64.
         public static string SetTLVstr(string seller, string vatNo, string timestamp, string total, string vat,
-                                       string t6, string t7, string t8, string t9)
+                                       string t6, string t7, object t8, object t9)
         {
-            string[] values = { seller, vatNo, timestamp, total, vat, t6, t7, t8, t9 };
+            object[] values = { seller, vatNo, timestamp, total, vat, t6, t7, t8, t9 };
             using (MemoryStream ms = new MemoryStream())
             {
                 for (int i = 0; i < values.Length; i++)
                 {
-                    string v = values[i] ?? "";
-                    if (i >= 5 && v == "")
+                    byte[] b = TlvBytes(values[i]);
+                    if (i >= 5 && b.Length == 0)
                     {
-                        continue;   // optional tags 6-9 left out when empty
+                        continue;
                     }
-                    while (Encoding.UTF8.GetByteCount(v) > 255)
-                    {
-                        v = v.Substring(0, v.Length - 1);
-                    }
-                    byte[] b = Encoding.UTF8.GetBytes(v);
                     ms.WriteByte((byte)(i + 1));
                     ms.WriteByte((byte)b.Length);
                     ms.Write(b, 0, b.Length);
                 }
                 return Convert.ToBase64String(ms.ToArray());
             }
+        }
+
+        private static byte[] TlvBytes(object value)
+        {
+            byte[] b = value as byte[];
+            if (b != null)
+            {
+                return b;
+            }
+            string v = value as string ?? "";
+            while (Encoding.UTF8.GetByteCount(v) > 255)
+            {
+                v = v.Substring(0, v.Length - 1);
+            }
+            return Encoding.UTF8.GetBytes(v);
         }
 
         // ================================================================ amount in Arabic words (tafqeet)
