@@ -60,17 +60,17 @@ namespace Print_QR_Code_Normal
                 if (Conn == null || Conn.State != ConnectionState.Open) SetConnSQL(MyDB, null);
                 if (Conn == null || Conn.State != ConnectionState.Open) { MessageInv = "No database connection!"; return false; }
 
-                var rows = ZkRows("SELECT * FROM " + table + "1 WHERE NO1 = @No1", "@No1", no1);
+                var rows = ReadRows("SELECT * FROM " + table + "1 WHERE NO1 = @No1", "@No1", no1).Rows;
                 if (rows.Count == 0) { MessageInv = "Invoice not found!"; return false; }
                 var h = rows[0];
-                string V(Dictionary<string, object> r, string k) => r.TryGetValue(k, out var o) && o != DBNull.Value ? Convert.ToString(o, ZkInv).Trim() : "";
-                decimal D(Dictionary<string, object> r, string k) => r.TryGetValue(k, out var o) && o != DBNull.Value ? Math.Round(Convert.ToDecimal(o, ZkInv), 6) : 0m;
+                string V(DataRow r, string k) => r.Table.Columns.Contains(k) && r[k] != DBNull.Value ? Convert.ToString(r[k], ZkInv).Trim() : "";
+                decimal D(DataRow r, string k) => r.Table.Columns.Contains(k) && r[k] != DBNull.Value ? Math.Round(Convert.ToDecimal(r[k], ZkInv), 6) : 0m;
                 decimal R(decimal d) => Math.Round(d, 2, MidpointRounding.AwayFromZero);
                 string A(decimal d) => d.ToString("0.00", ZkInv);
                 string E(string s) => System.Security.SecurityElement.Escape(s ?? "");
                 string El(string tag, string v) => string.IsNullOrEmpty(v) ? "" : "<" + tag + ">" + E(v) + "</" + tag + ">";
 
-                var lines = ZkRows("SELECT * FROM " + table + "2 WHERE NO1 = @No1 ORDER BY INDEX1", "@No1", no1);
+                var lines = ReadRows("SELECT * FROM " + table + "2 WHERE NO1 = @No1 ORDER BY INDEX1", "@No1", no1).Rows;
                 if (lines.Count == 0) { MessageInv = "Invoice has no items!"; return false; }
 
                 // Standard (B2B, clearance) when the buyer has a VAT number, else simplified (B2C, reporting)
@@ -80,7 +80,7 @@ namespace Print_QR_Code_Normal
                 // ICV and PIH: this PC's last recorded invoice (one chain per PC, as each PC is one EGS unit)
                 int icv = 1;
                 string pih = ZkFirstPih;
-                var last = ZkRows("SELECT ICV, InvoiceHash FROM Invoices" + sim + " WHERE pc = @pc AND ICV = (SELECT MAX(ICV) FROM Invoices" + sim + " WHERE pc = @pc)", "@pc", Environment.MachineName);
+                var last = ReadRows("SELECT ICV, InvoiceHash FROM Invoices" + sim + " WHERE pc = @pc AND ICV = (SELECT MAX(ICV) FROM Invoices" + sim + " WHERE pc = @pc)", "@pc", Environment.MachineName).Rows;
                 if (last.Count > 0 && V(last[0], "InvoiceHash") != "") { icv = Convert.ToInt32(last[0]["ICV"]) + 1; pih = V(last[0], "InvoiceHash"); }
 
                 // Amounts: line = QTY1 * PRICE, VAT at RATEVAT %, the invoice discount DIS comes off the highest rate
@@ -90,7 +90,7 @@ namespace Print_QR_Code_Normal
                 var xl = new StringBuilder();
                 decimal sumLines = 0;
                 int n = 0;
-                foreach (var l in lines)
+                foreach (DataRow l in lines)
                 {
                     decimal qty = D(l, "QTY1"), price = D(l, "PRICE"), rate = D(l, "RATEVAT"), amt = R(qty * price), tax = R(amt * rate / 100);
                     sumLines += amt;
@@ -256,23 +256,6 @@ namespace Print_QR_Code_Normal
             using (var s = (Stream)t.GetOutput(typeof(Stream)))
             using (var sha = System.Security.Cryptography.SHA256.Create())
                 return Convert.ToBase64String(sha.ComputeHash(s));
-        }
-
-        private static List<Dictionary<string, object>> ZkRows(string sql, string par, object value)
-        {
-            var list = new List<Dictionary<string, object>>();
-            using (var cmd = new SqlCommand(sql, Conn))
-            {
-                cmd.Parameters.AddWithValue(par, value);
-                using (var dr = cmd.ExecuteReader())
-                    while (dr.Read())
-                    {
-                        var r = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                        for (int i = 0; i < dr.FieldCount; i++) r[dr.GetName(i)] = dr.GetValue(i);
-                        list.Add(r);
-                    }
-            }
-            return list;
         }
     }
 }

@@ -184,6 +184,16 @@ namespace Print_QR_Code_Normal
             }
         }
 
+        // The rows of sql on Conn, with the one parameter par = value
+        internal static DataTable ReadRows(string sql, string par, object value)
+        {
+            DataTable tbl = new DataTable();
+            SqlDataAdapter da = new SqlDataAdapter(sql, Conn);
+            da.SelectCommand.Parameters.AddWithValue(par, value);
+            da.Fill(tbl);
+            return tbl;
+        }
+
         // Opens Conn on MyDB when it is not open, and sets VatZeroFound: the ZATCA tables are there.
         // The two arguments are never anything but "" in src.
         public static void CheckDB(string a, string b)

@@ -299,13 +299,8 @@ namespace Print_QR_Code_Normal
         {
             try
             {
-                using (SqlCommand cmd = new SqlCommand(sql, ModuleQR.Conn))
-                {
-                    cmd.Parameters.AddWithValue("@PcName", pcName ?? "");
-                    DataTable table = new DataTable();
-                    new SqlDataAdapter(cmd).Fill(table);
-                    return table.Rows.Count > 0 ? table.Rows[0] : null;
-                }
+                DataTable table = ModuleQR.ReadRows(sql, "@PcName", pcName ?? "");
+                return table.Rows.Count > 0 ? table.Rows[0] : null;
             }
             catch (Exception ex)
             {

@@ -45,23 +45,14 @@ namespace Print_QR_Code_Normal
 
         internal void LoadLayout()
         {
-            Page1 = ReadRows("SELECT * FROM PRNSAL1 WHERE PCNAME1 = @PcName");
-            Fields2 = ReadRows("SELECT * FROM PRNSAL2 WHERE PCNAME1 = @PcName ORDER BY KINDREP, Y, X");
+            Page1 = ModuleQR.ReadRows("SELECT * FROM PRNSAL1 WHERE PCNAME1 = @PcName", "@PcName", ModuleQR.MyNameRep ?? "");
+            Fields2 = ModuleQR.ReadRows("SELECT * FROM PRNSAL2 WHERE PCNAME1 = @PcName ORDER BY KINDREP, Y, X", "@PcName", ModuleQR.MyNameRep ?? "");
             Page1.TableNewRow += NewRow;
             Fields2.TableNewRow += NewRow;
             if (Page1.Rows.Count == 0)
             {
                 Page1.Rows.Add(Page1.NewRow());
             }
-        }
-
-        private static DataTable ReadRows(string sql)
-        {
-            DataTable tbl = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter(sql, ModuleQR.Conn);
-            da.SelectCommand.Parameters.AddWithValue("@PcName", ModuleQR.MyNameRep ?? "");
-            da.Fill(tbl);
-            return tbl;
         }
 
         // A row added: no empty cells for the printing to trip on
