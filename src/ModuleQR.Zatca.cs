@@ -184,19 +184,13 @@ namespace Print_QR_Code_Normal
                 string xml = open + ext + part1 + qrRef + part2;
 
                 // Send: clearance for standard, reporting for simplified
-                string url = SharedData.APIUrl.TrimEnd('/') + (standard ? "/invoices/clearance/single" : "/invoices/reporting/single");
-                var req = new HttpRequestMessage(HttpMethod.Post, url);
-                req.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(CsidPC + ":" + CsidSecret)));
-                req.Headers.Add("Accept-Version", "V2");
-                req.Headers.Add("Accept-Language", "en");
-                if (standard) req.Headers.Add("Clearance-Status", "1");
-                req.Content = new StringContent(new JObject { ["invoiceHash"] = hash, ["uuid"] = uuid, ["invoice"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)) }.ToString(),
-                    Encoding.UTF8, "application/json");
+                string path = standard ? "invoices/clearance/single" : "invoices/reporting/single";
+                var body = new JObject { ["invoiceHash"] = hash, ["uuid"] = uuid, ["invoice"] = Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)) };
                 HttpResponseMessage res;
                 string text;
                 try
                 {
-                    res = await ZkHttp.SendAsync(req);
+                    res = await PostZatca(SharedData.APIUrl, path, body, null, CsidPC, CsidSecret, standard);
                     text = await res.Content.ReadAsStringAsync();
                 }
                 catch (Exception ex) { MessageInv = "Not sent: " + (ex.InnerException ?? ex).Message; return false; }
@@ -238,6 +232,29 @@ namespace Print_QR_Code_Normal
                 MessageInv = "Error: " + ex.Message;
                 return false;
             }
+        }
+
+        // POST of body to the ZATCA API (apiUrl/path) with ZATCA's headers, and the OTP, Basic auth (user:pass) and
+        // Clearance-Status when given: GetCsr's CSID requests and LoadInvZatca's invoices
+        internal static Task<HttpResponseMessage> PostZatca(string apiUrl, string path, JObject body, string otp, string user, string pass, bool clearance)
+        {
+            HttpRequestMessage req = new HttpRequestMessage(HttpMethod.Post, apiUrl.TrimEnd('/') + "/" + path);
+            req.Headers.Add("Accept-Version", "V2");
+            req.Headers.Add("Accept-Language", "en");
+            if (otp != null)
+            {
+                req.Headers.Add("OTP", otp);
+            }
+            if (user != null)
+            {
+                req.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + pass)));
+            }
+            if (clearance)
+            {
+                req.Headers.Add("Clearance-Status", "1");
+            }
+            req.Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json");
+            return ZkHttp.SendAsync(req);
         }
 
         // ZATCA's invoice hash: remove ext:UBLExtensions, cac:Signature and the QR AdditionalDocumentReference, canonicalize

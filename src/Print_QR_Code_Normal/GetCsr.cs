@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -195,27 +194,16 @@ namespace Print_QR_Code_Normal
             return sw.ToString();
         }
 
-        // POST to the ZATCA API; on failure the answer has "_error" with the reason.
+        // POST to the ZATCA API (ModuleQR.PostZatca); on failure the answer has "_error" with the reason.
         internal static async Task<JObject> Post(string apiUrl, string path, JObject body, string otp, string user, string pass)
         {
-            using (HttpClient http = new HttpClient())
-            {
-                HttpRequestMessage req = new HttpRequestMessage(HttpMethod.Post, apiUrl.TrimEnd('/') + "/" + path);
-                req.Headers.Add("Accept-Version", "V2");
-                req.Headers.Add("Accept-Language", "en");
-                if (otp != null)
-                    req.Headers.Add("OTP", otp);
-                if (user != null)
-                    req.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + pass)));
-                req.Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json");
-                HttpResponseMessage res = await http.SendAsync(req);
-                string text = await res.Content.ReadAsStringAsync();
-                JObject j;
-                try { j = JObject.Parse(text); } catch { j = new JObject(); }
-                if (!res.IsSuccessStatusCode)
-                    j["_error"] = (int)res.StatusCode + " " + ((string)j["errorMessage"] ?? (string)j["message"] ?? (j["errors"] != null ? j["errors"].ToString(Newtonsoft.Json.Formatting.None) : text));
-                return j;
-            }
+            HttpResponseMessage res = await ModuleQR.PostZatca(apiUrl, path, body, otp, user, pass, false);
+            string text = await res.Content.ReadAsStringAsync();
+            JObject j;
+            try { j = JObject.Parse(text); } catch { j = new JObject(); }
+            if (!res.IsSuccessStatusCode)
+                j["_error"] = (int)res.StatusCode + " " + ((string)j["errorMessage"] ?? (string)j["message"] ?? (j["errors"] != null ? j["errors"].ToString(Newtonsoft.Json.Formatting.None) : text));
+            return j;
         }
     }
 }
