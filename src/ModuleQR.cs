@@ -219,7 +219,14 @@ namespace Print_QR_Code_Normal
                 return true;
             }
             // Not reachable: look for another instance on the network (none is listed on Mono)
-            string found = await Task.Run(() =>
+            NameServer = await Task.Run(new Func<string>(FindInstance));
+            return false;
+        }
+
+        // The first instance on the network that opens, or ""
+        private static string FindInstance()
+        {
+            try
             {
                 foreach (string s in ListInstances())
                 {
@@ -228,10 +235,11 @@ namespace Print_QR_Code_Normal
                         return s;
                     }
                 }
-                return "";
-            });
-            NameServer = found;
-            return false;
+            }
+            catch (Exception)
+            {
+            }
+            return "";
         }
 
         private static bool CanOpen(string server)
@@ -240,11 +248,9 @@ namespace Print_QR_Code_Normal
             {
                 return false;
             }
-            string cs = String.Format("User ID={0}; Password={1}; Server={2}; Encrypt=false; Connect Timeout=5;",
-                UserSql, SqlPassword, server.Trim());
             try
             {
-                using (SqlConnection con = new SqlConnection(cs))
+                using (SqlConnection con = new SqlConnection(ServerConnString(server.Trim())))
                 {
                     con.Open();
                     return true;
@@ -256,24 +262,24 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private static string[] ListInstances()
+        // The connection string to a server, no database named
+        internal static string ServerConnString(string server)
         {
-            try
+            return String.Format("User ID={0}; Password={1}; Server={2}; Encrypt=false; Connect Timeout=5;", UserSql, SqlPassword, server);
+        }
+
+        // The SQL Server instances on the network (SQL Browser): "server" or "server\instance"
+        internal static string[] ListInstances()
+        {
+            DataTable tbl = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
+            string[] list = new string[tbl.Rows.Count];
+            for (int i = 0; i < tbl.Rows.Count; i++)
             {
-                DataTable tbl = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
-                string[] list = new string[tbl.Rows.Count];
-                for (int i = 0; i < tbl.Rows.Count; i++)
-                {
-                    string srv = Convert.ToString(tbl.Rows[i]["ServerName"]);
-                    string inst = Convert.ToString(tbl.Rows[i]["InstanceName"]);
-                    list[i] = string.IsNullOrEmpty(inst) ? srv : srv + "\\" + inst;
-                }
-                return list;
+                string srv = Convert.ToString(tbl.Rows[i]["ServerName"]);
+                string inst = Convert.ToString(tbl.Rows[i]["InstanceName"]);
+                list[i] = string.IsNullOrEmpty(inst) ? srv : srv + "\\" + inst;
             }
-            catch (Exception)
-            {
-                return new string[0];
-            }
+            return list;
         }
 
         // ================================================================ MySQL ("cloud")

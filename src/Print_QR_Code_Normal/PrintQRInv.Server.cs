@@ -51,14 +51,8 @@ namespace Print_QR_Code_Normal
             CmbQR1.Items.Clear();
             try
             {
-                DataTable tbl = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
-                foreach (DataRow row in tbl.Rows)
+                foreach (string srv in ModuleQR.ListInstances())
                 {
-                    string srv = Conversions.ToString(row["ServerName"]);
-                    if (!Information.IsDBNull(row["InstanceName"]) && Conversions.ToString(row["InstanceName"]) != "")
-                    {
-                        srv += "\\" + Conversions.ToString(row["InstanceName"]);
-                    }
                     CmbQR1.Items.Add(srv);
                 }
             }
@@ -102,7 +96,7 @@ namespace Print_QR_Code_Normal
         internal static System.Collections.Generic.List<string> GetDatabases(string server)
         {
             var list = new System.Collections.Generic.List<string>();
-            using (SqlConnection con = new SqlConnection(string.Format("User ID={0}; Password={1}; Initial Catalog=master; Server={2}; Encrypt=false; Connect Timeout=5;", ModuleQR.UserSql, ModuleQR.SqlPassword, server)))
+            using (SqlConnection con = new SqlConnection(ModuleQR.ServerConnString(server) + " Initial Catalog=master;"))
             {
                 con.Open();
                 SqlDataReader dr = new SqlCommand("SELECT name FROM sys.databases WHERE name NOT IN ('master','tempdb','model','msdb') ORDER BY name", con).ExecuteReader();
