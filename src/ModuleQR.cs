@@ -184,12 +184,15 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // The rows of sql on Conn, with the one parameter par = value
+        // The rows of sql on Conn, with the parameter par = value (par Nothing: none)
         internal static DataTable ReadRows(string sql, string par, object value)
         {
             DataTable tbl = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(sql, Conn);
-            da.SelectCommand.Parameters.AddWithValue(par, value);
+            if (par != null)
+            {
+                da.SelectCommand.Parameters.AddWithValue(par, value);
+            }
             da.Fill(tbl);
             return tbl;
         }

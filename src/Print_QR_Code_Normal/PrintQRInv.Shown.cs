@@ -91,7 +91,8 @@ namespace Print_QR_Code_Normal
                 cmd.CommandText = "SELECT NOVER FROM CHKVER";
                 if (Conversions.ToInteger(cmd.ExecuteScalar()) < 2)
                 {
-                    if (ModuleQR.ChkTbl("PRNSAL1", null))
+                    // a PRNSAL1 made by version 2 already has the column
+                    if (ModuleQR.ChkTbl("PRNSAL1", null) && !ModuleQR.ReadRows("SELECT * FROM PRNSAL1 WHERE 1 = 0", null, null).Columns.Contains("DEFMARG"))
                     {
                         cmd.CommandText = "ALTER TABLE PRNSAL1 ADD DEFMARG SMALLINT DEFAULT 0;";
                         cmd.ExecuteNonQuery();
