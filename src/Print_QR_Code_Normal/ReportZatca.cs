@@ -8,28 +8,17 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace Print_QR_Code_Normal
 {
     // "Report on invoices sent to Zatca": the invoices recorded in Invoices{Sim} for the current mode.
-    public class ReportZatca : Form
+    public partial class ReportZatca : System.Windows.Forms.Form
     {
-        private readonly DataGridView DataGridView1 = new DataGridView();
-        private readonly Button Button1 = new Button();
-
         public ReportZatca()
         {
-            Text = "Report on invoices sent to Zatca";
-            Width = 900;
-            Height = 500;
-            StartPosition = FormStartPosition.CenterScreen;
-            DataGridView1.Dock = DockStyle.Fill;
-            DataGridView1.ReadOnly = true;
-            DataGridView1.AllowUserToAddRows = false;
-            DataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            DataGridView1.ColumnHeadersDefaultCellStyle.Font = ModuleQR.Font1;
-            Button1.Text = "Exit";
-            Button1.Dock = DockStyle.Bottom;
-            Button1.Click += (s, e) => Close();
-            Controls.Add(DataGridView1);
-            Controls.Add(Button1);
-            Load += ReportZatca_Load;
+            Load += new EventHandler(ReportZatca_Load);
+            InitializeComponent();
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void ReportZatca_Load(object sender, EventArgs e)
