@@ -340,7 +340,7 @@ namespace Print_QR_Code_Normal
             return x.ToString();
         }
 
-        // Payment means: 30 (credit transfer) when KIND = 2, else 10 (cash)
+        // Payment means code 30 when the invoice KIND is 2, else 10
         private static string ZkPaymentMeans(string kind, bool credit)
         {
             StringBuilder x = new StringBuilder();
