@@ -177,6 +177,19 @@ namespace Print_QR_Code_Normal
             }
         }
 
+        // The rows of sql on Conn, with the parameter par = value (par Nothing: none)
+        internal static DataTable ReadRows(string sql, string par, object value)
+        {
+            DataTable tbl = new DataTable();
+            SqlDataAdapter da = new SqlDataAdapter(sql, Conn);
+            if (par != null)
+            {
+                da.SelectCommand.Parameters.AddWithValue(par, value);
+            }
+            da.Fill(tbl);
+            return tbl;
+        }
+
         // Opens Conn on MyDB when it is not open, and sets VatZeroFound: the ZATCA tables are there.
         // The two arguments are never anything but "" in src.
         public static void CheckDB(string a, string b)
@@ -202,7 +215,14 @@ namespace Print_QR_Code_Normal
                 return true;
             }
             // Not reachable: look for another instance on the network (none is listed on Mono)
-            string found = await Task.Run(() =>
+            NameServer = await Task.Run(new Func<string>(FindInstance));
+            return false;
+        }
+
+        // The first instance on the network that opens, or ""
+        private static string FindInstance()
+        {
+            try
             {
                 foreach (string s in ListInstances())
                 {
@@ -211,10 +231,11 @@ namespace Print_QR_Code_Normal
                         return s;
                     }
                 }
-                return "";
-            });
-            NameServer = found;
-            return false;
+            }
+            catch (Exception)
+            {
+            }
+            return "";
         }
 
         private static bool CanOpen(string server)
@@ -223,11 +244,9 @@ namespace Print_QR_Code_Normal
             {
                 return false;
             }
-            string cs = String.Format("User ID={0}; Password={1}; Server={2}; Encrypt=false; Connect Timeout=5;",
-                UserSql, SqlPassword, server.Trim());
             try
             {
-                using (SqlConnection con = new SqlConnection(cs))
+                using (SqlConnection con = new SqlConnection(ServerConnString(server.Trim())))
                 {
                     con.Open();
                     return true;
@@ -239,24 +258,24 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private static string[] ListInstances()
+        // The connection string to a server, no database named
+        internal static string ServerConnString(string server)
         {
-            try
+            return String.Format("User ID={0}; Password={1}; Server={2}; Encrypt=false; Connect Timeout=5;", UserSql, SqlPassword, server);
+        }
+
+        // The SQL Server instances on the network (SQL Browser): "server" or "server\instance"
+        internal static string[] ListInstances()
+        {
+            DataTable tbl = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
+            string[] list = new string[tbl.Rows.Count];
+            for (int i = 0; i < tbl.Rows.Count; i++)
             {
-                DataTable tbl = System.Data.Sql.SqlDataSourceEnumerator.Instance.GetDataSources();
-                string[] list = new string[tbl.Rows.Count];
-                for (int i = 0; i < tbl.Rows.Count; i++)
-                {
-                    string srv = Convert.ToString(tbl.Rows[i]["ServerName"]);
-                    string inst = Convert.ToString(tbl.Rows[i]["InstanceName"]);
-                    list[i] = string.IsNullOrEmpty(inst) ? srv : srv + "\\" + inst;
-                }
-                return list;
+                string srv = Convert.ToString(tbl.Rows[i]["ServerName"]);
+                string inst = Convert.ToString(tbl.Rows[i]["InstanceName"]);
+                list[i] = string.IsNullOrEmpty(inst) ? srv : srv + "\\" + inst;
             }
-            catch (Exception)
-            {
-                return new string[0];
-            }
+            return list;
         }
 
         // ================================================================ MySQL ("cloud")
@@ -281,32 +300,44 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // ================================================================ ZATCA QR (phase 1 TLV)
+        // ================================================================ ZATCA QR (TLV)
 
+        // Tags 1-9 from the values: text as UTF-8 (cut to 255 bytes), byte arrays (phase 2 tags 8 and 9) as they are;
+        // the optional tags 6-9 left out when empty or Nothing. Base64.
         public static string SetTLVstr(string seller, string vatNo, string timestamp, string total, string vat,
-                                       string t6, string t7, string t8, string t9)
+                                       string t6, string t7, object t8, object t9)
         {
-            string[] values = { seller, vatNo, timestamp, total, vat, t6, t7, t8, t9 };
+            object[] values = { seller, vatNo, timestamp, total, vat, t6, t7, t8, t9 };
             using (MemoryStream ms = new MemoryStream())
             {
                 for (int i = 0; i < values.Length; i++)
                 {
-                    string v = values[i] ?? "";
-                    if (i >= 5 && v == "")
+                    byte[] b = TlvBytes(values[i]);
+                    if (i >= 5 && b.Length == 0)
                     {
-                        continue;   // optional tags 6-9 left out when empty
+                        continue;
                     }
-                    while (Encoding.UTF8.GetByteCount(v) > 255)
-                    {
-                        v = v.Substring(0, v.Length - 1);
-                    }
-                    byte[] b = Encoding.UTF8.GetBytes(v);
                     ms.WriteByte((byte)(i + 1));
                     ms.WriteByte((byte)b.Length);
                     ms.Write(b, 0, b.Length);
                 }
                 return Convert.ToBase64String(ms.ToArray());
             }
+        }
+
+        private static byte[] TlvBytes(object value)
+        {
+            byte[] b = value as byte[];
+            if (b != null)
+            {
+                return b;
+            }
+            string v = value as string ?? "";
+            while (Encoding.UTF8.GetByteCount(v) > 255)
+            {
+                v = v.Substring(0, v.Length - 1);
+            }
+            return Encoding.UTF8.GetBytes(v);
         }
 
         // ================================================================ amount in Arabic words (tafqeet)
