@@ -220,14 +220,7 @@ namespace PrintQRCode.Tests
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
-                }
-            };
+            timer.Tick += (s, e) => CloseBoxes(texts);
             SynchronizationContext old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Start();
@@ -243,6 +236,16 @@ namespace PrintQRCode.Tests
                 SynchronizationContext.SetSynchronizationContext(old);
             }
             return texts;
+        }
+
+        // Closes the message boxes open on this thread (Mono's MessageBoxForm), their texts added to texts
+        private static void CloseBoxes(List<string> texts)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Close();
+            }
         }
 
         public static List<string> Run(Form form, Func<Form, bool> done, Action<Form> shown = null, int seconds = 60)
@@ -261,11 +264,7 @@ namespace PrintQRCode.Tests
                 var timer = new System.Windows.Forms.Timer { Interval = 250 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        boxes.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                        box.Close();
-                    }
+                    CloseBoxes(boxes);
                     if (!form.IsDisposed && form.IsHandleCreated && (wasShown && done(form) || DateTime.Now > end)) form.Close();
                 };
                 timer.Start();
