@@ -130,6 +130,19 @@ namespace PrintQRCode.Tests
             Assert.Equal("7789", Scalar("SELECT SNO FROM NATADR WHERE NO1 = 10005"));
         }
 
+        // Save with no customer in the list asks for one
+        [Fact]
+        public void CusNatSaveWithNoCustomerAsksForOne()
+        {
+            TestDb.Use("t18_sl_nocus");
+            Scalar("DELETE FROM CARDCUS");
+            using (var form = new CustomerAddressForm())
+            {
+                Ui.Messages(() => form.Show(), t => form.ComboBox1.DataSource != null);
+                Assert.Equal(new[] { "الرجاء اختيار عميل من القائمة" }, Ui.Messages(() => Click(form, "generateButton_Click")));
+            }
+        }
+
         // A customer number typed in TextBox1, then Enter
         private static void Enter(CustomerAddressForm form, string number)
         {

@@ -378,6 +378,11 @@ namespace Print_QR_Code_Normal
 
         private void generateButton_Click(object sender, EventArgs e)
         {
+            if (ComboBox1.SelectedItem == null)
+            {
+                MessageBox.Show("الرجاء اختيار عميل من القائمة");
+                return;
+            }
             var selectedCustomer = (CustomerItem)ComboBox1.SelectedItem;
             Mycus = Convert.ToInt32(selectedCustomer.Number);
             Mybn = TextBox2.Text;
