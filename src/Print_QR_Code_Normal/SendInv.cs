@@ -152,6 +152,7 @@ namespace Print_QR_Code_Normal
             }
             catch (Exception ex)
             {
+                Button1.Text = "Send All";
                 MessageBox.Show(ex.Message);
             }
             finally
@@ -173,8 +174,9 @@ namespace Print_QR_Code_Normal
                     if (No1 != 0)
                         LoadMyCus(No1, VatInv, MyName);
                     No1 = Conversions.ToInteger(RuntimeHelpers.GetObjectValue(DataGridView1[2, DataGridView1.CurrentRow.Index].Value));
+                    int row = DataGridView1.CurrentRow.Index;   // the row sent: another may be selected while it is sent
                     bool recStatus = await ModuleQR.LoadInvZatca(No1, "ASAL");
-                    DataGridView1[0, DataGridView1.CurrentRow.Index].Value = ModuleQR.MessageInv;
+                    DataGridView1[0, row].Value = ModuleQR.MessageInv;
                 }
                 else
                     MessageBox.Show("This invoice cannot be sent!");

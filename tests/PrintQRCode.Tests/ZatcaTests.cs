@@ -177,6 +177,23 @@ namespace PrintQRCode.Tests
             send.Close();
         }
 
+        // Send All that fails on an invoice (1003 without its customer number) can be run again; Send One's answer
+        // goes to the row sent (1004), not to the row selected meanwhile (1007)
+        [Fact]
+        public void SendAllRunsAgainAfterAFailureAndSendOneAnswersItsOwnRow()
+        {
+            SendInv send = Linked("t18_zk_rows");
+            Scalar("UPDATE ASAL1 SET NO2 = NULL WHERE NO1 = 1003");
+            Call(send, "Button5_Click");
+            Assert.Single(Ui.Messages(() => Call(send, "Button1_Click"), t => t.Count > 0));
+            Assert.Equal("Send All", send.Button1.Text);
+
+            send.DataGridView1.CurrentCell = send.DataGridView1[1, 3];
+            Ui.Messages(() => { Call(send, "Button6_Click"); send.DataGridView1.CurrentCell = send.DataGridView1[1, 6]; }, t => Column(send.DataGridView1, 0)[3] + Column(send.DataGridView1, 0)[6] != "");
+            Assert.Equal(("REPORTED", ""), (Column(send.DataGridView1, 0)[3], Column(send.DataGridView1, 0)[6]));
+            send.Close();
+        }
+
         [Fact]
         public void CredentialsZatcaDidNotIssueAreRefusedAndNothingIsRecorded()
         {
