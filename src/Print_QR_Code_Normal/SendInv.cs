@@ -568,7 +568,7 @@ namespace Print_QR_Code_Normal
                 }
 
                 ModuleQR.MyCus.CustomerName = MyName;
-                ModuleQR.MyCus.IdentityNumber = VatInv.Substring(0, 10);
+                ModuleQR.MyCus.IdentityNumber = Strings.Left(VatInv, 10);
                 ModuleQR.MyCus.IdentityType = "NAT";
                 ModuleQR.MyCus.VatRegNumber = VatInv;
                 ModuleQR.MyCus.StreetName = st;
