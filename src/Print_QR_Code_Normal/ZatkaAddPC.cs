@@ -120,6 +120,8 @@ namespace Print_QR_Code_Normal
             if (ModuleQR.FindDB)
                 ModuleQR.CheckDB("", "");
             CheckAddPc();
+            if (ExitSub)
+                return;
             if (FindPc)
             {
                 _ = MessageBox.Show("This device was previously added!", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -144,6 +146,7 @@ namespace Print_QR_Code_Normal
         private void CheckAddPc()
         {
             FindPc = false;
+            ExitSub = false;
             string Comm = "SELECT * FROM tblzk" + ModuleQR.Sim + " where pc = @pc";
             try
             {
@@ -164,6 +167,7 @@ namespace Print_QR_Code_Normal
                     }
                     catch (Exception ex)
                     {
+                        ExitSub = true;
                         _ = MessageBox.Show(ex.Message);
                     }
                     finally
@@ -176,6 +180,7 @@ namespace Print_QR_Code_Normal
             }
             catch (Exception ex)
             {
+                ExitSub = true;
                 _ = MessageBox.Show(ex.Message);
             }
         }
