@@ -588,6 +588,8 @@ namespace Print_QR_Code_Normal
             }
             catch (Exception ex)
             {
+                Button7.Text = "Automatic Sending ( Start )";
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -726,6 +728,7 @@ namespace Print_QR_Code_Normal
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return 0;
             }
         }
