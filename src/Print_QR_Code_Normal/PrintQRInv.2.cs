@@ -15,11 +15,6 @@ namespace Print_QR_Code_Normal
 			string printerName = "";
 			int row = 0;
 			AllNo1 = "";
-			CusName = "";
-			CusVat = "";
-			CusDate = "";
-			aTOTAL2 = "";
-			VatInWords = "";
 			while (row < RowsGrid.Rows.Count)
 			{
 				try
@@ -27,7 +22,11 @@ namespace Print_QR_Code_Normal
 					if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(RowsGrid[0, row].Value)) && Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(RowsGrid[0, row].Value, 0, TextCompare: false)) && !Information.IsNothing(RuntimeHelpers.GetObjectValue(RowsGrid[4, row].Value)) && Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(RowsGrid[4, row].Value, ModuleQR.MyNameRep, TextCompare: false)))
 					{
 						RowsGrid[0, row].Value = 1;
-						AllNo1 = AllNo1 + RowsGrid[3, row].Value.ToString() + ",";
+						CusName = "";
+						CusVat = "";
+						CusDate = "";
+						aTOTAL2 = "";
+						VatInWords = "";
 						printerName = Conversions.ToString(RowsGrid[5, row].Value);
 						NoInv = Conversions.ToInteger(RowsGrid[1, row].Value);
 						GetTblRep(Conversions.ToInteger(RowsGrid[2, row].Value));
@@ -148,12 +147,14 @@ namespace Print_QR_Code_Normal
 							Control counter = Controls.Find("LblPrnCount" + KindInv.ToString(), true)[0];
 							counter.Text = Conversions.ToString(Conversion.Val(counter.Text) + 1.0);
 						}
+						AllNo1 = AllNo1 + RowsGrid[3, row].Value.ToString() + ",";
 					}
 				}
 				catch (Exception ex2)
 				{
 					ProjectData.SetProjectError(ex2);
 					Exception exception2 = ex2;
+					RowsGrid[0, row].Value = 0;
 					if (DR1 != null && !DR1.IsClosed)
 					{
 						DR1.Close();
