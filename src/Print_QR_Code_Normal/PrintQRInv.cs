@@ -22,7 +22,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -44,7 +44,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -65,7 +65,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",'' COSTNO,'' COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",DAY1,DELIVERY1,PAY1,LISTNOTE";
@@ -86,7 +86,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",'' COSTNO,'' COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -108,7 +108,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -129,7 +129,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -150,7 +150,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",'' COSTNO,'' COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -171,7 +171,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",'' COSTNO,'' COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -192,7 +192,7 @@ namespace Print_QR_Code_Normal
                         SqlCmd = SqlCmd + ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                         SqlCmd = SqlCmd + ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                         SqlCmd = SqlCmd + ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                        SqlCmd = SqlCmd + ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TblDB + "1.NO1) AS COMNO1";
                         SqlCmd = SqlCmd + ",'' AS COSTNO,'' AS COSTNAME";
                         SqlCmd = SqlCmd + ",(SELECT SUM(QTY1 * EQU) FROM " + TblDB + "2 WHERE " + TblDB + "2.NO1 = " + TblDB + "1.NO1) AS ALLDZ";
                         SqlCmd = SqlCmd + ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
