@@ -307,7 +307,7 @@ namespace Print_QR_Code_Normal
                 {
                     TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID2, "0.00") + "  :  المدفوع شـبـكـة" + "\r\n";
                 }
-                if (PAID1 + PAID2 != TOTAL2)
+                if (PAID1 + PAID2 > TOTAL2)
                 {
                     TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "  :  الباقـي للعميــل" + "\r\n";
                 }
@@ -342,6 +342,7 @@ namespace Print_QR_Code_Normal
                     DY1 = 200;
                     img = Image.FromFile(Path.Combine(Application.StartupPath, "POSAL1.JPG"));
                     e.Graphics.DrawImage(img, 0f, 0f, 290f, DY1);
+                    img.Dispose();
                     DY1 += 10f;
                 }
                 else if (PageNumber == 0)
@@ -382,7 +383,8 @@ namespace Print_QR_Code_Normal
                 {
                     img = Image.FromFile(Path.Combine(Application.StartupPath, "POSAL2.JPG"));
                     e.Graphics.DrawImage(img, 0f, DY1 + PrintTextHeight + 10, 290f, 200f);
-                    PrintTextHeight = PrintTextHeight + img.Height;
+                    PrintTextHeight = PrintTextHeight + 200;
+                    img.Dispose();
                 }
 
                 X1 = (float)((double)(e.PageSettings.PaperSize.Width - Image2.Width) / 2);
