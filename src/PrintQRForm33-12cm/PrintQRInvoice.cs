@@ -93,6 +93,7 @@ namespace Print_QR_Code_Normal
                     {
                         if (Kindexe == 8)
                         {
+                            FldStr = "";
                             try
                             {
                                 if (DR3 != null && !DR3.IsClosed) { DR3.Close(); }
@@ -155,6 +156,7 @@ namespace Print_QR_Code_Normal
 
                 case 13: // DISCOUNT 1%
                     {
+                        PharDis1 = "";
                         try
                         {
                             if (DR3 != null && !DR3.IsClosed) { DR3.Close(); }
@@ -641,7 +643,7 @@ namespace Print_QR_Code_Normal
                             {
                                 double ReaWeight;
                                 ReaWeight = Convert.ToDouble(Interaction.IIf(Information.IsDBNull(InvoiceReader["Weight"]), 0, InvoiceReader["Weight"]));
-                                FldStr = Conversions.ToString(Math.Round(ReaWeight / 1000000000.0, 2));
+                                FldStr = Conversions.ToString(Math.Round(ReaWeight, 2));
                             }
                             InvoiceReader.Close();
                         }
@@ -669,7 +671,7 @@ namespace Print_QR_Code_Normal
                             {
                                 double ReaWeight;
                                 ReaWeight = Convert.ToDouble(Interaction.IIf(Information.IsDBNull(InvoiceReader["Weight"]), 0, InvoiceReader["Weight"]));
-                                FldStr = Conversions.ToString(Math.Round(Convert.ToDouble(Operators.MultiplyObject(ReaWeight / 1000000000.0, DR["QTY2"])), 2));
+                                FldStr = Conversions.ToString(Math.Round(Convert.ToDouble(Operators.MultiplyObject(ReaWeight, DR["QTY2"])), 2));
                             }
                             InvoiceReader.Close();
                         }
@@ -873,6 +875,7 @@ namespace Print_QR_Code_Normal
                                     EQL = Convert.ToSingle(InvoiceReader["EQUAL"]);
                                 }
                                 InvoiceReader.Close();
+                                if (EQL == 0f) { EQL = 1f; }
                                 float MyStrX;
                                 MyStrX = Convert.ToSingle(Math.Round(Convert.ToDouble(Operators.DivideObject(DR["QTY2"], EQL)), 2));
                                 FldStr = MyStrX.ToString();
@@ -890,6 +893,7 @@ namespace Print_QR_Code_Normal
                             ProjectData.SetProjectError(ex);
                             Exception ER = ex;
                             Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            if (InvoiceReader != null && !InvoiceReader.IsClosed) { InvoiceReader.Close(); }
                             ProjectData.ClearProjectError();
                         }
                         return FldStr;
