@@ -13,6 +13,8 @@ internal static class ModulePrint
 
     private static DataGridView _DG;
 
+    private static int _NextRow;   // first row of the next page, 0 when a print starts
+
     static ModulePrint()
     {
         PrintDoc = new PrintDocument();
@@ -58,8 +60,8 @@ internal static class ModulePrint
 
     private static void PrintDoc_PrintPage(object sender, PrintPageEventArgs e)
     {
-        Font font = new Font("Arial", 12f);
-        SolidBrush brush = new SolidBrush(Color.Black);
+        using Font font = new Font("Arial", 12f);
+        using SolidBrush brush = new SolidBrush(Color.Black);
         int num = 100;
         int num2 = 100;
         foreach (DataGridViewColumn column in DG.Columns)
@@ -71,6 +73,13 @@ internal static class ModulePrint
         num = checked(num + 30);
         foreach (DataGridViewRow row in (IEnumerable)DG.Rows)
         {
+            if (row.Index < _NextRow) continue;
+            if (checked(num + 30) > e.MarginBounds.Bottom && row.Index > _NextRow)
+            {
+                _NextRow = row.Index;
+                e.HasMorePages = true;
+                return;
+            }
             num2 = 100;
             foreach (DataGridViewCell cell in row.Cells)
             {
@@ -80,5 +89,7 @@ internal static class ModulePrint
 
             num = checked(num + 30);
         }
+
+        _NextRow = 0;
     }
 }
