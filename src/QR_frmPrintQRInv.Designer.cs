@@ -72,7 +72,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(exception1);
                 Exception ex = exception1;
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
-                if (!DR1.IsClosed)
+                if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
                 }
@@ -114,7 +114,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(exception2);
                 Exception ex = exception2;
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
-                if (!DR1.IsClosed)
+                if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
                 }
@@ -159,7 +159,7 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(exception4);
                 Exception ex = exception4;
-                if (!DR1.IsClosed)
+                if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
                 }
@@ -186,7 +186,7 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(exception5);
                 Exception ex = exception5;
-                if (!DR1.IsClosed)
+                if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
                 }
@@ -271,6 +271,10 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(exception2);
                 Exception ex2 = exception2;
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex2.Message);
+                if (DR1 != null && !DR1.IsClosed)
+                {
+                    DR1.Close();
+                }
                 ProjectData.ClearProjectError();
             }
         }
@@ -339,7 +343,7 @@ namespace Print_QR_Code_Normal
                             {
                                 int day = Convert.ToInt32(reader["Day"]);
                                 TimeSpan time = reader.GetTimeSpan(reader.GetOrdinal("Time"));
-                                DateTime targetDate = GetNextTargetDate(day);
+                                DateTime targetDate = GetNextTargetDate(day, time);
                                 var targetDateTime = new DateTime(targetDate.Year, targetDate.Month, targetDate.Day, time.Hours, time.Minutes, time.Seconds);
                                 MessageBox.Show("الوقت المستهدف: " + targetDateTime.ToString());
                             }
@@ -354,11 +358,11 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private DateTime GetNextTargetDate(int day)
+        private DateTime GetNextTargetDate(int day, TimeSpan time)
         {
             var ds = DateTime.Today;
             int num = checked(day - (int)ds.DayOfWeek + 7) % 7;
-            if (num == 0 && DateTime.Now.TimeOfDay > new TimeSpan(3, 59, 0))
+            if (num == 0 && DateTime.Now.TimeOfDay > time)
                 num = 7;
             return ds.AddDays(num);
         }
@@ -546,11 +550,12 @@ namespace Print_QR_Code_Normal
             SqlConnection Con = new SqlConnection();
             ModuleQR.SetConnSQL(ModuleQR.DBName1, Con);
             MessageBox.Show(Con.State.ToString());
+            SqlDataReader DR = null;
             try
             {
                 cmd.Connection = ModuleQR.Conn;
                 cmd.CommandText = "SELECT * FROM TBLTAX";
-                SqlDataReader DR = cmd.ExecuteReader();
+                DR = cmd.ExecuteReader();
                 CreateCommand.Connection = Con;
                 CreateCommand.CommandText = "SELECT * FROM COMPANY2";
                 DR1 = CreateCommand.ExecuteReader();
@@ -561,13 +566,18 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(exception);
                 Exception ex2 = exception;
-                if (!DR1.IsClosed)
+                if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
+                }
+                if (DR != null && !DR.IsClosed)
+                {
+                    DR.Close();
                 }
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex2.Message);
                 ProjectData.ClearProjectError();
             }
+            Con.Dispose();
             Con = null;
         }
     }
