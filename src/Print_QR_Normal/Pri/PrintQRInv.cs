@@ -16,7 +16,7 @@ namespace Print_QR_Code_Normal
             {
                 float extraSpacing = 0;
                 float currentY = 0;
-                float bottomLimit = 0;
+                float bottomLimit = e.MarginBounds.Bottom;
                 int rowCount = 0;
                 float[] fieldX = new float[71];
                 float[] fieldY = new float[71];

@@ -19,7 +19,7 @@ namespace Print_QR_Code_Normal
             ts1 = DateTime.Now - StartTime;
             string TT;
             TT = "";
-            Label1.Text = ts1.ToString(@"hh\:mm\:ss");
+            Label1.Text = ((int)ts1.TotalHours).ToString("00") + ts1.ToString(@"\:mm\:ss");
 
 
             Tm1 += 1;
@@ -83,6 +83,7 @@ namespace Print_QR_Code_Normal
                     catch (Exception ex)
                     {
                         Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly);
+                        if (TT != "") ModuleQR.DBName1 = TT;   // not switched yet: the next round tries the copy again
                     }
 
                     try
