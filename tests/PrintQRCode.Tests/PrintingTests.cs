@@ -196,6 +196,77 @@ namespace PrintQRCode.Tests
             }
         }
 
+        // A printer that refuses the job
+        private class OfflinePrinter : PreviewPrintController
+        {
+            public override void OnStartPrint(PrintDocument document, PrintEventArgs e)
+            {
+                throw new InvalidOperationException("The printer is offline");
+            }
+        }
+
+        [Fact]
+        public void EachQueuedInvoiceStartsWithEmptyHeaderFieldsAndStaysQueuedWhenThePrinterFails()
+        {
+            using (var form = Window("t21_print_queue", 2))
+            {
+                Queue(1, 9999);
+                Assert.Equal(new[] { "Sorry, Invoice number 9999 does not exist!" }, Ui.Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Equal(new[] { "", "", "" }, new[] { "CusName", "CusDate", "aTOTAL2" }.Select(f => Member<string>(form, f)));
+                Scalar("UPDATE TBLPRNQR SET STATE1 = 1 WHERE INDEX1 = 2");
+                form.PrintDoc.PrintController = new OfflinePrinter();
+                Assert.Single(Ui.Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2")));
+                form.PrintDoc.PrintController = new PreviewPrintController();
+                Assert.Empty(Ui.Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Single(Pages(form.PrintDoc));
+                Assert.Equal(2, Convert.ToInt32(Scalar("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2")));
+            }
+        }
+
+        [Fact]
+        public void InvoiceShowsItsOwnLinkedNumberAndAReturnReceiptNoChange()
+        {
+            using (var form = Window("t21_print_values", 2, 6))
+            {
+                Scalar("UPDATE COMSAL1 SET NoInv = 1001 WHERE NO1 = 4001");
+                Assert.Empty(Ui.Messages(() => Call(form, "ShowPrintInv")));
+                Assert.Equal("4001", Member<string>(form, "CompanyNo"));
+                Assert.DoesNotContain("الباقـي للعميــل", Member<string>(form, "TextPrint3"));
+            }
+        }
+
+        [Fact]
+        public void ItemFieldsGiveTheWeightInGramsAndTheMetresOfAnItemWithoutCarton()
+        {
+            using (var form = Window("t21_print_fields"))
+            {
+                Scalar("UPDATE ASAL2 SET UNIT1 = 'متر' WHERE NO1 = 1001 AND INDEX1 = 3");
+                using (var lines = new SqlCommand("SELECT * FROM ASAL2 WHERE NO1 = 1001 ORDER BY INDEX1", ModuleQR.Conn).ExecuteReader())
+                {
+                    lines.Read();   // item 1001 of 12 g, 2 boxes
+                    Assert.Equal(new object[] { "12", "24" }, new[] { 37, 38 }.Select(f => Call(form, "GetFldStr", f, lines, 1)));
+                    lines.Read();
+                    lines.Read();   // item 1017 without a carton price, 1 metre
+                    Assert.Equal("1", Call(form, "GetFldStr", 46, lines, 3));
+                }
+            }
+        }
+
+        [Fact]
+        public void GridPrintGoesOnToAnotherPageForRowsBelowTheMargin()
+        {
+            using (var grid = new DataGridView { ColumnCount = 2, AllowUserToAddRows = false })
+            {
+                for (int i = 1; i <= 20; i++) grid.Rows.Add(i, "row " + i);
+                ModulePrint.DG = grid;
+                ModulePrint.PrintDoc.DefaultPageSettings.PaperSize = new PaperSize("5 inch", 850, 500);   // rows from 130 to 400: 9 a page
+                ModulePrint.PrintDoc.PrintController = new PreviewPrintController();
+                ModulePrint.PrintDoc.Print();
+                Assert.Equal(3, Pages(ModulePrint.PrintDoc).Length);
+            }
+        }
+
         [Fact]
         public void CopyErrorCopiesTheErrorList()
         {
