@@ -21,7 +21,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -40,7 +40,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -58,7 +58,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",DAY1,DELIVERY1,PAY1,LISTNOTE";
@@ -76,7 +76,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -94,7 +94,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -112,7 +112,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -130,7 +130,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -148,7 +148,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -167,7 +167,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS SIGNED) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TablePrefix + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' AS COSTNO,'' AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TablePrefix + "2 WHERE " + TablePrefix + "2.NO1 = " + TablePrefix + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
