@@ -135,6 +135,11 @@ namespace Print_QR_Code_Normal
             PRINTER = SelPrn;
             GetTblRep(Kind);
             SqlCmd = GetSqlCmd(Kind);
+            CusName = "";
+            CusVat = "";
+            CusDate = "";
+            aTOTAL2 = "";
+            VatAmount = "";
             try // Get D
             {
                 ReceiptCommand.Connection = Conn;
@@ -167,6 +172,7 @@ namespace Print_QR_Code_Normal
                 }
 
                 MessageBox.Show(ex.Message, "PrintInv (1)");
+                return;
             }
 
             try // Set DATA QR and TLV
