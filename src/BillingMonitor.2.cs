@@ -18,11 +18,6 @@ namespace Print_QR_Code_Normal
             string str = "";
             int index = 0;
             AllNo1 = "";
-            CusName = "";
-            CusVat = "";
-            CusDate = "";
-            aTOTAL2 = "";
-            VatAmount = "";
             while (index < ItemsGrid.Rows.Count)
             {
                 try
@@ -30,7 +25,11 @@ namespace Print_QR_Code_Normal
                     if (ItemsGrid[0, index].Value != null && Operators.ConditionalCompareObjectEqual(ItemsGrid[0, index].Value, 0, false) && ItemsGrid[4, index].Value != null && Operators.ConditionalCompareObjectEqual(ItemsGrid[4, index].Value, ModuleQR.MyNameRep, false))
                     {
                         ItemsGrid[0, index].Value = 1;
-                        AllNo1 += ItemsGrid[3, index].Value.ToString() + ",";
+                        CusName = "";
+                        CusVat = "";
+                        CusDate = "";
+                        aTOTAL2 = "";
+                        VatAmount = "";
                         str = Conversions.ToString(ItemsGrid[5, index].Value);
                         NoInv = Conversions.ToInteger(ItemsGrid[1, index].Value);
                         GetTblRep(Conversions.ToInteger(ItemsGrid[2, index].Value));
@@ -145,6 +144,7 @@ namespace Print_QR_Code_Normal
                                 PrintDoc.Print();
                                 break;
                         }
+                        AllNo1 += ItemsGrid[3, index].Value.ToString() + ",";
                     }
                 }
                 catch (Exception ex3)
@@ -156,6 +156,7 @@ namespace Print_QR_Code_Normal
                         DataReader.Close();
                     }
                     Interaction.MsgBox(Information.Err().Number + " - " + ex4.Message);
+                    ItemsGrid[0, index].Value = 0;
                     ProjectData.ClearProjectError();
                 }
                 if (ItemsGrid[0, index].Value != null && Operators.ConditionalCompareObjectEqual(ItemsGrid[0, index].Value, 1, false))
