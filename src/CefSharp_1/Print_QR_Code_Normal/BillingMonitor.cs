@@ -32,7 +32,7 @@ namespace Print_QR_Code_Normal
                     INT = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "hh:mm tt");
                     TOTAL1 = Conversions.ToDouble(DataReader["TOTAL1"]);
                     DIS = Conversions.ToDouble(DataReader["DIS"]);
-                    Conversions.ToDouble(DataReader["VAT"]);
+                    VatAmountText = Conversions.ToString(DataReader["VAT"]);
                     TOTAL2 = Conversions.ToDouble(DataReader["TOTAL2"]);
                     Conversions.ToString(DataReader["USER1"]);
                     if (Operators.CompareString(TablePrefix, "ASAL", false) == 0)
@@ -123,7 +123,7 @@ namespace Print_QR_Code_Normal
                     this.TextPrint += "المدفوع نقداً : " + Strings.Format(PAID1, "0.00") + "\r\n";
                 if (PAID2 != 0d)
                     this.TextPrint += "المدفوع شبكة : " + Strings.Format(PAID2, "0.00") + "\r\n";
-                if (PAID1 + PAID2 != TOTAL2)
+                if (PAID1 + PAID2 > TOTAL2)
                     this.TextPrint += "الباقي للعميل : " + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "\r\n";
 
                 this.TextPrint += "---------------------\r\n";
@@ -136,6 +136,9 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(ex);
                 Exception exResume = ex;
+                if (this.DataReader != null && !this.DataReader.IsClosed)
+                    this.DataReader.Close();
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + exResume.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -370,8 +373,8 @@ namespace Print_QR_Code_Normal
                     double TOT1 = Conversions.ToDouble(Operators.MultiplyObject(QTY1, DataReader["PRICE"]));
                     this.TextPrint = this.TextPrint + DataReader["NOIT"].ToString() + "     " + QTY1.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(DataReader["PRICE"]), "0.00") + "  " + Strings.Format(TOT1, "0.00") + "\r\n";
 
-                    double VAT1 = Conversions.ToDouble(Operators.MultiplyObject(DataReader["QTY1"], (Conversion.Val(this.VatAmountText) / TOTAL1)));
-                    this.TextPrint = this.TextPrint + "   " + DataReader["NAME_A"].ToString() + " || VAT = " + Strings.Format(QTY1 * VAT1, "0.00") + "\r\n";
+                    double VAT1 = TOT1 * (Conversion.Val(this.VatAmountText) / TOTAL1);
+                    this.TextPrint = this.TextPrint + "   " + DataReader["NAME_A"].ToString() + " || VAT = " + Strings.Format(VAT1, "0.00") + "\r\n";
                     this.TextPrint = this.TextPrint + "ــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــ" + "\r\n";
                 }
                 DataReader.Close();
@@ -395,7 +398,7 @@ namespace Print_QR_Code_Normal
                 {
                     this.TextPrint = this.TextPrint + "المدفوع شبكة : " + Strings.Format(PAID2, "0.00") + "\r\n";
                 }
-                if (PAID1 + PAID2 != TOTAL2)
+                if (PAID1 + PAID2 > TOTAL2)
                 {
                     this.TextPrint = this.TextPrint + "الباقي للعميل : " + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "\r\n";
                 }
