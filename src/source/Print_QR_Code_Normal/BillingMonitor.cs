@@ -123,7 +123,7 @@ namespace Print_QR_Code_Normal
                     TextPrint3 = TextPrint3 + Constants.vbTab + Strings.Format(XPAID1, "0.00") + "  :  المدفوع نــقــداً" + Constants.vbCrLf;
                 if (XPAID2 != 0d)
                     TextPrint3 = TextPrint3 + Constants.vbTab + Strings.Format(XPAID2, "0.00") + "  :  المدفوع شـبـكـة" + Constants.vbCrLf;
-                if (XPAID1 + XPAID2 != TOTAL2)
+                if (XPAID1 + XPAID2 > TOTAL2)
                 {
                     TextPrint3 = TextPrint3 + Constants.vbTab + Strings.Format(XPAID1 + XPAID2 - TOTAL2, "0.00") + "  :  الباقـي للعميــل" + Constants.vbCrLf;
                 }
@@ -147,7 +147,7 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        private void SetLinePrn(PrintPageEventArgs e, float Y1, float Col1, float Col2, float Col3, float Col4, float Col5)
+        private void SetLinePrn(PrintPageEventArgs e, ref float Y1, float Col1, float Col2, float Col3, float Col4, float Col5)
         {
             try
             {
@@ -156,7 +156,7 @@ namespace Print_QR_Code_Normal
                 float headerY = curY; // نقطة بداية العناوين
                 float tblY = 0f;
                 Font myFont = new Font("Arial", 10, FontStyle.Regular);
-                string[] strLines = TextPrint2.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] strLines = TextPrint2.Substring(0, TextPrint2.Length - 2).Split(new[] { "\r\n" }, StringSplitOptions.None); // every line ends in a CrLf; an empty name line stays
                 // قياس الارتفاع لجميع الأسطر مرة واحدة
                 float TotalWidth = Col1 + Col2 + Col3 + Col4 + Col5;
                 var lineHeights = new List<float>();
@@ -284,6 +284,7 @@ namespace Print_QR_Code_Normal
                 {
                     MessageBox.Show(ex.Message, "SetLinePrn [For]");
                 }
+                Y1 = Math.Max(curY, YUp); // the table's bottom, for the totals below it
             }
             catch (Exception ex)
             {
@@ -321,6 +322,7 @@ namespace Print_QR_Code_Normal
                     QQ = 200f;
                     Image3 = new Bitmap(Application.StartupPath + @"\POSAL1.JPG");
                     e.Graphics.DrawImage(Image3, 0f, 0f, 290f, QQ);
+                    Image3.Dispose();
                     Y1 = QQ + 10;
                 }
                 else if (PageNumber == 0)
@@ -346,9 +348,9 @@ namespace Print_QR_Code_Normal
                 e.Graphics.DrawString(TextPrint1, PrintFont, Brushes.Black, new RectangleF(10f, Y1, e.PageSettings.PaperSize.Width, YY1), F1);
                 Y1 = Y1 + e.Graphics.MeasureString(TextPrint1, PrintFont).Height;
 
-                SetLinePrn(e, Y1, 70f, 40f, 60f, 50f, 70f);
+                SetLinePrn(e, ref Y1, 70f, 40f, 60f, 50f, 70f);
 
-                Y1 = Y1 + e.Graphics.MeasureString(TextPrint2, PrintFont).Height + 30;
+                Y1 = Y1 + 30;
                 F1.Alignment = StringAlignment.Near;
                 F1.FormatFlags &= ~StringFormatFlags.DirectionRightToLeft;
                 YY1 = (int)Math.Round(e.Graphics.MeasureString(TextPrint3, PrintFont).Height);
@@ -359,9 +361,10 @@ namespace Print_QR_Code_Normal
                     Image3 = new Bitmap(Application.StartupPath + @"\POSAL2.JPG");
                     e.Graphics.DrawImage(Image3, 0f, Y1 + YY1 + 10, 290f, 200f); // QR IMG
                     YY1 = YY1 + Image3.Height;
+                    Image3.Dispose();
                 }
 
-                X1 = (e.PageSettings.PaperSize.Width - Image1.Width) / 2f;
+                X1 = (e.PageSettings.PaperSize.Width - Image2.Width) / 2f;
                 e.Graphics.DrawImage(Image2, X1, Y1 + YY1 + 10); // ' Logo Comp.
             }
             catch (Exception ex)
