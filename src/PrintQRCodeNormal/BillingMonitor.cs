@@ -524,6 +524,10 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                if (DataReader != null && !DataReader.IsClosed)
+                {
+                    DataReader.Close();
+                }
                 ProjectData.ClearProjectError();
             }
         }
