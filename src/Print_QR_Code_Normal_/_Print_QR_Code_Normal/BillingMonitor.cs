@@ -99,6 +99,7 @@ namespace Print_QR_Code_Normal
                     {
                         if (Kindexe == 8)
                         {
+                            FldStr = "";
                             try
                             {
                                 if (Information.IsNothing(DR3) == false)
@@ -829,7 +830,7 @@ namespace Print_QR_Code_Normal
                         break;
                     }
 
-                case 40: // Meter Length
+                case 40: // Meter Width (W1)
                     {
                         FldStr = "";
                         try
@@ -1013,6 +1014,7 @@ namespace Print_QR_Code_Normal
                                 }
 
                                 DR2.Close();
+                                if (Equal == 0f) Equal = 1f; // no carton row: the quantity undivided
                                 s = Conversions.ToSingle(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(null, typeof(System.Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], Equal), 2 }, null, null, null));
                                 FldStr = s.ToString();
                             }
@@ -1029,6 +1031,7 @@ namespace Print_QR_Code_Normal
                             ProjectData.SetProjectError(ex);
                             Exception ex2 = ex;
                             Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            if (DR2 != null && !DR2.IsClosed) DR2.Close();
                             ProjectData.ClearProjectError();
                         }
 
