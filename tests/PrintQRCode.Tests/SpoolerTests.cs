@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -70,6 +72,132 @@ namespace PrintQRCode.Tests
             Assert.Empty(boxes);
             Sql(conn, "INSERT INTO TBLPRNQR (PCNAME,KIND,NO1,STATE1) VALUES ('X',1,1001,1)");  // INDEX1 numbers itself
             Assert.Equal("1", Sql(conn, "SELECT INDEX1 FROM VIEWPRNQR WHERE PCNAME = 'X'"));
+        }
+
+        [Fact]
+        public void BillingMonitorLoadsItsSettingsAfterABadLayoutRow()
+        {
+            string conn = FreshMariaDb("safetest19_settings");
+            Sql(conn, "UPDATE PRNSAL1 SET ORIE = NULL");
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" }, f => true), "MyNameRep", null);
+            Assert.Single(boxes);                                                              // the layout row only: the rest loads
+        }
+
+        [Fact]
+        public void BillingMonitorKeepsAQueuedInvoiceWhosePrintFails()
+        {
+            string conn = FreshMariaDb("safetest19_keep");
+            Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2 WHERE INDEX1 <> 2; UPDATE TBLPRNQR SET SELPRN = 'NOPRINTER' WHERE INDEX1 = 2");
+            var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f => Call(monitor, "ShowPrintInv")), "MyNameRep", null);   // one pass
+            Assert.NotEmpty(boxes);
+            Assert.Equal("1", Sql(conn, "SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2"));       // still queued
+        }
+
+        [Fact]
+        public void BillingMonitorPrintInvUsesOnlyThisInvoicesHeader()
+        {
+            string conn = FreshMariaDb("safetest19_header");
+            Sql(conn, "UPDATE TBLPRNQR SET STATE1 = 2; INSERT INTO COMSAL1 (NO1, NoInv) VALUES (4002, 1002)");
+            var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
+            var seen = new List<string>();
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f =>
+            {
+                monitor.PrintInv(1002, 1, "SAFEPC", "", "SAFE");
+                seen.Add(Field(monitor, "ComNo1"));
+                seen.Add(Field(monitor, "KIND"));
+                monitor.PrintInv(1002, 99, "SAFEPC", "", "SAFE");                              // no such kind: no header
+                seen.Add(Field(monitor, "KIND"));
+                monitor.PrintInv(9999, 1, "SAFEPC", "", "SAFE");                               // no such invoice
+                seen.Add(Field(monitor, "CusName"));
+            }), "MyNameRep", null);
+            Assert.Equal("4002", seen[0]);                                                     // the commission invoice of 1002
+            Assert.NotEqual("", seen[1]);
+            Assert.Equal(seen[1], seen[2]);                                                    // nothing printed for kind 99
+            Assert.Equal("", seen[3]);                                                         // no name left from 1002
+            Assert.Equal(2, boxes.Count);                                                      // kind 99's missing table, 9999 not found
+        }
+
+        [Fact]
+        public void BillingMonitorReceiptTextsShowThisInvoicesVatAndChange()
+        {
+            string conn = FreshMariaDb("safetest19_receipt");
+            Sql(conn, "UPDATE ASAL2 SET PRICE = NULL WHERE NO1 = 1007 AND INDEX1 = 2");
+            BillingMonitor monitor = Opened(conn);
+            var text = new Dictionary<string, string>();
+            List<string> boxes = Ui.Messages(() =>
+            {
+                Receipt(monitor, "ASAL", "PrintPointSal1", 1006);
+                text["x1001"] = Receipt(monitor, "ASAL", "PrintPointSalx", 1001);
+                text["1001"] = Receipt(monitor, "ASAL", "PrintPointSal1", 1001);
+                text["2001"] = Receipt(monitor, "RSAL", "PrintPointSal1", 2001);
+                text["x2001"] = Receipt(monitor, "RSAL", "PrintPointSalx", 2001);
+                Receipt(monitor, "RSAL", "PrintPointSal", 2002);
+                text["pos2002"] = Field(monitor, "TextPrint3");
+                Receipt(monitor, "ASAL", "PrintPointSal", 1003);
+                text["pos1003"] = Field(monitor, "TextPrint3");
+                Receipt(monitor, "ASAL", "PrintPointSalx", 1007);                                // a price not filled in
+            });
+            Assert.Contains("(15%) : 6.73", text["x1001"]);                                   // not 1006's VAT
+            Assert.Contains("|| VAT = 2.55", text["1001"]);                                   // 2 x 8.50 x 6.73 / 44.85
+            Assert.DoesNotContain("الباقي للعميل", text["2001"] + text["x2001"]);              // a return pays nothing back
+            Assert.DoesNotContain("الباقـي للعميــل", text["pos2002"]);
+            Assert.Contains("20.44", text["pos1003"]);                                         // 50 paid for 29.56
+            Assert.Single(boxes);                                                              // 1007's missing price
+        }
+
+        [Fact]
+        public void BillingMonitorPosReceiptDrawsEveryItemAndTheTotalsBelowThem()
+        {
+            string conn = FreshMariaDb("safetest19_posdraw");
+            Sql(conn, "UPDATE ASAL2 SET NAME1 = CONCAT(NAME1, ' - ', NAME1, ' - ', NAME1, ' - ', NAME1) WHERE NO1 = 1007; UPDATE ASAL2 SET NAME1 = '' WHERE NO1 = 1007 AND INDEX1 = 2");
+            BillingMonitor monitor = Opened(conn);
+            Set(monitor, "Image1", new Bitmap(1, 1));
+            Set(monitor, "Image2", new Bitmap(1, 1));
+            Bitmap table = null, receipt = null;
+            List<string> boxes = Ui.Messages(() =>
+            {
+                Receipt(monitor, "ASAL", "PrintPointSal", 1007);
+                receipt = Draw(monitor);
+                Set(monitor, "TextPrint3", "");
+                table = Draw(monitor);
+            });
+            Assert.Empty(boxes);
+            int tableEnd = 0, totalsStart = int.MaxValue;
+            for (int y = 0; y < table.Height; y++)
+                for (int x = 0; x < 400; x++)
+                {
+                    if (table.GetPixel(x, y).R < 128) tableEnd = y;
+                    if (table.GetPixel(x, y) != receipt.GetPixel(x, y)) totalsStart = Math.Min(totalsStart, y);
+                }
+            Assert.True(totalsStart > tableEnd, "totals from " + totalsStart + ", table to " + tableEnd);
+        }
+
+        [Fact]
+        public void BillingMonitorItemFieldsForMetreItems()
+        {
+            string conn = FreshMariaDb("safetest19_fields");
+            Sql(conn, "UPDATE ASAL2 SET UNIT1 = 'متر', QTY2 = 40 WHERE NO1 = 1001; UPDATE PRICE SET EQUAL = NULL WHERE NO_M = '1001'; UPDATE CARDPAR SET L1 = 2.5 WHERE NO_M = '1001'");
+            BillingMonitor monitor = Opened(conn);
+            var fields = new List<string>();
+            List<string> boxes = Ui.Messages(() =>
+            {
+                using (var con = new MySqlConnection(conn))
+                {
+                    con.Open();
+                    MySqlDataReader item = new MySqlCommand("SELECT * FROM ASAL2 WHERE NO1 = 1001 ORDER BY INDEX1", con).ExecuteReader();
+                    item.Read();                                                               // 1001, its carton row without EQUAL
+                    fields.Add((string)Call(monitor, "GetFldStr", 46, item, 1));
+                    fields.Add((string)Call(monitor, "GetFldStr", 39, item, 1));
+                    item.Read();                                                               // 1011, no carton row
+                    fields.Add((string)Call(monitor, "GetFldStr", 46, item, 2));
+                }
+            });
+            Assert.Equal(new[] { "", "2.5", "40" }, fields);
+            Assert.Single(boxes);                                                              // the missing EQUAL
         }
 
         [Fact]
@@ -149,6 +277,51 @@ namespace PrintQRCode.Tests
                 con.Open();
                 return Convert.ToString(new SqlCommand(sql, con).ExecuteScalar());
             }
+        }
+
+        // A BillingMonitor, not shown, with Conn and Conn2 open on conn as its Load opens them
+        private static BillingMonitor Opened(string conn)
+        {
+            var monitor = new BillingMonitor { ConnCloud = conn, MyName = "SAFEPC" };
+            ModuleQR.SetMyConnCloud(conn, (MySqlConnection)Get(monitor, "Conn"));
+            ModuleQR.SetMyConnCloud(conn, (MySqlConnection)Get(monitor, "Conn2"));
+            return monitor;
+        }
+
+        // Builds a receipt's text with one of the receipt methods for the invoice no1 of the table prefix's tables
+        private static string Receipt(BillingMonitor monitor, string prefix, string method, int no1)
+        {
+            Set(monitor, "TablePrefix", prefix);
+            Set(monitor, "NoInv", no1);
+            Call(monitor, method, no1);
+            return Field(monitor, "TextPrint");
+        }
+
+        // The POS receipt as PrintPosal_PrintPage draws it
+        private static Bitmap Draw(BillingMonitor monitor)
+        {
+            var page = new Bitmap(900, 1200);
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                Call(monitor, "PrintPosal_PrintPage", monitor, new PrintPageEventArgs(g, new Rectangle(0, 0, 900, 1200), new Rectangle(0, 0, 900, 1200), new PageSettings()));
+            }
+            return page;
+        }
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static object Get(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Set(object form, string name, object value)
+        {
+            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         private static string Field(object form, string name)
