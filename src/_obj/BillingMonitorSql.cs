@@ -15,11 +15,6 @@ namespace Print_QR_Code_Normal
             var t = "";
             int i = 0;
             AllNo1 = "";
-            CusName = "";
-            CusVat = "";
-            CusDate = "";
-            aTOTAL2 = "";
-            amountVat = "";
             while (i < ResultGrid.Rows.Count)
             {
                 try
@@ -27,7 +22,11 @@ namespace Print_QR_Code_Normal
                     if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(ResultGrid[0, i].Value)) && Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(ResultGrid[0, i].Value, 0, false)) && !Information.IsNothing(RuntimeHelpers.GetObjectValue(ResultGrid[4, i].Value)) && Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(ResultGrid[4, i].Value, ModuleQR.MyNameRep, false)))
                     {
                         ResultGrid[0, i].Value = 1;
-                        AllNo1 += ResultGrid[3, i].Value.ToString() + ",";
+                        CusName = "";
+                        CusVat = "";
+                        CusDate = "";
+                        aTOTAL2 = "";
+                        amountVat = "";
                         t = Conversions.ToString(ResultGrid[5, i].Value);
                         NoInv = Conversions.ToInteger(ResultGrid[1, i].Value);
                         GetTblRep(Conversions.ToInteger(ResultGrid[2, i].Value));
@@ -206,6 +205,7 @@ namespace Print_QR_Code_Normal
                                     break;
                                 }
                         }
+                        AllNo1 += ResultGrid[3, i].Value.ToString() + ",";
                     }
                 }
                 catch (Exception ex)
@@ -214,6 +214,7 @@ namespace Print_QR_Code_Normal
                     var ex2 = ex;
                     if (Reader != null && !Reader.IsClosed)
                         Reader.Close();
+                    ResultGrid[0, i].Value = 0;
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message, MsgBoxStyle.OkOnly, null);
                     ProjectData.ClearProjectError();
                 }
