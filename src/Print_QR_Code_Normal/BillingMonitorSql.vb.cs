@@ -59,6 +59,11 @@ namespace Print_QR_Code_Normal
 			printer = SelPrn;
 			GetTblRep(Kind);
 			SqlCmd = GetSqlCmd(Kind);
+			CusName = "";
+			CusVat = "";
+			CusDate = "";
+			aTOTAL2 = "";
+			amountVat = "";
 			try
 			{
 				Command.Connection = ModuleQR.Conn;
@@ -84,6 +89,7 @@ namespace Print_QR_Code_Normal
 				}
 				MessageBox.Show(ex2.Message, "PrintInv (1)");
 				ProjectData.ClearProjectError();
+				return;
 			}
 			try
 			{
