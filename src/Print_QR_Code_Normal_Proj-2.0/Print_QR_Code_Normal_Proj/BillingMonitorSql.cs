@@ -29,7 +29,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -50,7 +50,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -70,7 +70,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",DAY1,DELIVERY1,PAY1,LISTNOTE";
@@ -90,7 +90,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -110,7 +110,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -130,7 +130,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",COSTNO,(SELECT ANAME FROM COSTCEN WHERE COSTCEN.NO1 = COSTNO) AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -150,7 +150,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -170,7 +170,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' COSTNO,'' COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
@@ -191,7 +191,7 @@ namespace Print_QR_Code_Normal
                     SqlCmd += ",(SELECT AUSER FROM NEWUSER WHERE ID = USER1) AS USERNAME";
                     SqlCmd += ",(SELECT MOB FROM NEWUSER WHERE ID = USER1) AS USERMOB";
                     SqlCmd += ",CAST(RIGHT(STK,3) AS INT) AS STKNO,(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = STK) AS STKNAME";
-                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = NO1) AS COMNO1";
+                    SqlCmd += ",(SELECT NO1 FROM COMSAL1 WHERE NoInv = " + TableName + "1.NO1) AS COMNO1";
                     SqlCmd += ",'' AS COSTNO,'' AS COSTNAME";
                     SqlCmd += ",(SELECT SUM(QTY1 * EQU) FROM " + TableName + "2 WHERE " + TableName + "2.NO1 = " + TableName + "1.NO1) AS ALLDZ";
                     SqlCmd += ",'' AS DAY1,'' AS DELIVERY1,'' AS PAY1,'' AS LISTNOTE";
