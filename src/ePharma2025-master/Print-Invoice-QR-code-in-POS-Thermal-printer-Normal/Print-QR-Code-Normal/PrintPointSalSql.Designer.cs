@@ -39,7 +39,7 @@ namespace Print_QR_Code_Normal
                     TM3 = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(Reader["DTINV"])), "hh:mm tt");
                     DAT1 = Conversions.ToDouble(Reader["TOTAL1"]);  // Total Before Discount
                     DAD1 = Conversions.ToDouble(Reader["DIS"]);     // Discount
-                    Conversions.ToDouble(Reader["VAT"]);            // VAT (not used)
+                    VatAmount = Conversions.ToString(Reader["VAT"]); // VAT
                     DAK1 = Conversions.ToDouble(Reader["TOTAL2"]);  // Final Total
                     Conversions.ToString(Reader["USER1"]);          // User (not used)
 
@@ -161,7 +161,7 @@ namespace Print_QR_Code_Normal
                     TextPrint += "المدفوع شبكة : " + Strings.Format(DAB1, "0.00") + "\r\n";
                 }
 
-                if (DAA1 + DAB1 != DAK1)
+                if (DAA1 + DAB1 > DAK1)
                 {
                     TextPrint += "الباقي للعميل : " + Strings.Format(DAA1 + DAB1 - DAK1, "0.00") + "\r\n";
                 }
@@ -177,6 +177,10 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                if (Reader != null && !Reader.IsClosed)
+                    Reader.Close();
+                int errNum = Information.Err().Number;
+                Interaction.MsgBox(errNum.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -446,8 +450,8 @@ namespace Print_QR_Code_Normal
                     QTY = Conversions.ToSingle(Reader["QTY1"]);
                     double num11 = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
                     TextPrint += Reader["NOIT"].ToString() + "     " + QTY.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00") + "  " + Strings.Format(num11, "0.00") + "\r\n";
-                    num = Conversions.ToDouble(Operators.MultiplyObject(Reader["QTY1"], Conversion.Val(VatAmount) / DAT1));
-                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(QTY * num, "0.00") + "\r\n";
+                    num = num11 * (Conversion.Val(VatAmount) / DAT1);
+                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(num, "0.00") + "\r\n";
                     TextPrint += "ــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــ\r\n";
                 }
                 Reader.Close();
@@ -469,7 +473,7 @@ namespace Print_QR_Code_Normal
                 {
                     TextPrint += "المدفوع شبكة : " + Strings.Format(DAB1, "0.00") + "\r\n";
                 }
-                if (DAA1 + DAB1 != DAK1)
+                if (DAA1 + DAB1 > DAK1)
                 {
                     TextPrint += "الباقي للعميل : " + Strings.Format(DAA1 + DAB1 - DAK1, "0.00") + "\r\n";
                 }
