@@ -135,7 +135,7 @@ namespace Print_QR_Code_Normal
                     {
                         TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID2, "0.00") + "  :  المدفوع شـبـكـة" + "\r\n";
                     }
-                    if (PAID1 + PAID2 != TOTAL2)
+                    if (PAID1 + PAID2 > TOTAL2)
                     {
                         TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "  :  الباقـي للعميــل" + "\r\n";
                     }
@@ -170,7 +170,7 @@ namespace Print_QR_Code_Normal
                 float endRowTop = 0;
                 Font hdrFont1 = new Font("Arial", 10, System.Drawing.FontStyle.Regular);
 
-                var rows = TextPrint2.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                var rows = TextPrint2.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
                 // المساحة الكلية المتاحة للنص
                 float textWidthTotal = Col1 + Col2 + Col3 + Col4 + Col5;
@@ -215,7 +215,7 @@ namespace Print_QR_Code_Normal
                 try
                 {
                     // 2. طباعة الصنف (رقم الصنف / الاسم)
-                    for (int i = 0, iLast = rows.Length - 1; i <= iLast; i += 2)
+                    for (int i = 0, iLast = rows.Length - 2; i <= iLast; i += 2)
                     {
                         var cols = rows[i].Split('ÿ');
                         if (cols.Length < 5)
@@ -264,7 +264,7 @@ namespace Print_QR_Code_Normal
                 try
                 {
                     // 4. طباعة اسم الصنف تحت كل صف
-                    for (int i = 0, iLast = rows.Length - 1; i <= iLast; i += 2)
+                    for (int i = 0, iLast = rows.Length - 2; i <= iLast; i += 2)
                     {
                         var cols = rows[i].Split('ÿ');
                         if (cols.Length < 5)
@@ -378,7 +378,7 @@ namespace Print_QR_Code_Normal
                 {
                     img = Image.FromFile(Application.StartupPath + @"\POSAL2.JPG");
                     e.Graphics.DrawImage(img, 0f, (DY1 + PrintTextHeight + 10), 290f, 200f);
-                    PrintTextHeight = PrintTextHeight + img.Height;
+                    PrintTextHeight = PrintTextHeight + 200;
                 }
 
                 X1 = (float)((double)(e.PageSettings.PaperSize.Width - Image1.Width) / 2);
