@@ -1216,11 +1216,11 @@ public partial class BillingMonitorSql : Form
 					{
 						if (Operators.CompareString(VatInv, "", false) == 0)
 						{
-							FldStr = "إشعار دائن للفاتورة الضريبية المبسطة";
+							FldStr = "Simplified Tax Credit Note";
 						}
 						else
 						{
-							FldStr = "إشعار دائن للفاتورة الضريبية";
+							FldStr = "Tax Credit Note";
 						}
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
@@ -1262,11 +1262,11 @@ public partial class BillingMonitorSql : Form
 					{
 						if (Operators.CompareString(VatInv, "", false) == 0)
 						{
-							FldStr = "إشعار دائن للفاتورة الضريبية المبسطة";
+							FldStr = "إشعار دائن للفاتورة الضريبية المبسطة\r\nSimplified Tax Credit Note";
 						}
 						else
 						{
-							FldStr = "إشعار دائن للفاتورة الضريبية";
+							FldStr = "إشعار دائن للفاتورة الضريبية\r\nTax Credit Note";
 						}
 						PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 						RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);

@@ -88,6 +88,7 @@ namespace Print_QR_Code_Normal
                     {
                         if (Kindexe == 8)
                         {
+                            FldStr = "";
                             try
                             {
                                 if (!Information.IsNothing(ThirdReader) && !ThirdReader.IsClosed)
@@ -158,6 +159,7 @@ namespace Print_QR_Code_Normal
 
                 case 13:
                     {
+                        PharDis1 = "";
                         try
                         {
                             if (!Information.IsNothing(ThirdReader) && !ThirdReader.IsClosed)
@@ -960,7 +962,7 @@ namespace Print_QR_Code_Normal
                                 }
 
                                 SecondReader.Close();
-                                float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb), 2 }, null, null, null));
+                                float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb == 0f ? 1f : bb), 2 }, null, null, null));
                                 FldStr = crt.ToString();
                             }
                             else if (Operators.ConditionalCompareObjectNotEqual(DR["UNIT1"], "متر", false))
@@ -975,6 +977,8 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
+                            if (SecondReader != null && !SecondReader.IsClosed)
+                                SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
