@@ -100,6 +100,62 @@ namespace PrintQRCode.Tests
         }
 
         [Fact]
+        public void BillingMonitorSqlKeepsARowWhosePrintFailsAndStartsEachRowEmpty()
+        {
+            TestDb.Use("t20_spoolfail");
+            Exec("UPDATE TBLPRNQR SET STATE1 = 2");
+            Exec("UPDATE TBLPRNQR SET STATE1 = 1, SELPRN = 'NOPRINTER' WHERE INDEX1 = 2");     // 1001 on a printer that is not there
+            Exec("INSERT INTO TBLPRNQR (PCNAME,SELPRN,KIND,NO1,STATE1,DBNAME) VALUES ('SAFEPC','NOPRINTER',1,9999,1,'SAFE')");
+            var monitor = new BillingMonitorSql();
+            DateTime start = DateTime.Now;
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => DateTime.Now > start.AddSeconds(10)), TestDb.Basic("t20_spoolfail"));
+            Assert.Contains("Sorry, Invoice number 9999 does not exist!", boxes);
+            Assert.Equal("1", Exec("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2"));   // not printed: stays queued
+            Assert.Equal("", Field(monitor, "CusDate"));                                // 9999 has no date, not 1001's
+        }
+
+        [Fact]
+        public void BillingMonitorSqlPrintInvReadsOnlyTheInvoiceItIsGiven()
+        {
+            TestDb.Use("t20_printinv");
+            Exec("UPDATE TBLPRNQR SET STATE1 = 2");
+            Exec("UPDATE COMSAL1 SET NoInv = 1006");                                       // sales order 4001 became invoice 1006
+            var monitor = new BillingMonitorSql();
+            string order = null;
+            List<string> boxes = null;
+            TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f =>
+            {
+                monitor.PrintInv(1006, 1, "SAFEPC", "", "SAFE");
+                order = Field(monitor, "companyNumber");
+                monitor.PrintInv(9999, 1, "SAFEPC", "NOPRINTER", "SAFE");
+            }), TestDb.Basic("t20_printinv"));
+            Assert.Equal("4001", order);
+            Assert.Single(boxes);                                                          // 9999 on a printer that is not there
+            Assert.Equal("", Field(monitor, "CusDate"));                                   // 9999 has no date, not 1006's
+        }
+
+        [Fact]
+        public void BillingMonitorSqlReceiptsShowTheirOwnAmounts()
+        {
+            TestDb.Use("t20_receipts");
+            Exec("UPDATE ASAL1 SET DIS = NULL WHERE NO1 = 1001");
+            var monitor = new BillingMonitorSql();
+            Func<string, string, int, string, string> receipt = (method, table, no, text) =>
+            {
+                monitor.GetType().GetField("TableName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(monitor, table);
+                monitor.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(monitor, new object[] { no });
+                return Field(monitor, text);
+            };
+            List<string> boxes = Ui.Messages(() => receipt("PrintPointSalx", "ASAL", 1001, "TextPrint"));
+            Assert.Single(boxes);                                                               // no discount value: the error is shown
+            Assert.True(((SqlDataReader)monitor.GetType().GetField("Reader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(monitor)).IsClosed);
+            Assert.Contains("VAT = 21.75", receipt("PrintPointSal1", "ASAL", 1002, "TextPrint"));   // 5 x 29.00 at 15%
+            Assert.Contains("(15%) : 3.86", receipt("PrintPointSalx", "ASAL", 1003, "TextPrint"));  // not 1002's 75.75
+            Assert.DoesNotContain("الباقـي للعميــل", receipt("PrintPointSal", "RSAL", 2002, "TextPrint3"));   // a return pays nothing back
+        }
+
+        [Fact]
         public void Form1CountsTheOrxFilesDroppedInItsFolder()
         {
             TestDb.Use("spoolform1");
