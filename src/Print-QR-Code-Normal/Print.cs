@@ -67,6 +67,9 @@ namespace Print_QR_Code_Normal
                 else
                 {
                     Reader.Close();
+                    TextPrint1 = "";
+                    TextPrint2 = "";
+                    TextPrint3 = "";
                     Str = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!" + "\r\n";
                     Str = Str + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
                     Interaction.MsgBox(Str, (MsgBoxStyle)((int)MsgBoxStyle.Critical + ModuleQR.vbArabi), "");
