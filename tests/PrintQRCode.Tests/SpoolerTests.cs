@@ -153,6 +153,7 @@ namespace PrintQRCode.Tests
             Assert.Contains("VAT = 21.75", receipt("PrintPointSal1", "ASAL", 1002, "TextPrint"));   // 5 x 29.00 at 15%
             Assert.Contains("(15%) : 3.86", receipt("PrintPointSalx", "ASAL", 1003, "TextPrint"));  // not 1002's 75.75
             Assert.DoesNotContain("الباقـي للعميــل", receipt("PrintPointSal", "RSAL", 2002, "TextPrint3"));   // a return pays nothing back
+            Assert.Single(Ui.Messages(() => Assert.Equal("", receipt("PrintPointSal", "ASAL", 9999, "TextPrint2"))));   // no invoice 9999: not 2002's lines
         }
 
         [Fact]
