@@ -173,7 +173,7 @@ namespace Print_QR_Code_Normal
                 float endRowTop = 0;
                 Font hdrFont1 = new Font("Arial", 10, System.Drawing.FontStyle.Regular);
 
-                var rows = TextPrint2.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                var rows = TextPrint2.Substring(0, TextPrint2.Length - 2).Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
                 // المساحة الكلية المتاحة للنص
                 float textWidthTotal = Col1 + Col2 + Col3 + Col4 + Col5;
@@ -218,7 +218,7 @@ namespace Print_QR_Code_Normal
                 try
                 {
                     // 2. طباعة الصنف (رقم الصنف / الاسم)
-                    for (int i = 0, iLast = rows.Length - 2; i <= iLast; i += 2)
+                    for (int i = 0, iLast = rows.Length - 1; i <= iLast; i += 2)
                     {
                         var cols = rows[i].Split('ÿ');
                         if (cols.Length < 5)
@@ -267,7 +267,7 @@ namespace Print_QR_Code_Normal
                 try
                 {
                     // 4. طباعة اسم الصنف تحت كل صف
-                    for (int i = 0, iLast = rows.Length - 2; i <= iLast; i += 2)
+                    for (int i = 0, iLast = rows.Length - 1; i <= iLast; i += 2)
                     {
                         var cols = rows[i].Split('ÿ');
                         if (cols.Length < 5)

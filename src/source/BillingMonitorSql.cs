@@ -962,7 +962,8 @@ namespace Print_QR_Code_Normal
                                 }
 
                                 SecondReader.Close();
-                                float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb == 0f ? 1f : bb), 2 }, null, null, null));
+                                if (bb == 0f) bb = 1f;
+                                float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb), 2 }, null, null, null));
                                 FldStr = crt.ToString();
                             }
                             else if (Operators.ConditionalCompareObjectNotEqual(DR["UNIT1"], "متر", false))
