@@ -372,7 +372,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                    if (!SecondReader.IsClosed)
+                    if (SecondReader != null && !SecondReader.IsClosed)
                     {
                         SecondReader.Close();
                     }

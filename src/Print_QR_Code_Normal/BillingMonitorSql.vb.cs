@@ -40,7 +40,7 @@ namespace Print_QR_Code_Normal
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				if (!Reader.IsClosed)
+				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}
@@ -83,7 +83,7 @@ namespace Print_QR_Code_Normal
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				if (!Reader.IsClosed)
+				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}

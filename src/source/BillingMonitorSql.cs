@@ -293,7 +293,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -323,7 +323,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -353,7 +353,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -383,7 +383,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -413,7 +413,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -443,7 +443,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -480,7 +480,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -510,7 +510,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -540,7 +540,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -570,7 +570,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -600,7 +600,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -630,7 +630,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -660,7 +660,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -690,7 +690,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -720,7 +720,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -750,7 +750,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -779,7 +779,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -808,7 +808,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -860,7 +860,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -889,7 +889,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 

@@ -114,7 +114,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                    SecondReader.Close();
+                    if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                     ProjectData.ClearProjectError();
                 }
 
@@ -143,7 +143,7 @@ namespace Print_QR_Code_Normal
                     {
                         ProjectData.SetProjectError(ex);
                         Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                        SecondReader.Close();
+                        if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -164,7 +164,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                    SecondReader.Close();
+                    if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                     ProjectData.ClearProjectError();
                 }
 
@@ -191,7 +191,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                    if (!SecondReader.IsClosed)
+                    if (SecondReader != null && !SecondReader.IsClosed)
                     {
                         SecondReader.Close();
                     }
@@ -210,7 +210,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                    if (!SecondReader.IsClosed)
+                    if (SecondReader != null && !SecondReader.IsClosed)
                     {
                         SecondReader.Close();
                     }
@@ -296,7 +296,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
-                    Reader.Close();
+                    if (Reader != null && !Reader.IsClosed) Reader.Close();
                     ProjectData.ClearProjectError();
                 }
 
@@ -316,7 +316,7 @@ namespace Print_QR_Code_Normal
                 {
                     ProjectData.SetProjectError(ex);
                     MessageBox.Show(Information.Err().Description);
-                    Reader.Close();
+                    if (Reader != null && !Reader.IsClosed) Reader.Close();
                     ProjectData.ClearProjectError();
                 }
                 e.HasMorePages = false;
