@@ -67,6 +67,9 @@ namespace Print_QR_Code_Normal
                 else
                 {
                     Reader.Close();
+                    TextPrint1 = "";
+                    TextPrint2 = "";
+                    TextPrint3 = "";
                     Str = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!" + "\r\n";
                     Str = Str + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
                     Interaction.MsgBox(Str, (MsgBoxStyle)((int)MsgBoxStyle.Critical + ModuleQR.vbArabi), "");
@@ -135,7 +138,7 @@ namespace Print_QR_Code_Normal
                     {
                         TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID2, "0.00") + "  :  المدفوع شـبـكـة" + "\r\n";
                     }
-                    if (PAID1 + PAID2 != TOTAL2)
+                    if (PAID1 + PAID2 > TOTAL2)
                     {
                         TextPrint3 = TextPrint3 + '\t' + Strings.Format(PAID1 + PAID2 - TOTAL2, "0.00") + "  :  الباقـي للعميــل" + "\r\n";
                     }
@@ -170,7 +173,7 @@ namespace Print_QR_Code_Normal
                 float endRowTop = 0;
                 Font hdrFont1 = new Font("Arial", 10, System.Drawing.FontStyle.Regular);
 
-                var rows = TextPrint2.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                var rows = TextPrint2.Substring(0, TextPrint2.Length - 2).Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
                 // المساحة الكلية المتاحة للنص
                 float textWidthTotal = Col1 + Col2 + Col3 + Col4 + Col5;
@@ -378,7 +381,7 @@ namespace Print_QR_Code_Normal
                 {
                     img = Image.FromFile(Application.StartupPath + @"\POSAL2.JPG");
                     e.Graphics.DrawImage(img, 0f, (DY1 + PrintTextHeight + 10), 290f, 200f);
-                    PrintTextHeight = PrintTextHeight + img.Height;
+                    PrintTextHeight = PrintTextHeight + 200;
                 }
 
                 X1 = (float)((double)(e.PageSettings.PaperSize.Width - Image1.Width) / 2);

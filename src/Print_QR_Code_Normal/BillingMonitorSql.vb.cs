@@ -40,7 +40,7 @@ namespace Print_QR_Code_Normal
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				if (!Reader.IsClosed)
+				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}
@@ -59,6 +59,11 @@ namespace Print_QR_Code_Normal
 			printer = SelPrn;
 			GetTblRep(Kind);
 			SqlCmd = GetSqlCmd(Kind);
+			CusName = "";
+			CusVat = "";
+			CusDate = "";
+			aTOTAL2 = "";
+			amountVat = "";
 			try
 			{
 				Command.Connection = ModuleQR.Conn;
@@ -78,12 +83,13 @@ namespace Print_QR_Code_Normal
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				if (!Reader.IsClosed)
+				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}
 				MessageBox.Show(ex2.Message, "PrintInv (1)");
 				ProjectData.ClearProjectError();
+				return;
 			}
 			try
 			{

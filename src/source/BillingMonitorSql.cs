@@ -88,6 +88,7 @@ namespace Print_QR_Code_Normal
                     {
                         if (Kindexe == 8)
                         {
+                            FldStr = "";
                             try
                             {
                                 if (!Information.IsNothing(ThirdReader) && !ThirdReader.IsClosed)
@@ -158,6 +159,7 @@ namespace Print_QR_Code_Normal
 
                 case 13:
                     {
+                        PharDis1 = "";
                         try
                         {
                             if (!Information.IsNothing(ThirdReader) && !ThirdReader.IsClosed)
@@ -291,7 +293,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -321,7 +323,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -351,7 +353,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -381,7 +383,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -411,7 +413,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -441,7 +443,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -478,7 +480,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -508,7 +510,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -538,7 +540,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -568,7 +570,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -598,7 +600,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -628,7 +630,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -658,7 +660,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -688,7 +690,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -718,7 +720,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -748,7 +750,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -777,7 +779,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -806,7 +808,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -858,7 +860,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -887,7 +889,7 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
-                            SecondReader.Close();
+                            if (SecondReader != null && !SecondReader.IsClosed) SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
@@ -960,6 +962,7 @@ namespace Print_QR_Code_Normal
                                 }
 
                                 SecondReader.Close();
+                                if (bb == 0f) bb = 1f;
                                 float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb), 2 }, null, null, null));
                                 FldStr = crt.ToString();
                             }
@@ -975,6 +978,8 @@ namespace Print_QR_Code_Normal
                         {
                             ProjectData.SetProjectError(ex);
                             Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly);
+                            if (SecondReader != null && !SecondReader.IsClosed)
+                                SecondReader.Close();
                             ProjectData.ClearProjectError();
                         }
 
