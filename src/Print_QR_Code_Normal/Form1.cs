@@ -358,7 +358,6 @@ namespace Print_QR_Code_Normal
                     if (!Information.IsNothing(Dgv1[0, N].Value) && Operators.ConditionalCompareObjectEqual(Dgv1[0, N].Value, 0, false) && !Information.IsNothing(Dgv1[4, N].Value) && Operators.ConditionalCompareObjectEqual(Dgv1[4, N].Value, ModuleQR.MyNameRep, false))
                     {
                         Dgv1[0, N].Value = 1;
-                        AllNo1 = AllNo1 + Dgv1[3, N].Value.ToString() + ",";
                         TblRep = GetTblDB(Conversions.ToInteger(Dgv1[2, N].Value));
                         try
                         {
@@ -380,11 +379,12 @@ namespace Print_QR_Code_Normal
                         }
                         catch (Exception ex)
                         {
-                            if (!DR1.IsClosed)
+                            if (DR1 != null && !DR1.IsClosed)
                             {
                                 DR1.Close();
                             }
                             ListBox1.Items.Add(Information.Err().Number + " - " + ex.Message);
+                            throw;
                         }
 
                         // Create QR Code
@@ -422,15 +422,17 @@ namespace Print_QR_Code_Normal
                                     break;
                                 }
                         }
+                        AllNo1 = AllNo1 + Dgv1[3, N].Value.ToString() + ",";
                     }
                 }
                 catch (Exception ex)
                 {
-                    if (!DR1.IsClosed)
+                    if (DR1 != null && !DR1.IsClosed)
                     {
                         DR1.Close();
                     }
                     ListBox1.Items.Add(Information.Err().Number + " - " + ex.Message);
+                    Dgv1[0, N].Value = 0;
                 }
                 // Remove Checked
                 if (!Information.IsNothing(Dgv1[0, N].Value) && Operators.ConditionalCompareObjectEqual(Dgv1[0, N].Value, 1, false))
@@ -474,14 +476,14 @@ namespace Print_QR_Code_Normal
             {
                 Cols1 = "";
                 AccName2Sql = "";
-                AccName1Sql = "";
+                AccName1Sql = "(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = " + TblRep + "1.DEBTOR) AS ACCNAME1,";
                 DebtorCol = "DEBTOR,";
             }
             else if (KindInv == 5 | KindInv == 6)
             {
                 Cols1 = "EXP,ADRS,TEL,MOB,";
                 AccName2Sql = "";
-                AccName1Sql = "";
+                AccName1Sql = "(SELECT NAME1 FROM TREE WHERE TREE.ACCNO = " + TblRep + "1.DEBTOR) AS ACCNAME1,";
                 DebtorCol = "DEBTOR,";
             }
             else if (KindInv == 7 | KindInv == 8)

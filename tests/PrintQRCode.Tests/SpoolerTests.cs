@@ -118,6 +118,40 @@ namespace PrintQRCode.Tests
             Assert.Equal("2", form.Label1.Text);
         }
 
+        [Fact]
+        public void Form1KeepsARowQueuedWhenItsInvoiceCannotBeRead()
+        {
+            TestDb.Use("t22_form1chk");
+            ModuleQR.MyNameRep = "SAFEPC";
+            using (var form = new Form1())
+            {
+                var grid = (DataGridView)typeof(Form1).GetField("Dgv1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                grid.ColumnCount = 7;
+                grid.Rows.Add(0, 1001, 1, 2, "SAFEPC", "", "SAFE");   // queue row 2; Form1 maps no kind to a table, so the read fails
+                typeof(Form1).GetMethod("PrintChk2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(0, grid[0, 0].Value);
+                Assert.Equal("1", Exec("SELECT STATE1 FROM TBLPRNQR WHERE INDEX1 = 2"));
+            }
+        }
+
+        [Fact]
+        public void Form1ReadsTheWholeHeaderOfACreditNote()
+        {
+            TestDb.Use("t22_form1inv");
+            using (var form = new Form1())
+            {
+                Func<string, FieldInfo> f = n => typeof(Form1).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance);
+                f("TblRep").SetValue(form, "RSAL");   // credit note 2001 (kind 3)
+                f("KindInv").SetValue(form, 3);
+                f("NoInv").SetValue(form, 2001);
+                ModuleQR.SetConnSQL("t22_form1inv", (SqlConnection)f("Conn2").GetValue(form));
+                typeof(Form1).GetMethod("PrintInv2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Empty(form.ListBox1.Items);
+                Assert.Equal("مؤسسة الرعاية الطبية التجارية", Field(form, "ACCNAME1"));   // TREE name of DEBTOR 1210001
+                Assert.Equal("85.1", Field(form, "TOTAL2"));
+            }
+        }
+
         // ---------------------------------------------------------------- helpers
 
         private static string FreshMariaDb(string name)
