@@ -31,6 +31,7 @@ namespace Print_QR_Code_Normal
             {
                 ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
+                Button2.Enabled = false;   // no Save over a layout that was not read
                 ProjectData.ClearProjectError();
             }
             DataGridView1.DataSource = Page1;
@@ -65,16 +66,21 @@ namespace Print_QR_Code_Normal
             }
         }
 
-        // This PC's rows replaced by the grids' rows
+        // This PC's rows replaced by the grids' rows, in one transaction: not committed (a failed insert), it is rolled
+        // back when disposed and the old layout stays
         internal void SaveLayout()
         {
-            SaveRows(Page1, "PRNSAL1");
-            SaveRows(Fields2, "PRNSAL2");
+            using (SqlTransaction tr = ModuleQR.Conn.BeginTransaction())
+            {
+                SaveRows(Page1, "PRNSAL1", tr);
+                SaveRows(Fields2, "PRNSAL2", tr);
+                tr.Commit();
+            }
         }
 
-        private static void SaveRows(DataTable tbl, string table)
+        private static void SaveRows(DataTable tbl, string table, SqlTransaction tr)
         {
-            SqlCommand cmd = new SqlCommand("DELETE FROM " + table + " WHERE PCNAME1 = @PcName", ModuleQR.Conn);
+            SqlCommand cmd = new SqlCommand("DELETE FROM " + table + " WHERE PCNAME1 = @PcName", ModuleQR.Conn, tr);
             cmd.Parameters.AddWithValue("@PcName", ModuleQR.MyNameRep ?? "");
             cmd.ExecuteNonQuery();
             string names = "", values = "";
@@ -88,7 +94,7 @@ namespace Print_QR_Code_Normal
                 if (row.RowState == DataRowState.Deleted) continue;
                 row["PCNAME1"] = ModuleQR.MyNameRep ?? "";
                 row["DTSAVE"] = DateTime.Now.ToOADate();
-                cmd = new SqlCommand("INSERT INTO " + table + "(" + names + ") VALUES (" + values + ")", ModuleQR.Conn);
+                cmd = new SqlCommand("INSERT INTO " + table + "(" + names + ") VALUES (" + values + ")", ModuleQR.Conn, tr);
                 foreach (DataColumn c in tbl.Columns)
                 {
                     SqlParameter p = cmd.Parameters.AddWithValue("@P" + c.Ordinal, row[c]);

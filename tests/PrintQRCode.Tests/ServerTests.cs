@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -100,6 +101,26 @@ namespace PrintQRCode.Tests
                 Assert.Equal(font.Size, back.Size);
                 Assert.Equal(font.Style, back.Style);
             }
+        }
+
+        [Fact]
+        public void ALayoutThatFailedToLoadIsNotSavedOverTheSavedOne()
+        {
+            TestDb.Use("t23_layfail");
+            ModuleQR.MyNameRep = "SAFEPC";
+            int before = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PRNSAL2 WHERE PCNAME1 = 'SAFEPC'"));
+            SqlConnection conn = ModuleQR.Conn;
+            ModuleQR.Conn = new SqlConnection();   // the layout cannot be read when the designer opens
+            var form = new SetReportPrint1();
+            List<string> boxes = Ui.Run(form, f => true, shown: f =>
+            {
+                ModuleQR.Conn = conn;
+                form.Button2.PerformClick();   // Save
+            });
+            ModuleQR.Conn = conn;
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PRNSAL1 WHERE PCNAME1 = 'SAFEPC'")));
+            Assert.Equal(before, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PRNSAL2 WHERE PCNAME1 = 'SAFEPC'")));
+            Assert.Single(boxes);   // the read error, no "Successful operation"
         }
 
         // ---- the rules they rest on
