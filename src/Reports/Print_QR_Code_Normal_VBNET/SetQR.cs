@@ -207,6 +207,7 @@ namespace Print_QR_Code_Normal
                 {
                     case 0:
                         Rs1.Connection = ModuleQR.Conn;
+                        Rs1.Transaction = ModuleQR.Conn.BeginTransaction();
                         Rs1.CommandText = "DELETE FROM TBLQRSET WHERE QRkind = 1";
                         Rs1.ExecuteNonQuery();
                         sql = "INSERT INTO TBLQRSET(QRkind,QRsize, QRec, QRps, QRspc, QRcheck1, QRcheck2, QRcheck3, QRcheck4, Dmatrix, DTSAVE) ";
@@ -224,11 +225,13 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.AddWithValue("@Dmatrix", Conversion.Val((object)ModuleQR.Dmatrix1));
                         Rs1.Parameters.AddWithValue("@DTSAVE", DateTime.Now.ToOADate());
                         Rs1.ExecuteNonQuery();
+                        Rs1.Transaction.Commit();
                         Rs1.Parameters.Clear();
                         MessageBox.Show("Successful Operation");
                         break;
                     case 1:
                         Rs1.Connection = ModuleQR.Conn;
+                        Rs1.Transaction = ModuleQR.Conn.BeginTransaction();
                         Rs1.CommandText = "DELETE FROM TBLQRSET WHERE QRkind = 2";
                         Rs1.ExecuteNonQuery();
                         sql = "INSERT INTO TBLQRSET(QRkind,QRsize, QRec, QRps, QRspc, QRcheck1, QRcheck2, QRcheck3, QRcheck4, Dmatrix, DTSAVE) ";
@@ -246,6 +249,7 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.AddWithValue("@Dmatrix", Conversion.Val((object)ModuleQR.Dmatrix2));
                         Rs1.Parameters.AddWithValue("@DTSAVE", DateTime.Now.ToOADate());
                         Rs1.ExecuteNonQuery();
+                        Rs1.Transaction.Commit();
                         Rs1.Parameters.Clear();
                         MessageBox.Show("Successful Operation");
                         break;
@@ -254,6 +258,7 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                if (Rs1.Transaction != null) Rs1.Transaction.Rollback();   // not committed: the old settings row stays
                 MessageBox.Show(Information.Err().Number.ToString() + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
