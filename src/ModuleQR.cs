@@ -63,8 +63,8 @@ namespace Print_QR_Code_Normal
         public static byte QRsize2;
         public static byte QRec1;
         public static byte QRec2;
-        public static byte QrPosOne;
-        public static byte QrPosTwo;
+        public static byte QRps1;
+        public static byte QRps2;
         public static int QrSpacingOne;
         public static int QrSpacingTwo;
         public static bool QRcheckA1;

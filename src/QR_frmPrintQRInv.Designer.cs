@@ -45,7 +45,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DR1["QRec"]);
-                    ModuleQR.QrPosOne = Conversions.ToByte(DR1["QRps"]);
+                    ModuleQR.QRps1 = Conversions.ToByte(DR1["QRps"]);
                     ModuleQR.QrSpacingOne = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DR1["QRcheck2"]);
@@ -57,7 +57,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
-                    ModuleQR.QrPosOne = 1;
+                    ModuleQR.QRps1 = 1;
                     ModuleQR.QrSpacingOne = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
@@ -87,7 +87,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DR1["QRec"]);
-                    ModuleQR.QrPosTwo = Conversions.ToByte(DR1["QRps"]);
+                    ModuleQR.QRps2 = Conversions.ToByte(DR1["QRps"]);
                     ModuleQR.QrSpacingTwo = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DR1["QRcheck2"]);
@@ -99,7 +99,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
-                    ModuleQR.QrPosTwo = 1;
+                    ModuleQR.QRps2 = 1;
                     ModuleQR.QrSpacingTwo = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;

@@ -305,7 +305,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = Conversions.ToByte(DataReader["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DataReader["QRec"]);
-                    ModuleQR.QrPosOne = Conversions.ToByte(DataReader["QRps"]);
+                    ModuleQR.QRps1 = Conversions.ToByte(DataReader["QRps"]);
                     ModuleQR.QrSpacingOne = Conversions.ToInteger(DataReader["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DataReader["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DataReader["QRcheck2"]);
@@ -318,7 +318,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
-                    ModuleQR.QrPosOne = 1;
+                    ModuleQR.QRps1 = 1;
                     ModuleQR.QrSpacingOne = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
@@ -347,7 +347,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = Conversions.ToByte(DataReader["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DataReader["QRec"]);
-                    ModuleQR.QrPosTwo = Conversions.ToByte(DataReader["QRps"]);
+                    ModuleQR.QRps2 = Conversions.ToByte(DataReader["QRps"]);
                     ModuleQR.QrSpacingTwo = Conversions.ToInteger(DataReader["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DataReader["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DataReader["QRcheck2"]);
@@ -360,7 +360,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
-                    ModuleQR.QrPosTwo = 1;
+                    ModuleQR.QRps2 = 1;
                     ModuleQR.QrSpacingTwo = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;

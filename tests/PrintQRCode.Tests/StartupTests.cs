@@ -27,7 +27,7 @@ namespace PrintQRCode.Tests
                 Assert.Contains("DB NAME : t_start", form.Text);
                 Assert.Equal("صيدلية الأمان الطبية", ModuleQR.PharName);
                 Assert.Equal("310458692300003", ModuleQR.MyVatNo);
-                Assert.Equal(2, ModuleQR.QrPosOne);
+                Assert.Equal(2, ModuleQR.QRps1);
                 Assert.Equal(30, ModuleQR.QrSpacingOne);
                 Assert.Equal("PDF", ModuleQR.PRNUSER);
             }

@@ -31,7 +31,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DR1["QRec"]);
-                    ModuleQR.QrPosOne = Conversions.ToByte(DR1["QRps"]);
+                    ModuleQR.QRps1 = Conversions.ToByte(DR1["QRps"]);
                     ModuleQR.QrSpacingOne = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DR1["QRcheck2"]);
@@ -43,7 +43,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
-                    ModuleQR.QrPosOne = 1;
+                    ModuleQR.QRps1 = 1;
                     ModuleQR.QrSpacingOne = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
@@ -73,7 +73,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DR1["QRec"]);
-                    ModuleQR.QrPosTwo = Conversions.ToByte(DR1["QRps"]);
+                    ModuleQR.QRps2 = Conversions.ToByte(DR1["QRps"]);
                     ModuleQR.QrSpacingTwo = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DR1["QRcheck2"]);
@@ -85,7 +85,7 @@ namespace Print_QR_Code_Normal
                 {
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
-                    ModuleQR.QrPosTwo = 1;
+                    ModuleQR.QRps2 = 1;
                     ModuleQR.QrSpacingTwo = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;
@@ -137,7 +137,7 @@ namespace Print_QR_Code_Normal
                             RadioButton6.Checked = true;
                             break;
                     }
-                    switch (ModuleQR.QrPosOne)
+                    switch (ModuleQR.QRps1)
                     {
                         case 1:
                             TextBox1.Text = "";
@@ -179,7 +179,7 @@ namespace Print_QR_Code_Normal
                             RadioButton6.Checked = true;
                             break;
                     }
-                    switch (ModuleQR.QrPosTwo)
+                    switch (ModuleQR.QRps2)
                     {
                         case 1:
                             RadioButton7.Checked = true;
@@ -216,7 +216,7 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.Clear();
                         Rs1.Parameters.AddWithValue("@QRsize", ModuleQR.QRsize1);
                         Rs1.Parameters.AddWithValue("@QRec", ModuleQR.QRec1);
-                        Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QrPosOne);
+                        Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QRps1);
                         Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QrSpacingOne);
                         Rs1.Parameters.AddWithValue("@QRcheck1", Conversion.Val((object)ModuleQR.QRcheckA1));
                         Rs1.Parameters.AddWithValue("@QRcheck2", Conversion.Val((object)ModuleQR.QRcheckA2));
@@ -240,7 +240,7 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.Clear();
                         Rs1.Parameters.AddWithValue("@QRsize", ModuleQR.QRsize2);
                         Rs1.Parameters.AddWithValue("@QRec", ModuleQR.QRec2);
-                        Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QrPosTwo);
+                        Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QRps2);
                         Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QrSpacingTwo);
                         Rs1.Parameters.AddWithValue("@QRcheck1", Conversion.Val((object)ModuleQR.QRcheckB1));
                         Rs1.Parameters.AddWithValue("@QRcheck2", Conversion.Val((object)ModuleQR.QRcheckB2));
@@ -600,11 +600,11 @@ namespace Print_QR_Code_Normal
             switch (ComboBox1.SelectedIndex)
             {
                 case 0:
-                    ModuleQR.QrPosOne = 1;
+                    ModuleQR.QRps1 = 1;
                     ModuleQR.QrSpacingOne = 0;
                     break;
                 case 1:
-                    ModuleQR.QrPosTwo = 1;
+                    ModuleQR.QRps2 = 1;
                     ModuleQR.QrSpacingTwo = 0;
                     break;
             }
@@ -620,11 +620,11 @@ namespace Print_QR_Code_Normal
             switch (ComboBox1.SelectedIndex)
             {
                 case 0:
-                    ModuleQR.QrPosOne = 2;
+                    ModuleQR.QRps1 = 2;
                     ModuleQR.QrSpacingOne = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
                 case 1:
-                    ModuleQR.QrPosTwo = 2;
+                    ModuleQR.QRps2 = 2;
                     ModuleQR.QrSpacingTwo = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
             }
