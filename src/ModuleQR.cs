@@ -65,8 +65,8 @@ namespace Print_QR_Code_Normal
         public static byte QRec2;
         public static byte QRps1;
         public static byte QRps2;
-        public static int QrSpacingOne;
-        public static int QrSpacingTwo;
+        public static int QRspc1;
+        public static int QRspc2;
         public static bool QRcheckA1;
         public static bool QRcheckA2;
         public static bool QRcheckA3;

@@ -46,7 +46,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DR1["QRec"]);
                     ModuleQR.QRps1 = Conversions.ToByte(DR1["QRps"]);
-                    ModuleQR.QrSpacingOne = Conversions.ToInteger(DR1["QRspc"]);
+                    ModuleQR.QRspc1 = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DR1["QRcheck2"]);
                     ModuleQR.QRcheckA3 = Conversions.ToBoolean(DR1["QRcheck3"]);
@@ -58,7 +58,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
                     ModuleQR.QRps1 = 1;
-                    ModuleQR.QrSpacingOne = 0;
+                    ModuleQR.QRspc1 = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
                     ModuleQR.QRcheckA3 = false;
@@ -88,7 +88,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DR1["QRec"]);
                     ModuleQR.QRps2 = Conversions.ToByte(DR1["QRps"]);
-                    ModuleQR.QrSpacingTwo = Conversions.ToInteger(DR1["QRspc"]);
+                    ModuleQR.QRspc2 = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DR1["QRcheck2"]);
                     ModuleQR.QRcheckB3 = Conversions.ToBoolean(DR1["QRcheck3"]);
@@ -100,7 +100,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
                     ModuleQR.QRps2 = 1;
-                    ModuleQR.QrSpacingTwo = 0;
+                    ModuleQR.QRspc2 = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;
                     ModuleQR.QRcheckB3 = false;

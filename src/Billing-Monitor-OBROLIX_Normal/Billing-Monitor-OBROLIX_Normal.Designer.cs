@@ -119,7 +119,7 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 		{
 			try
 			{
-				DrawQrCode(e, Image1, ModuleQR.Dmatrix1, ModuleQR.QrSpacingOne);
+				DrawQrCode(e, Image1, ModuleQR.Dmatrix1, ModuleQR.QRspc1);
 			}
 			catch (Exception ex)
 			{
@@ -130,7 +130,7 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 		{
 			try
 			{
-				DrawQrCode(e, Image2, ModuleQR.Dmatrix2, ModuleQR.QrSpacingTwo);
+				DrawQrCode(e, Image2, ModuleQR.Dmatrix2, ModuleQR.QRspc2);
 			}
 			catch (Exception ex)
 			{

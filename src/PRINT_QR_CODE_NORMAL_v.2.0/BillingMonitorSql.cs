@@ -120,9 +120,9 @@ public partial class BillingMonitorSql : Form
 					{
 						checked
 						{
-							if (ModuleQR.QrSpacingOne != 0)
+							if (ModuleQR.QRspc1 != 0)
 							{
-								lineHeight = (float)(ModuleQR.QrSpacingOne / 0.254);
+								lineHeight = (float)(ModuleQR.QRspc1 / 0.254);
 							}
 							else
 							{
@@ -159,9 +159,9 @@ public partial class BillingMonitorSql : Form
 					{
 						checked
 						{
-							if (ModuleQR.QrSpacingTwo != 0)
+							if (ModuleQR.QRspc2 != 0)
 							{
-								lineHeight = (float)(ModuleQR.QrSpacingTwo / 0.254);
+								lineHeight = (float)(ModuleQR.QRspc2 / 0.254);
 							}
 							else
 							{

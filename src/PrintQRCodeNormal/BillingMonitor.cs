@@ -306,7 +306,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = Conversions.ToByte(DataReader["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DataReader["QRec"]);
                     ModuleQR.QRps1 = Conversions.ToByte(DataReader["QRps"]);
-                    ModuleQR.QrSpacingOne = Conversions.ToInteger(DataReader["QRspc"]);
+                    ModuleQR.QRspc1 = Conversions.ToInteger(DataReader["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DataReader["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DataReader["QRcheck2"]);
                     ModuleQR.QRcheckA3 = Conversions.ToBoolean(DataReader["QRcheck3"]);
@@ -319,7 +319,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
                     ModuleQR.QRps1 = 1;
-                    ModuleQR.QrSpacingOne = 0;
+                    ModuleQR.QRspc1 = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
                     ModuleQR.QRcheckA3 = false;
@@ -348,7 +348,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = Conversions.ToByte(DataReader["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DataReader["QRec"]);
                     ModuleQR.QRps2 = Conversions.ToByte(DataReader["QRps"]);
-                    ModuleQR.QrSpacingTwo = Conversions.ToInteger(DataReader["QRspc"]);
+                    ModuleQR.QRspc2 = Conversions.ToInteger(DataReader["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DataReader["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DataReader["QRcheck2"]);
                     ModuleQR.QRcheckB3 = Conversions.ToBoolean(DataReader["QRcheck3"]);
@@ -361,7 +361,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
                     ModuleQR.QRps2 = 1;
-                    ModuleQR.QrSpacingTwo = 0;
+                    ModuleQR.QRspc2 = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;
                     ModuleQR.QRcheckB3 = false;

@@ -281,11 +281,11 @@ namespace Print_QR_Code_Normal
             DataRow qr2 = FirstRow("SELECT * FROM TBLQRSET WHERE QRkind = 2", null);
             ModuleQR.QRsize1 = qr1 == null ? (byte)1 : Conversions.ToByte(qr1["QRsize"]);
             ModuleQR.QRec1 = qr1 == null ? (byte)1 : Conversions.ToByte(qr1["QRec"]);
-            ModuleQR.QrSpacingOne = qr1 == null ? 0 : Conversions.ToInteger(qr1["QRspc"]);
+            ModuleQR.QRspc1 = qr1 == null ? 0 : Conversions.ToInteger(qr1["QRspc"]);
             ModuleQR.Dmatrix1 = qr1 == null || Conversions.ToBoolean(Information.IsDBNull(qr1["Dmatrix"]) ? 0 : qr1["Dmatrix"]);
             ModuleQR.QRsize2 = qr2 == null ? (byte)1 : Conversions.ToByte(qr2["QRsize"]);
             ModuleQR.QRec2 = qr2 == null ? (byte)1 : Conversions.ToByte(qr2["QRec"]);
-            ModuleQR.QrSpacingTwo = qr2 == null ? 0 : Conversions.ToInteger(qr2["QRspc"]);
+            ModuleQR.QRspc2 = qr2 == null ? 0 : Conversions.ToInteger(qr2["QRspc"]);
             ModuleQR.Dmatrix2 = qr2 == null || Conversions.ToBoolean(Information.IsDBNull(qr2["Dmatrix"]) ? 0 : qr2["Dmatrix"]);
             DataRow page = FirstRow("SELECT * FROM PRNSAL1 WHERE PCNAME1 = @PcName", ModuleQR.MyNameRep);
             if (page != null)

@@ -793,9 +793,9 @@ namespace Print_QR_Code_Normal
                 // print QR Image
                 if (Operators.ConditionalCompareObjectEqual(DR2["NAME1"], "LblQR1", false))
                 {
-                    if (ModuleQR.QrSpacingOne != 0)
+                    if (ModuleQR.QRspc1 != 0)
                     {
-                        WH = (float)(ModuleQR.QrSpacingOne / 0.254d);
+                        WH = (float)(ModuleQR.QRspc1 / 0.254d);
                     }
                     else
                     {
@@ -808,9 +808,9 @@ namespace Print_QR_Code_Normal
                 }
                 else if (Operators.ConditionalCompareObjectEqual(DR2["NAME1"], "LblQR2", false))
                 {
-                    if (ModuleQR.QrSpacingTwo != 0)
+                    if (ModuleQR.QRspc2 != 0)
                     {
-                        WH = (float)(ModuleQR.QrSpacingTwo / 0.254d);
+                        WH = (float)(ModuleQR.QRspc2 / 0.254d);
                     }
                     else
                     {

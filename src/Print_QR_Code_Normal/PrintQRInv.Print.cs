@@ -73,7 +73,7 @@ namespace Print_QR_Code_Normal
                     bool qrOne = Operators.ConditionalCompareObjectEqual(DR["NAME1"], "LblQR1", false);
                     Image qrImage = qrOne ? Image1 : Image2;
                     bool dotMatrix = qrOne ? ModuleQR.Dmatrix1 : ModuleQR.Dmatrix2;
-                    int qrSpacing = qrOne ? ModuleQR.QrSpacingOne : ModuleQR.QrSpacingTwo;
+                    int qrSpacing = qrOne ? ModuleQR.QRspc1 : ModuleQR.QRspc2;
                     if (dotMatrix)
                     {
                         WH = qrImage.Width * 3;

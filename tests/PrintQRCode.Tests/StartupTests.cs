@@ -28,7 +28,7 @@ namespace PrintQRCode.Tests
                 Assert.Equal("صيدلية الأمان الطبية", ModuleQR.PharName);
                 Assert.Equal("310458692300003", ModuleQR.MyVatNo);
                 Assert.Equal(2, ModuleQR.QRps1);
-                Assert.Equal(30, ModuleQR.QrSpacingOne);
+                Assert.Equal(30, ModuleQR.QRspc1);
                 Assert.Equal("PDF", ModuleQR.PRNUSER);
             }
         }

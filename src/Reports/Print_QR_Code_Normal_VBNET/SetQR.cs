@@ -32,7 +32,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec1 = Conversions.ToByte(DR1["QRec"]);
                     ModuleQR.QRps1 = Conversions.ToByte(DR1["QRps"]);
-                    ModuleQR.QrSpacingOne = Conversions.ToInteger(DR1["QRspc"]);
+                    ModuleQR.QRspc1 = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckA1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckA2 = Conversions.ToBoolean(DR1["QRcheck2"]);
                     ModuleQR.QRcheckA3 = Conversions.ToBoolean(DR1["QRcheck3"]);
@@ -44,7 +44,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize1 = 1;
                     ModuleQR.QRec1 = 1;
                     ModuleQR.QRps1 = 1;
-                    ModuleQR.QrSpacingOne = 0;
+                    ModuleQR.QRspc1 = 0;
                     ModuleQR.QRcheckA1 = false;
                     ModuleQR.QRcheckA2 = false;
                     ModuleQR.QRcheckA3 = false;
@@ -74,7 +74,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = Conversions.ToByte(DR1["QRsize"]);
                     ModuleQR.QRec2 = Conversions.ToByte(DR1["QRec"]);
                     ModuleQR.QRps2 = Conversions.ToByte(DR1["QRps"]);
-                    ModuleQR.QrSpacingTwo = Conversions.ToInteger(DR1["QRspc"]);
+                    ModuleQR.QRspc2 = Conversions.ToInteger(DR1["QRspc"]);
                     ModuleQR.QRcheckB1 = Conversions.ToBoolean(DR1["QRcheck1"]);
                     ModuleQR.QRcheckB2 = Conversions.ToBoolean(DR1["QRcheck2"]);
                     ModuleQR.QRcheckB3 = Conversions.ToBoolean(DR1["QRcheck3"]);
@@ -86,7 +86,7 @@ namespace Print_QR_Code_Normal
                     ModuleQR.QRsize2 = 1;
                     ModuleQR.QRec2 = 1;
                     ModuleQR.QRps2 = 1;
-                    ModuleQR.QrSpacingTwo = 0;
+                    ModuleQR.QRspc2 = 0;
                     ModuleQR.QRcheckB1 = false;
                     ModuleQR.QRcheckB2 = false;
                     ModuleQR.QRcheckB3 = false;
@@ -144,7 +144,7 @@ namespace Print_QR_Code_Normal
                             RadioButton7.Checked = true;
                             break;
                         case 2:
-                            TextBox1.Text = ModuleQR.QrSpacingOne.ToString();
+                            TextBox1.Text = ModuleQR.QRspc1.ToString();
                             RadioButton8.Checked = true;
                             break;
                     }
@@ -186,7 +186,7 @@ namespace Print_QR_Code_Normal
                             TextBox1.Text = "";
                             break;
                         case 2:
-                            TextBox1.Text = ModuleQR.QrSpacingTwo.ToString();
+                            TextBox1.Text = ModuleQR.QRspc2.ToString();
                             RadioButton8.Checked = true;
                             break;
                     }
@@ -217,7 +217,7 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.AddWithValue("@QRsize", ModuleQR.QRsize1);
                         Rs1.Parameters.AddWithValue("@QRec", ModuleQR.QRec1);
                         Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QRps1);
-                        Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QrSpacingOne);
+                        Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QRspc1);
                         Rs1.Parameters.AddWithValue("@QRcheck1", Conversion.Val((object)ModuleQR.QRcheckA1));
                         Rs1.Parameters.AddWithValue("@QRcheck2", Conversion.Val((object)ModuleQR.QRcheckA2));
                         Rs1.Parameters.AddWithValue("@QRcheck3", Conversion.Val((object)ModuleQR.QRcheckA3));
@@ -241,7 +241,7 @@ namespace Print_QR_Code_Normal
                         Rs1.Parameters.AddWithValue("@QRsize", ModuleQR.QRsize2);
                         Rs1.Parameters.AddWithValue("@QRec", ModuleQR.QRec2);
                         Rs1.Parameters.AddWithValue("@QRps", ModuleQR.QRps2);
-                        Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QrSpacingTwo);
+                        Rs1.Parameters.AddWithValue("@QRspc", ModuleQR.QRspc2);
                         Rs1.Parameters.AddWithValue("@QRcheck1", Conversion.Val((object)ModuleQR.QRcheckB1));
                         Rs1.Parameters.AddWithValue("@QRcheck2", Conversion.Val((object)ModuleQR.QRcheckB2));
                         Rs1.Parameters.AddWithValue("@QRcheck3", Conversion.Val((object)ModuleQR.QRcheckB3));
@@ -404,9 +404,9 @@ namespace Print_QR_Code_Normal
                 y = 50f;
                 if (!ModuleQR.Dmatrix1)
                 {
-                    if (ModuleQR.QrSpacingOne != 0)
+                    if (ModuleQR.QRspc1 != 0)
                     {
-                        side = (float)(ModuleQR.QrSpacingOne / 0.254);
+                        side = (float)(ModuleQR.QRspc1 / 0.254);
                     }
                     else
                     {
@@ -434,9 +434,9 @@ namespace Print_QR_Code_Normal
                 y = 50f;
                 if (!ModuleQR.Dmatrix2)
                 {
-                    if (ModuleQR.QrSpacingTwo != 0)
+                    if (ModuleQR.QRspc2 != 0)
                     {
-                        side = (float)(ModuleQR.QrSpacingTwo / 0.254);
+                        side = (float)(ModuleQR.QRspc2 / 0.254);
                     }
                     else
                     {
@@ -601,11 +601,11 @@ namespace Print_QR_Code_Normal
             {
                 case 0:
                     ModuleQR.QRps1 = 1;
-                    ModuleQR.QrSpacingOne = 0;
+                    ModuleQR.QRspc1 = 0;
                     break;
                 case 1:
                     ModuleQR.QRps2 = 1;
-                    ModuleQR.QrSpacingTwo = 0;
+                    ModuleQR.QRspc2 = 0;
                     break;
             }
         }
@@ -621,11 +621,11 @@ namespace Print_QR_Code_Normal
             {
                 case 0:
                     ModuleQR.QRps1 = 2;
-                    ModuleQR.QrSpacingOne = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
+                    ModuleQR.QRspc1 = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
                 case 1:
                     ModuleQR.QRps2 = 2;
-                    ModuleQR.QrSpacingTwo = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
+                    ModuleQR.QRspc2 = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
             }
         }
@@ -635,10 +635,10 @@ namespace Print_QR_Code_Normal
             switch (ComboBox1.SelectedIndex)
             {
                 case 0:
-                    ModuleQR.QrSpacingOne = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
+                    ModuleQR.QRspc1 = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
                 case 1:
-                    ModuleQR.QrSpacingTwo = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
+                    ModuleQR.QRspc2 = checked((int)Math.Round(Conversion.Val(TextBox1.Text)));
                     break;
             }
         }
