@@ -95,7 +95,7 @@ namespace Print_QR_Code_Normal
         public static string ciValue;
         public static string MessageInv;
         public static string Title;
-        public static int TimeStampKind;
+        public static int UserNo;
 
         // ---------------------------------------------------------------- flags
         public static bool FindDB;

@@ -127,7 +127,7 @@ namespace Print_QR_Code_Normal
                     comm.Parameters.AddWithValue("@pc", Environment.MachineName);
                     comm.ExecuteNonQuery();
                     comm = new SqlCommand("INSERT INTO tblzk" + ModuleQR.Sim + " (usr, pc, sn, prk, puk, csr, csid, secret, startdatecsr, enddatecsr, dtsave) VALUES (@usr, @pc, @sn, @prk, @puk, @csr, @csid, @secret, @startdatecsr, @enddatecsr, @dtsave)", con);
-                    comm.Parameters.AddWithValue("@usr", ModuleQR.TimeStampKind);
+                    comm.Parameters.AddWithValue("@usr", ModuleQR.UserNo);
                     comm.Parameters.AddWithValue("@pc", Environment.MachineName);
                     comm.Parameters.AddWithValue("@sn", sn);
                     comm.Parameters.AddWithValue("@prk", k[0]);

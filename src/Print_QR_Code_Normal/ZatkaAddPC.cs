@@ -60,48 +60,48 @@ namespace Print_QR_Code_Normal
             {
                 case var @case when @case == "<IT_PASSWORD_1>":
                     {
-                        ModuleQR.TimeStampKind = 1;
+                        ModuleQR.UserNo = 1;
                         ModuleQR.Title = "Contoso Systems - قسم البرمجة";
                         break;
                     }
 
                 case var case1 when case1 == "<IT_PASSWORD_2>":
                     {
-                        ModuleQR.TimeStampKind = 2;
+                        ModuleQR.UserNo = 2;
                         ModuleQR.Title = "Contoso Systems - قسم الدعم الفني - الموظف أ";
                         break;
                     }
 
                 case var case2 when case2 == "<IT_PASSWORD_3>":
                     {
-                        ModuleQR.TimeStampKind = 3;
+                        ModuleQR.UserNo = 3;
                         ModuleQR.Title = "Contoso Systems - قسم الدعم الفني - الموظف ب";
                         break;
                     }
 
                 case var case3 when case3 == "<IT_PASSWORD_4>":
                     {
-                        ModuleQR.TimeStampKind = 4;
+                        ModuleQR.UserNo = 4;
                         ModuleQR.Title = "Contoso Systems - قسم الدعم الفني - الموظف ج";
                         break;
                     }
 
                 case var case4 when case4 == "<IT_PASSWORD_5>":
                     {
-                        ModuleQR.TimeStampKind = 5;
+                        ModuleQR.UserNo = 5;
                         ModuleQR.Title = "Contoso Systems - قسم الدعم الفني - الموظف د";
                         break;
                     }
 
                 default:
                     {
-                        ModuleQR.TimeStampKind = 0;
+                        ModuleQR.UserNo = 0;
                         ModuleQR.Title = "Contoso Systems - ?";
                         break;
                     }
             }
 
-            if (ModuleQR.TimeStampKind == 0)
+            if (ModuleQR.UserNo == 0)
             {
                 _ = MessageBox.Show("Wrong password!", "Warning message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 TextBox1.Clear();

@@ -406,7 +406,7 @@ namespace Print_QR_Code_Normal
                 using (var cmd = new SqlCommand(insupdateString, connection))
                 {
                     cmd.Parameters.AddWithValue("@NO1", Mycus);
-                    cmd.Parameters.AddWithValue("@usr", ModuleQR.TimeStampKind);
+                    cmd.Parameters.AddWithValue("@usr", ModuleQR.UserNo);
                     cmd.Parameters.AddWithValue("@BNO", Mybn);
                     cmd.Parameters.AddWithValue("@STR", Myst);
                     cmd.Parameters.AddWithValue("@SNO", Mysn);
