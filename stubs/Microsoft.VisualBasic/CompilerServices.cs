@@ -182,8 +182,8 @@ namespace Microsoft.VisualBasic.CompilerServices
         {
             if (Left is DBNull && (Right is string || Right == null)) Left = "";
             if (Right is DBNull && (Left is string || Left == null)) Right = "";
-            if (Left == null) Left = Right is string ? (object)"" : Right is DateTime ? (object)default(DateTime) : 0;
-            if (Right == null) Right = Left is string ? (object)"" : Left is DateTime ? (object)default(DateTime) : 0;
+            if (Left == null) Left = Right is string ? "" : Right is DateTime ? (object)default(DateTime) : 0;
+            if (Right == null) Right = Left is string ? "" : Left is DateTime ? (object)default(DateTime) : 0;
             if (Left is char) Left = Left.ToString();
             if (Right is char) Right = Right.ToString();
             if (Left is string && Right is string) return CompareString((string)Left, (string)Right, TextCompare);

@@ -319,7 +319,7 @@ namespace SqlServerStub
             {
                 case 0x26: return len == 1 ? m[p] : len == 2 ? BitConverter.ToInt16(m, p) : len == 4 ? (long)BitConverter.ToInt32(m, p) : BitConverter.ToInt64(m, p);
                 case 0x68: return (long)(m[p] != 0 ? 1 : 0);
-                case 0x6D: return len == 4 ? (double)BitConverter.ToSingle(m, p) : BitConverter.ToDouble(m, p);
+                case 0x6D: return len == 4 ? BitConverter.ToSingle(m, p) : BitConverter.ToDouble(m, p);
                 default:                                                                    // DATETIME, SMALLDATETIME
                     var d = len == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(m, p)).AddMinutes(BitConverter.ToUInt16(m, p + 2))
                                      : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(m, p)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(m, p + 4) / 0.3));
@@ -363,21 +363,21 @@ namespace SqlServerStub
                     else if (v is double dd && dd == Math.Floor(dd) && Math.Abs(dd) < 9e18) l = (long)dd;
                     else return Bad;
                     long lim = k == Kind.Int1 ? 255 : k == Kind.Int2 ? short.MaxValue : k == Kind.Int4 ? int.MaxValue : long.MaxValue;
-                    return l <= lim && (k == Kind.Int1 ? l >= 0 : l >= -lim - 1) ? (object)l : Bad;
-                case Kind.Float: return v is long || v is double ? (object)System.Convert.ToDouble(v) : Bad;
+                    return l <= lim && (k == Kind.Int1 ? l >= 0 : l >= -lim - 1) ? l : Bad;
+                case Kind.Float: return v is long || v is double ? System.Convert.ToDouble(v) : Bad;
                 case Kind.Bit:
                     if (v is long || v is double) return System.Convert.ToDouble(v) != 0;
-                    return v is string bs && bool.TryParse(bs, out bool b) ? (object)b : Bad;
+                    return v is string bs && bool.TryParse(bs, out bool b) ? b : Bad;
                 case Kind.DateTime:
-                    if (v is long || v is double) { double od = System.Convert.ToDouble(v); return od > -657435 && od < 2958466 ? (object)System.DateTime.FromOADate(od) : Bad; }
-                    return v is string ds && System.DateTime.TryParse(ds, inv, DateTimeStyles.None, out var dt) ? (object)dt : Bad;
+                    if (v is long || v is double) { double od = System.Convert.ToDouble(v); return od > -657435 && od < 2958466 ? System.DateTime.FromOADate(od) : Bad; }
+                    return v is string ds && System.DateTime.TryParse(ds, inv, DateTimeStyles.None, out var dt) ? dt : Bad;
                 case Kind.Time:
                     TimeSpan ts;
                     if (v is long || v is double) ts = TimeSpan.FromDays(System.Convert.ToDouble(v));
                     else if (v is string s1 && TimeSpan.TryParse(s1, inv, out ts)) { }
                     else if (v is string s2 && System.DateTime.TryParse(s2, inv, DateTimeStyles.None, out var t2)) ts = t2.TimeOfDay;
                     else return Bad;
-                    return ts >= TimeSpan.Zero && ts < TimeSpan.FromDays(1) ? (object)ts : Bad;
+                    return ts >= TimeSpan.Zero && ts < TimeSpan.FromDays(1) ? ts : Bad;
                 case Kind.Bin: return v is byte[] ? v : Bad;
                 default:
                     return v is double f ? f.ToString("R", inv) : v is byte[] bb ? "0x" + BitConverter.ToString(bb).Replace("-", "") : System.Convert.ToString(v, inv);
