@@ -115,7 +115,7 @@ namespace Print_QR_Code_Normal
                 using (var cmd = new SqlCommand(SQL, conn))
                 {
                     cmd.Parameters.AddWithValue("@ss", RadioButton1.Checked);
-                    cmd.Parameters.AddWithValue("@Day", Convert.ToInt32(ComboBox1.SelectedIndex));
+                    cmd.Parameters.AddWithValue("@Day", ComboBox1.SelectedIndex);
                     cmd.Parameters.AddWithValue("@Time", DateTimePicker1.Value.TimeOfDay);
                     cmd.ExecuteNonQuery();
                 }

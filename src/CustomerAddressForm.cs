@@ -433,7 +433,7 @@ namespace Print_QR_Code_Normal
 
         private void ComboBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            if(e.KeyValue == 13)
+            if(e.KeyValue == (int)Keys.Enter)
             {
                 TextBox2.Focus();
             }
@@ -452,8 +452,8 @@ namespace Print_QR_Code_Normal
             {
                 var selectedCustomer = (CustomerItem)ComboBox1.SelectedItem;
                 Mycus = Convert.ToInt32(selectedCustomer.Number);
-                Label4.Text = selectedCustomer.VatNo.ToString();
-                TextBox1.Text = selectedCustomer.Number.ToString();
+                Label4.Text = selectedCustomer.VatNo;
+                TextBox1.Text = selectedCustomer.Number;
                 TextBox1.SelectAll();
             }
             else
@@ -558,7 +558,7 @@ namespace Print_QR_Code_Normal
 
         private void TextBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 ModuleQR.FindDB = false;
                 if (Conversion.Val(TextBox1.Text) < 10000)

@@ -115,8 +115,7 @@ namespace Print_QR_Code_Normal
                     Button1.Text = "Stop Send";
                     PB1.Maximum = DataGridView1.RowCount - 1;
                     ModuleQR.FindcHK = false;
-                    var loopTo = DataGridView1.RowCount - 1;
-                    for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
+                    for (int i = 0, loopTo = DataGridView1.RowCount - 1; i <= loopTo; i++)
                     {
                         PB1.Value = i;
                         DataGridView1.CurrentCell = DataGridView1.Rows[i].Cells[0];
@@ -208,8 +207,7 @@ namespace Print_QR_Code_Normal
                 PB1.Maximum = DataGridView2.RowCount;
                 PB1.Value = 0;
 
-                var loopTo = DataGridView2.RowCount - 1;
-                for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
+                for (int i = 0, loopTo = DataGridView2.RowCount - 1; i <= loopTo; i++)
                 {
                     PB1.Value = i;
                     if (Operators.ConditionalCompareObjectEqual(DataGridView2[0, i].Value, "", false))

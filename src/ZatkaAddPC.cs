@@ -139,7 +139,7 @@ namespace Print_QR_Code_Normal
 
         private void TextBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
                 Button1.PerformClick();
         }
 
