@@ -44,7 +44,7 @@ namespace Print_QR_Code_Normal
         // PIH of the first invoice: base64 of the hex SHA-256 of "0" (ZATCA's documented initial value)
         private const string ZkFirstPih = "NWZlY2ViNjZmZmM4NmYzOGQ5NTI3ODZjNmQ2OTZjNzljMmRiYzIzOWRkNGU5MWI0NjcyOWQ3M2EyN2ZiNTdlOQ==";
         private static readonly HttpClient ZkHttp = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
-        private static readonly CultureInfo ZkInv = CultureInfo.InvariantCulture;
+        private static readonly CultureInfo ZkInvariant = CultureInfo.InvariantCulture;
 
         private const string ZkInvoiceOpen = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>"
             + "<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\""
@@ -99,9 +99,9 @@ namespace Print_QR_Code_Normal
                 }
 
                 // Amounts: line = QTY1 * PRICE, VAT at RATEVAT %, the invoice discount DIS comes off the highest rate
-                DateTime dt = DateTime.FromOADate(Convert.ToDouble(h["DTINV"], ZkInv));
-                string date = dt.ToString("yyyy-MM-dd", ZkInv);
-                string time = dt.ToString("HH:mm:ss", ZkInv);
+                DateTime dt = DateTime.FromOADate(Convert.ToDouble(h["DTINV"], ZkInvariant));
+                string date = dt.ToString("yyyy-MM-dd", ZkInvariant);
+                string time = dt.ToString("HH:mm:ss", ZkInvariant);
                 SortedDictionary<decimal, decimal> taxable = new SortedDictionary<decimal, decimal>();
                 decimal sumLines;
                 string xl = ZkLines(lines, taxable, out sumLines);
@@ -230,13 +230,13 @@ namespace Print_QR_Code_Normal
                 }
                 n = n + 1;
                 x.Append("<cac:InvoiceLine><cbc:ID>" + n + "</cbc:ID>");
-                x.Append("<cbc:InvoicedQuantity unitCode=\"PCE\">" + qty.ToString("0.######", ZkInv) + "</cbc:InvoicedQuantity>");
+                x.Append("<cbc:InvoicedQuantity unitCode=\"PCE\">" + qty.ToString("0.######", ZkInvariant) + "</cbc:InvoicedQuantity>");
                 x.Append(ZkSar("cbc:LineExtensionAmount", amt));
                 x.Append("<cac:TaxTotal>" + ZkSar("cbc:TaxAmount", tax) + ZkSar("cbc:RoundingAmount", amt + tax) + "</cac:TaxTotal>");
                 x.Append("<cac:Item><cbc:Name>" + ZkEscape(name) + "</cbc:Name>");
                 x.Append("<cac:ClassifiedTaxCategory><cbc:ID>" + (rate > 0 ? "S" : "Z") + "</cbc:ID>");
                 x.Append("<cbc:Percent>" + ZkMoney(rate) + "</cbc:Percent>" + ZkVatScheme + "</cac:ClassifiedTaxCategory></cac:Item>");
-                x.Append("<cac:Price><cbc:PriceAmount currencyID=\"SAR\">" + price.ToString("0.00####", ZkInv) + "</cbc:PriceAmount></cac:Price>");
+                x.Append("<cac:Price><cbc:PriceAmount currencyID=\"SAR\">" + price.ToString("0.00####", ZkInvariant) + "</cbc:PriceAmount></cac:Price>");
                 x.Append("</cac:InvoiceLine>");
             }
             return x.ToString();
@@ -422,7 +422,7 @@ namespace Print_QR_Code_Normal
             x.Append("<ds:KeyInfo><ds:X509Data><ds:X509Certificate>" + certB64 + "</ds:X509Certificate></ds:X509Data></ds:KeyInfo>");
             x.Append("<ds:Object><xades:QualifyingProperties xmlns:xades=\"http://uri.etsi.org/01903/v1.3.2#\" Target=\"signature\">");
             x.Append("<xades:SignedProperties Id=\"xadesSignedProperties\"><xades:SignedSignatureProperties>");
-            x.Append("<xades:SigningTime>" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", ZkInv) + "</xades:SigningTime>");
+            x.Append("<xades:SigningTime>" + DateTime.UtcNow.ToString("yyyy-MM-dd'T'HH:mm:ss", ZkInvariant) + "</xades:SigningTime>");
             x.Append("<xades:SigningCertificate><xades:Cert><xades:CertDigest>");
             x.Append(ZkSha256 + "<ds:DigestValue>" + certDigest + "</ds:DigestValue></xades:CertDigest>");
             x.Append("<xades:IssuerSerial><ds:X509IssuerName>" + ZkEscape(cert.IssuerDN.ToString()) + "</ds:X509IssuerName>");
@@ -592,7 +592,7 @@ namespace Print_QR_Code_Normal
             {
                 return "";
             }
-            return Convert.ToString(r[column], ZkInv).Trim();
+            return Convert.ToString(r[column], ZkInvariant).Trim();
         }
 
         // A column's number to 6 decimals; 0 when the column is missing or NULL
@@ -602,7 +602,7 @@ namespace Print_QR_Code_Normal
             {
                 return 0m;
             }
-            return Math.Round(Convert.ToDecimal(r[column], ZkInv), 6);
+            return Math.Round(Convert.ToDecimal(r[column], ZkInvariant), 6);
         }
 
         private static decimal ZkRound(decimal d)
@@ -612,7 +612,7 @@ namespace Print_QR_Code_Normal
 
         private static string ZkMoney(decimal d)
         {
-            return d.ToString("0.00", ZkInv);
+            return d.ToString("0.00", ZkInvariant);
         }
 
         // <tag currencyID="SAR">amount</tag>
