@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
@@ -29,18 +28,16 @@ internal static class ModulePrint
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            PrintPageEventHandler value2 = PrintDoc_PrintPage;
-            PrintDocument printDoc = _PrintDoc;
-            if (printDoc != null)
+            PrintPageEventHandler eventHandler = PrintDoc_PrintPage;
+            if (_PrintDoc != null)
             {
-                printDoc.PrintPage -= value2;
+                _PrintDoc.PrintPage -= eventHandler;
             }
 
             _PrintDoc = value;
-            printDoc = _PrintDoc;
-            if (printDoc != null)
+            if (_PrintDoc != null)
             {
-                printDoc.PrintPage += value2;
+                _PrintDoc.PrintPage += eventHandler;
             }
         }
     }
@@ -62,32 +59,32 @@ internal static class ModulePrint
     {
         using Font font = new Font("Arial", 12f);
         using SolidBrush brush = new SolidBrush(Color.Black);
-        int num = 100;
-        int num2 = 100;
+        int y = 100;
+        int x = 100;
         foreach (DataGridViewColumn column in DG.Columns)
         {
-            e.Graphics.DrawString(column.HeaderText, font, brush, num2, num);
-            num2 = checked(num2 + 100);
+            e.Graphics.DrawString(column.HeaderText, font, brush, x, y);
+            x = checked(x + 100);
         }
 
-        num = checked(num + 30);
-        foreach (DataGridViewRow row in (IEnumerable)DG.Rows)
+        y = checked(y + 30);
+        foreach (DataGridViewRow row in DG.Rows)
         {
             if (row.Index < _NextRow) continue;
-            if (checked(num + 30) > e.MarginBounds.Bottom && row.Index > _NextRow)
+            if (checked(y + 30) > e.MarginBounds.Bottom && row.Index > _NextRow)
             {
                 _NextRow = row.Index;
                 e.HasMorePages = true;
                 return;
             }
-            num2 = 100;
+            x = 100;
             foreach (DataGridViewCell cell in row.Cells)
             {
-                e.Graphics.DrawString(Convert.ToString(cell.Value), font, brush, num2, num);
-                num2 = checked(num2 + 100);
+                e.Graphics.DrawString(Convert.ToString(cell.Value), font, brush, x, y);
+                x = checked(x + 100);
             }
 
-            num = checked(num + 30);
+            y = checked(y + 30);
         }
 
         _NextRow = 0;
