@@ -174,33 +174,31 @@ namespace Print_QR_Code_Normal
 
             set
             {
-                FileSystemEventHandler value2 = new FileSystemEventHandler(Fsw_Changed);
-                FileSystemEventHandler value3 = new FileSystemEventHandler(Fsw_Changed);
-                FileSystemEventHandler value4 = new FileSystemEventHandler(Fsw_Changed);
-                EventHandler value5 = new EventHandler(Fsw_Disposed);
-                ErrorEventHandler value6 = new ErrorEventHandler(Fsw_Error);
-                RenamedEventHandler value7 = new RenamedEventHandler(Fsw_Renamed);
-                FileSystemWatcher fsw = _Fsw;
-                if (fsw != null)
+                FileSystemEventHandler changedHandler = new FileSystemEventHandler(Fsw_Changed);
+                FileSystemEventHandler createdHandler = new FileSystemEventHandler(Fsw_Changed);
+                FileSystemEventHandler deletedHandler = new FileSystemEventHandler(Fsw_Changed);
+                EventHandler disposedHandler = new EventHandler(Fsw_Disposed);
+                ErrorEventHandler errorHandler = new ErrorEventHandler(Fsw_Error);
+                RenamedEventHandler renamedHandler = new RenamedEventHandler(Fsw_Renamed);
+                if (_Fsw != null)
                 {
-                    fsw.Changed -= value2;
-                    fsw.Created -= value3;
-                    fsw.Deleted -= value4;
-                    fsw.Disposed -= value5;
-                    fsw.Error -= value6;
-                    fsw.Renamed -= value7;
+                    _Fsw.Changed -= changedHandler;
+                    _Fsw.Created -= createdHandler;
+                    _Fsw.Deleted -= deletedHandler;
+                    _Fsw.Disposed -= disposedHandler;
+                    _Fsw.Error -= errorHandler;
+                    _Fsw.Renamed -= renamedHandler;
                 }
 
                 _Fsw = value;
-                fsw = _Fsw;
-                if (fsw != null)
+                if (_Fsw != null)
                 {
-                    fsw.Changed += value2;
-                    fsw.Created += value3;
-                    fsw.Deleted += value4;
-                    fsw.Disposed += value5;
-                    fsw.Error += value6;
-                    fsw.Renamed += value7;
+                    _Fsw.Changed += changedHandler;
+                    _Fsw.Created += createdHandler;
+                    _Fsw.Deleted += deletedHandler;
+                    _Fsw.Disposed += disposedHandler;
+                    _Fsw.Error += errorHandler;
+                    _Fsw.Renamed += renamedHandler;
                 }
             }
         }
