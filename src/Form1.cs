@@ -395,8 +395,8 @@ namespace Print_QR_Code_Normal
                         KindInv = Conversions.ToInteger(Dgv1[2, N].Value);
                         switch (KindInv)
                         {
-                            case var @case when @case == Conversions.ToInteger("2"):
-                            case var case1 when case1 == Conversions.ToInteger("4"):
+                            case 2:
+                            case 4:
                                 {
                                     if (Operators.CompareString(ModuleQR.PRNSAL, "", false) != 0)
                                     {
