@@ -43,8 +43,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
                         // ADD FILTTER FOR ASALH,, 20-03-2022
@@ -117,8 +116,7 @@ namespace Print_QR_Code_Normal
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception ER = ex;
-                                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -180,8 +178,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
                         return PharDis1;
@@ -253,8 +250,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -282,8 +278,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -310,8 +305,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -338,8 +332,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -366,8 +359,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -394,8 +386,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -426,8 +417,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -454,8 +444,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -482,8 +471,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -510,8 +498,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -538,8 +525,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -566,8 +552,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -594,8 +579,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -622,8 +606,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -650,8 +633,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -678,8 +660,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -705,8 +686,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -731,8 +711,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -754,8 +733,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
                         return FldStr;
@@ -781,8 +759,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -807,8 +784,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             InvoiceReader.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -824,8 +800,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
                         return FldStr;
@@ -851,8 +826,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
                         return FldStr;
@@ -891,8 +865,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ER = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ER.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             if (InvoiceReader != null && !InvoiceReader.IsClosed) { InvoiceReader.Close(); }
                             ProjectData.ClearProjectError();
                         }

@@ -51,12 +51,11 @@ namespace Print_QR_Code_Normal
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							Exception exception = ex;
 							if (DR1 != null && !DR1.IsClosed)
 							{
 								DR1.Close();
 							}
-							Interaction.MsgBox(checked(Information.Err().Number).ToString() + " - " + exception.Message, MsgBoxStyle.OkOnly);
+							Interaction.MsgBox(checked(Information.Err().Number).ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly);
 							ProjectData.ClearProjectError();
 						}
 						string oTH1 = "";
@@ -153,13 +152,12 @@ namespace Print_QR_Code_Normal
 				catch (Exception ex2)
 				{
 					ProjectData.SetProjectError(ex2);
-					Exception exception2 = ex2;
 					RowsGrid[0, row].Value = 0;
 					if (DR1 != null && !DR1.IsClosed)
 					{
 						DR1.Close();
 					}
-					Interaction.MsgBox(checked(Information.Err().Number).ToString() + " - " + exception2.Message, MsgBoxStyle.OkOnly);
+					Interaction.MsgBox(checked(Information.Err().Number).ToString() + " - " + ex2.Message, MsgBoxStyle.OkOnly);
 					ProjectData.ClearProjectError();
 				}
 				if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(RowsGrid[0, row].Value)) && Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(RowsGrid[0, row].Value, 1, TextCompare: false)))

@@ -29,10 +29,9 @@ namespace Print_QR_Code_Normal
                     cmd.ExecuteNonQuery();
                 }
             }
-            catch (Exception exception)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception);
-                Exception ex = exception;
+                ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
@@ -67,10 +66,9 @@ namespace Print_QR_Code_Normal
                 }
                 DR1.Close();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception1);
-                Exception ex = exception1;
+                ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 if (DR1 != null && !DR1.IsClosed)
                 {
@@ -109,10 +107,9 @@ namespace Print_QR_Code_Normal
                 }
                 DR1.Close();
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception2);
-                Exception ex = exception2;
+                ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 if (DR1 != null && !DR1.IsClosed)
                 {
@@ -122,15 +119,12 @@ namespace Print_QR_Code_Normal
             }
             try
             {
-                string sql;
-                sql = "UPDATE PRNSAL2 SET H = 50 WHERE H > 600 AND KINDREP = 2";
-                cmd.CommandText = sql;
+                cmd.CommandText = "UPDATE PRNSAL2 SET H = 50 WHERE H > 600 AND KINDREP = 2";
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception exception3)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception3);
-                Exception ex = exception3;
+                ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
@@ -155,10 +149,9 @@ namespace Print_QR_Code_Normal
                 }
                 DR1.Close();
             }
-            catch (Exception exception4)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception4);
-                Exception ex = exception4;
+                ProjectData.SetProjectError(ex);
                 if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
@@ -182,10 +175,9 @@ namespace Print_QR_Code_Normal
                 }
                 DR1.Close();
             }
-            catch (Exception exception5)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception5);
-                Exception ex = exception5;
+                ProjectData.SetProjectError(ex);
                 if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
@@ -212,10 +204,9 @@ namespace Print_QR_Code_Normal
                     cmd.ExecuteNonQuery();
                 }
             }
-            catch (Exception exception)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception);
-                Exception ex = exception;
+                ProjectData.SetProjectError(ex);
                 Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
@@ -228,11 +219,10 @@ namespace Print_QR_Code_Normal
                     CreateTBLPRNQR();
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception1);
-                Exception ex2 = exception1;
-                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex2.Message);
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
             CheckDB2();
@@ -266,11 +256,10 @@ namespace Print_QR_Code_Normal
                 }
                 DR1.Close();
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception2);
-                Exception ex2 = exception2;
-                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex2.Message);
+                ProjectData.SetProjectError(ex);
+                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
@@ -447,8 +436,7 @@ namespace Print_QR_Code_Normal
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    MessageBox.Show(ex2.Message, "Save New Date", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, "Save New Date", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -499,8 +487,7 @@ namespace Print_QR_Code_Normal
             {
                 Con.ConnectionString = "Server=203.0.113.10,1433;Initial Catalog=DbTestAzure;Persist Security Info=False;User ID=YOUR_USER_ID;Password=YOUR_PASSWORD;MultipleActiveResultSets=False;Encrypt=True;TrustServerCertificate=False;Connection Timeout=30;";
                 Con.Open();
-                System.Data.ConnectionState state = Con.State;
-                MessageBox.Show(state.ToString());
+                MessageBox.Show(Con.State.ToString());
                 CreateCommand.Connection = Con;
                 sql = "INSERT INTO TBLPRNQR(PCNAME,SELPRN,KIND,NO1,STATE1) VALUES";
                 int number = 1;
@@ -520,8 +507,7 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                MessageBox.Show(ex2.Message);
+                MessageBox.Show(ex.Message);
                 try
                 {
                     Con.Close();
@@ -529,8 +515,7 @@ namespace Print_QR_Code_Normal
                 catch (Exception ex3)
                 {
                     ProjectData.SetProjectError(ex3);
-                    Exception ex4 = ex3;
-                    MessageBox.Show(ex4.Message);
+                    MessageBox.Show(ex3.Message);
                     ProjectData.ClearProjectError();
                 }
                 ProjectData.ClearProjectError();
@@ -562,10 +547,9 @@ namespace Print_QR_Code_Normal
                 DR1.Close();
                 DR.Close();
             }
-            catch (Exception exception)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(exception);
-                Exception ex2 = exception;
+                ProjectData.SetProjectError(ex);
                 if (DR1 != null && !DR1.IsClosed)
                 {
                     DR1.Close();
@@ -574,7 +558,7 @@ namespace Print_QR_Code_Normal
                 {
                     DR.Close();
                 }
-                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex2.Message);
+                Interaction.MsgBox(Conversions.ToString(Information.Err().Number) + " - " + ex.Message);
                 ProjectData.ClearProjectError();
             }
             Con.Dispose();
