@@ -7,7 +7,7 @@ public partial class PrintQRInv : Form
     [System.Diagnostics.DebuggerStepThrough]
     private void InitializeComponent()
     {
-        System.ComponentModel.ComponentResourceManager e = new System.ComponentModel.ComponentResourceManager(typeof(PrintQRInv));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrintQRInv));
         Label1 = new Label();
         ListBox1 = new ListBox();
         Button1 = new Button();
@@ -692,7 +692,7 @@ public partial class PrintQRInv : Form
         Controls.Add(LblPrnCount1);
         Controls.Add(LblPrn1);
         FormBorderStyle = FormBorderStyle.FixedSingle;
-        Icon = (System.Drawing.Icon)e.GetObject("$this.Icon");
+        Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
         MaximizeBox = false;
         Name = "PrintQRInv";
         Text = "Print QR Code Generator Invoices";

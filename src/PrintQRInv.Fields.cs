@@ -26,7 +26,7 @@ namespace Print_QR_Code_Normal
 
         private string GetFldStr(int I, ref System.Data.SqlClient.SqlDataReader DR, int Index1)
         {
-            double totalDiscOne = 0, perRowDiscOne = 0;
+            double pricePur = 0, perRowDiscOne = 0;
 
             switch (I)
             {
@@ -104,14 +104,14 @@ namespace Print_QR_Code_Normal
                                 DR3 = Rs3.ExecuteReader();
                                 if (DR3.Read())
                                 {
-                                    totalDiscOne = DoubleType.FromObject(Interaction.IIf(Information.IsDBNull(DR3["PRICEPUR"]), 0, DR3["PRICEPUR"]));
+                                    pricePur = DoubleType.FromObject(Interaction.IIf(Information.IsDBNull(DR3["PRICEPUR"]), 0, DR3["PRICEPUR"]));
                                 }
                                 DR3.Close();
-                                if (totalDiscOne == 0)
+                                if (pricePur == 0)
                                 {
-                                    totalDiscOne = Math.Round(Convert.ToDouble(DR["PRICE"]), 2);
+                                    pricePur = Math.Round(Convert.ToDouble(DR["PRICE"]), 2);
                                 }
-                                FldStr = totalDiscOne.ToString("0.00");
+                                FldStr = pricePur.ToString("0.00");
                             }
                             catch (Exception ex)
                             {

@@ -529,7 +529,7 @@ namespace Print_QR_Code_Normal
             MessageBox.Show(Conversions.ToString(Math.Floor(48.75)));
         }
 
-        private void OpenTowSqlDataReader(object sender, EventArgs e)
+        private void OpenTwoSqlDataReader(object sender, EventArgs e)
         {
             SqlCommand cmd = new SqlCommand();
             SqlConnection Con = new SqlConnection();
