@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Print_QR_Code_Normal
 {
-    // The WithEvents members and fields of the form that the other parts use but did not declare.
+    // The form's Label6, Timer1 and print documents as WithEvents members, and the SqlCmd field.
     public partial class PrintQRInv
     {
         private Timer _Timer1;
