@@ -11,8 +11,8 @@ namespace Print_QR_Code_Normal
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
 
-    // Designer and fields part of BillingMonitorSql: the SQL Server twin of BillingMonitor
-    // (PrintQRCodeNormal/BillingMonitor.cs), a hidden print spooler. Its other eight parts hold the logic.
+    // Designer and fields part of BillingMonitorSql: the SQL Server twin of BillingMonitor,
+    // a hidden print spooler. Its other parts (BillingMonitorSql.*.cs) hold the logic.
     [DesignerGenerated()]
     public partial class BillingMonitorSql : Form
     {
