@@ -118,7 +118,7 @@ namespace Print_QR_Code_Normal
         private float leftPosition = 0f;
         private float blockWidth = 0f;
         private float blockHeight = 0f;
-        private float lineHeight;
+        private float WH;
         private short pageNumber = 0;
         private string NOIT = "";
         private string detailQuery = "";
@@ -160,8 +160,8 @@ namespace Print_QR_Code_Normal
         private string VatAmount = "";
         private string VatInv = "";
         private string documentDate = "";
-        private string headerCode = "";
-        private string detailCode = "";
+        private string HijriDate = "";
+        private string GregorianDate = "";
         private string TIME1 = "";
         private string TIME2 = "";
         private string TOTAL1 = "";
@@ -194,11 +194,11 @@ namespace Print_QR_Code_Normal
         private string StkNo;
         private string StkAcc;
         private string StkName;
-        private string companyNumber = "";
+        private string ComNo1 = "";
         private string CostNO;
         private string CostName;
         private string LP_DAY = "";
-        private string lastPrintDriver = "";
+        private string LP_DVR = "";
         private string LP_PAY = "";
         private string LP_NOT = "";
         private string NatAdrLine = "";

@@ -122,25 +122,25 @@ public partial class BillingMonitorSql : Form
 						{
 							if (ModuleQR.QrSpacingOne != 0)
 							{
-								lineHeight = (float)(ModuleQR.QrSpacingOne / 0.254);
+								WH = (float)(ModuleQR.QrSpacingOne / 0.254);
 							}
 							else
 							{
-								lineHeight = Image1.Width;
+								WH = Image1.Width;
 							}
 							e.PageSettings.PrinterResolution = PrintDoc.PrinterSettings.PrinterResolutions[0];
-							e.Graphics.DrawImage(Image1, leftPosition, PrintY, lineHeight, lineHeight);
-							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(lineHeight + 5f), (int)Math.Round(lineHeight + 5f), 15);
+							e.Graphics.DrawImage(Image1, leftPosition, PrintY, WH, WH);
+							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(WH + 5f), (int)Math.Round(WH + 5f), 15);
 						}
 					}
 					else
 					{
 						checked
 						{
-							lineHeight = Image1.Width * 3;
+							WH = Image1.Width * 3;
 							e.PageSettings.PrinterResolution = PrintDoc.PrinterSettings.PrinterResolutions[0];
-							e.Graphics.DrawImage(Image1, leftPosition, PrintY, lineHeight, lineHeight);
-							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(lineHeight + 5f), (int)Math.Round(lineHeight + 5f), 15);
+							e.Graphics.DrawImage(Image1, leftPosition, PrintY, WH, WH);
+							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(WH + 5f), (int)Math.Round(WH + 5f), 15);
 						}
 					}
 				}
@@ -161,25 +161,25 @@ public partial class BillingMonitorSql : Form
 						{
 							if (ModuleQR.QrSpacingTwo != 0)
 							{
-								lineHeight = (float)(ModuleQR.QrSpacingTwo / 0.254);
+								WH = (float)(ModuleQR.QrSpacingTwo / 0.254);
 							}
 							else
 							{
-								lineHeight = Image2.Width;
+								WH = Image2.Width;
 							}
 							e.PageSettings.PrinterResolution = PrintDoc.PrinterSettings.PrinterResolutions[0];
-							e.Graphics.DrawImage(Image2, leftPosition, PrintY, lineHeight, lineHeight);
-							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(lineHeight + 5f), (int)Math.Round(lineHeight + 5f), 15);
+							e.Graphics.DrawImage(Image2, leftPosition, PrintY, WH, WH);
+							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(WH + 5f), (int)Math.Round(WH + 5f), 15);
 						}
 					}
 					else
 					{
 						checked
 						{
-							lineHeight = Image2.Width * 3;
+							WH = Image2.Width * 3;
 							e.PageSettings.PrinterResolution = PrintDoc.PrinterSettings.PrinterResolutions[0];
-							e.Graphics.DrawImage(Image2, leftPosition, PrintY, lineHeight, lineHeight);
-							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(lineHeight + 5f), (int)Math.Round(lineHeight + 5f), 15);
+							e.Graphics.DrawImage(Image2, leftPosition, PrintY, WH, WH);
+							ModuleQR.DrawRoundedRectangle(e.Graphics, (int)Math.Round(leftPosition), (int)Math.Round(PrintY), (int)Math.Round(WH + 5f), (int)Math.Round(WH + 5f), 15);
 						}
 					}
 				}
@@ -210,7 +210,7 @@ public partial class BillingMonitorSql : Form
 				{
 					PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
-					FldStr = detailCode;
+					FldStr = GregorianDate;
 					strFormat.Trimming = StringTrimming.Word;
 					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
@@ -229,7 +229,7 @@ public partial class BillingMonitorSql : Form
 				{
 					PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
-					FldStr = headerCode;
+					FldStr = HijriDate;
 					strFormat.Trimming = StringTrimming.Word;
 					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
@@ -997,7 +997,7 @@ public partial class BillingMonitorSql : Form
 				{
 					PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
-					FldStr = companyNumber;
+					FldStr = ComNo1;
 					strFormat.Trimming = StringTrimming.Word;
 					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);
@@ -1111,7 +1111,7 @@ public partial class BillingMonitorSql : Form
 				{
 					PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 					RectDraw = new RectangleF(leftPosition, PrintY, blockWidth, blockHeight);
-					FldStr = lastPrintDriver;
+					FldStr = LP_DVR;
 					strFormat.Trimming = StringTrimming.Word;
 					e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 					stringForPage = FldStr.Substring(0, numChars);

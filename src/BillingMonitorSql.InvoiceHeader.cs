@@ -49,14 +49,14 @@ namespace Print_QR_Code_Normal
             StkNo = "";
             StkAcc = "";
             StkName = "";
-            companyNumber = "";
+            ComNo1 = "";
             CostNO = "";
             CostName = "";
             KIND = "";
             CASH = "";
             Manual = "";
             LP_DAY = "";
-            lastPrintDriver = "";
+            LP_DVR = "";
             LP_NOT = "";
             LP_PAY = "";
             NatAdrLine = "";
@@ -255,7 +255,7 @@ namespace Print_QR_Code_Normal
 
                             LP_DAY = Conversions.ToString(Conversion.Val(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["DAY1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["DAY1"])))));
 
-                            lastPrintDriver = Conversions.ToString(Conversion.Val(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["DELIVERY1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["DELIVERY1"])))));
+                            LP_DVR = Conversions.ToString(Conversion.Val(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["DELIVERY1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["DELIVERY1"])))));
 
                             LP_PAY = Conversions.ToString(Conversion.Val(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["PAY1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["PAY1"])))));
 
@@ -299,9 +299,9 @@ namespace Print_QR_Code_Normal
                             UserMob = Conversions.ToString(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["USERMOB"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["USERMOB"]))));
 
                             documentDate = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "dd/MM/yyyy");
-                            headerCode = ModuleQR.HijriDate(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "yyyy/MM/dd");
+                            HijriDate = ModuleQR.HijriDate(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "yyyy/MM/dd");
 
-                            detailCode = ModuleQR.GregDate(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "yyyy/MM/dd");
+                            GregorianDate = ModuleQR.GregDate(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "yyyy/MM/dd");
                             TIME1 = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "hh:mm tt");
                             TIME2 = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(SecondReader["DTINV"])), "hh:mm");
                             TOTAL1 = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["TOTAL1"], 2 }, null, null, null));
@@ -320,7 +320,7 @@ namespace Print_QR_Code_Normal
                             StkNo = Conversions.ToString(SecondReader["STKNO"]);
                             StkAcc = Conversions.ToString(SecondReader["STK"]);
                             StkName = Conversions.ToString(SecondReader["STKNAME"]);
-                            companyNumber = Conversions.ToString(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["COMNO1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["COMNO1"]))));
+                            ComNo1 = Conversions.ToString(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["COMNO1"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["COMNO1"]))));
                             CostNO = Conversions.ToString(SecondReader["COSTNO"]);
                             CostName = Conversions.ToString(RuntimeHelpers.GetObjectValue(Interaction.IIf(SecondReader["COSTNAME"] is DBNull, "", RuntimeHelpers.GetObjectValue(SecondReader["COSTNAME"]))));
                         }

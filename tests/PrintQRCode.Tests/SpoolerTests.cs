@@ -255,7 +255,7 @@ namespace PrintQRCode.Tests
             TestDb.WithSettings(() => boxes = Ui.Run(monitor, f => true, shown: f =>
             {
                 monitor.PrintInv(1006, 1, "SAFEPC", "", "SAFE");
-                order = Field(monitor, "companyNumber");
+                order = Field(monitor, "ComNo1");
                 monitor.PrintInv(9999, 1, "SAFEPC", "NOPRINTER", "SAFE");
             }), TestDb.Basic("t20_printinv"));
             Assert.Equal("4001", order);
