@@ -62,13 +62,11 @@ namespace Print_QR_Code_Normal
                     {
                         if (Kindexe == 8)
                         {
-                            float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.SubtractObject(DR["QTY1"], DR["QTYFREE"]), 2 }, null, null, null));
-                            param_str = Template.ToString();
+                            param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.SubtractObject(DR["QTY1"], DR["QTYFREE"]), 2 }, null, null, null)).ToString();
                         }
                         else
                         {
-                            float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null));
-                            param_str = Template.ToString();
+                            param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null)).ToString();
                         }
 
                         break;
@@ -80,8 +78,7 @@ namespace Print_QR_Code_Normal
                     }
                 case 6:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["EQU"], 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["EQU"], 2 }, null, null, null)).ToString();
                         break;
                     }
                 case 7:
@@ -152,8 +149,7 @@ namespace Print_QR_Code_Normal
                     }
                 case 12:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTYFREE"], 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTYFREE"], 2 }, null, null, null)).ToString();
                         break;
                     }
 
@@ -164,12 +160,12 @@ namespace Print_QR_Code_Normal
                         {
                             if (!Information.IsNothing(ThirdReader) && !ThirdReader.IsClosed)
                                 ThirdReader.Close();
-                            string Template = "";
-                            Template += "SELECT IIF(QTY1 - QTYFREE != 0";
-                            Template = Template + ",DISEXP1 / (QTY1 - QTYFREE) / (SELECT PRICEPUR FROM TBLITEMEXP WHERE KINDINV = 3 AND TBLITEMEXP.DIS1 = DISEXP1 AND TBLITEMEXP.NO1 = " + TableName + "2.NO1 AND TBLITEMEXP.NOIT = @NoIt) * 100";
-                            Template = Template + ",0) as DIS1 FROM " + TableName + "2 WHERE NO1 = @NoInv AND NOIT = @NoIt AND INDEX1 = " + Index1;
+                            string query = "";
+                            query += "SELECT IIF(QTY1 - QTYFREE != 0";
+                            query = query + ",DISEXP1 / (QTY1 - QTYFREE) / (SELECT PRICEPUR FROM TBLITEMEXP WHERE KINDINV = 3 AND TBLITEMEXP.DIS1 = DISEXP1 AND TBLITEMEXP.NO1 = " + TableName + "2.NO1 AND TBLITEMEXP.NOIT = @NoIt) * 100";
+                            query = query + ",0) as DIS1 FROM " + TableName + "2 WHERE NO1 = @NoInv AND NOIT = @NoIt AND INDEX1 = " + Index1;
                             ThirdCommand.Connection = ModuleQR.Conn;
-                            ThirdCommand.CommandText = Template;
+                            ThirdCommand.CommandText = query;
                             ThirdCommand.Parameters.Clear();
                             ThirdCommand.Parameters.AddWithValue("@NoInv", NoInv);
                             ThirdCommand.Parameters.AddWithValue("@NoIt", DR["NOIT"]);
@@ -245,29 +241,25 @@ namespace Print_QR_Code_Normal
 
                 case 18:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["RATEVAT"], 2 }, null, null, null));
-                        param_str = Template.ToString() + "%";
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["RATEVAT"], 2 }, null, null, null)).ToString() + "%";
                         break;
                     }
 
                 case 19:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), DR["RATEVAT"]), 100), 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), DR["RATEVAT"]), 100), 2 }, null, null, null)).ToString();
                         break;
                     }
 
                 case 20:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.AddObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), DR["RATEVAT"]), 100)), 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.AddObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["PRICE"]), DR["RATEVAT"]), 100)), 2 }, null, null, null)).ToString();
                         break;
                     }
 
                 case 21:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.AddObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), DR["PRICE"]), Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), DR["PRICE"]), DR["RATEVAT"]), 100)), 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.AddObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), DR["PRICE"]), Operators.DivideObject(Operators.MultiplyObject(Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), DR["PRICE"]), DR["RATEVAT"]), 100)), 2 }, null, null, null)).ToString();
                         break;
                     }
 
@@ -283,8 +275,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG0"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG0"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -313,8 +304,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG1"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG1"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -343,8 +333,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG2"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG2"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -373,8 +362,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG3"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG3"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -403,8 +391,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG4"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG4"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -433,8 +420,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG5"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["VALG5"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -453,8 +439,7 @@ namespace Print_QR_Code_Normal
 
                 case 28:
                     {
-                        float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), 12), 2 }, null, null, null));
-                        param_str = Template.ToString();
+                        param_str = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), 12), 2 }, null, null, null)).ToString();
                         break;
                     }
 
@@ -470,8 +455,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["EQUITEM"], 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { SecondReader["EQUITEM"], 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -500,8 +484,7 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(SecondReader["EQUITEM"], DR["QTY1"]), 2 }, null, null, null));
-                                FldStr = Conversions.ToString(Template);
+                                FldStr = Conversions.ToString(Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(SecondReader["EQUITEM"], DR["QTY1"]), 2 }, null, null, null)));
                             }
 
                             SecondReader.Close();
@@ -590,8 +573,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(Math.Round(Template / 1000d, 2));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(Math.Round(weight / 1000d, 2));
                             }
 
                             SecondReader.Close();
@@ -620,8 +603,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(Template / 1000d, DR["QTY2"]), 2 }, null, null, null));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(weight / 1000d, DR["QTY2"]), 2 }, null, null, null));
                             }
 
                             SecondReader.Close();
@@ -650,8 +633,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(Math.Round(Template / 1000000d, 2));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(Math.Round(weight / 1000000d, 2));
                             }
 
                             SecondReader.Close();
@@ -680,8 +663,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(Template / 1000000d, DR["QTY2"]), 2 }, null, null, null));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(weight / 1000000d, DR["QTY2"]), 2 }, null, null, null));
                             }
 
                             SecondReader.Close();
@@ -710,8 +693,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(Math.Round(Template / 1000000000d, 2));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(Math.Round(weight / 1000000000d, 2));
                             }
 
                             SecondReader.Close();
@@ -740,8 +723,8 @@ namespace Print_QR_Code_Normal
                             SecondReader = SecondCommand.ExecuteReader();
                             if (SecondReader.Read())
                             {
-                                double Template = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
-                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(Template / 1000000000d, DR["QTY2"]), 2 }, null, null, null));
+                                double weight = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(SecondReader["Weight"]), 0, SecondReader["Weight"]));
+                                FldStr = Conversions.ToString(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.MultiplyObject(weight / 1000000000d, DR["QTY2"]), 2 }, null, null, null));
                             }
 
                             SecondReader.Close();
@@ -821,8 +804,7 @@ namespace Print_QR_Code_Normal
                         FldStr = "";
                         try
                         {
-                            float Template = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null));
-                            FldStr = Template.ToString();
+                            FldStr = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null)).ToString();
                             if (Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(DR["UNIT1"], "طن", false), Operators.CompareObjectEqual(DR["UNIT1"], "مترخشب", false))))
                                 FldStr = Conversions.ToString(FldStr + "\r\n" + NewLateBinding.LateGet(null, typeof(Math), "Floor", new object[] { Operators.MultiplyObject(DR["QTY1"], DR["EQU"]) }, null, null, null) + " سيخ");
                         }
@@ -922,14 +904,12 @@ namespace Print_QR_Code_Normal
                         {
                             if (Operators.ConditionalCompareObjectEqual(DR["UNIT1"], "متر", false))
                             {
-                                float aa = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null));
-                                FldStr = aa.ToString();
+                                FldStr = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null)).ToString();
                             }
 
                             if (Operators.ConditionalCompareObjectEqual(DR["UNIT1"], "كرتون", false))
                             {
-                                float aa = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), 100), 2 }, null, null, null));
-                                FldStr = aa.ToString();
+                                FldStr = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(Operators.MultiplyObject(DR["QTY1"], DR["EQU"]), 100), 2 }, null, null, null)).ToString();
                             }
                         }
                         catch (Exception ex)
@@ -958,18 +938,16 @@ namespace Print_QR_Code_Normal
                                 SecondReader = SecondCommand.ExecuteReader();
                                 if (SecondReader.Read())
                                 {
-                                    bb = (float)Conversions.ToSingle(SecondReader["EQUAL"]);
+                                    bb = Conversions.ToSingle(SecondReader["EQUAL"]);
                                 }
 
                                 SecondReader.Close();
                                 if (bb == 0f) bb = 1f;
-                                float crt = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb), 2 }, null, null, null));
-                                FldStr = crt.ToString();
+                                FldStr = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { Operators.DivideObject(DR["QTY2"], bb), 2 }, null, null, null)).ToString();
                             }
                             else if (Operators.ConditionalCompareObjectNotEqual(DR["UNIT1"], "متر", false))
                             {
-                                float aa = (float)Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null));
-                                FldStr = aa.ToString();
+                                FldStr = Conversions.ToSingle(NewLateBinding.LateGet(null, typeof(Math), "Round", new object[] { DR["QTY1"], 2 }, null, null, null)).ToString();
                             }
 
                             param_str = FldStr;
