@@ -349,8 +349,7 @@ namespace Print_QR_Code_Normal
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
-                    Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message, MsgBoxStyle.OkOnly, null);
+                    Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                     ProjectData.ClearProjectError();
                 }
                 return Text;

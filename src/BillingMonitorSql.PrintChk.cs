@@ -52,10 +52,9 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             if (Reader != null && !Reader.IsClosed)
                                 Reader.Close();
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message, MsgBoxStyle.OkOnly, null);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                             ProjectData.ClearProjectError();
                         }
 
@@ -174,9 +173,9 @@ namespace Print_QR_Code_Normal
                             case
                                 var @case
                             when @case ==
-                                Conversions.ToInteger("2")
+                                2
                                 || @case ==
-                                Conversions.ToInteger("4")
+                                4
                                     :
                                 {
                                     if (Operators.CompareString(ModuleQR.PRNSAL, "", false) != 0)
@@ -211,11 +210,10 @@ namespace Print_QR_Code_Normal
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var ex2 = ex;
                     if (Reader != null && !Reader.IsClosed)
                         Reader.Close();
                     ResultGrid[0, i].Value = 0;
-                    Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message, MsgBoxStyle.OkOnly, null);
+                    Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                     ProjectData.ClearProjectError();
                 }
 

@@ -39,12 +39,11 @@ namespace Print_QR_Code_Normal
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}
-				Interaction.MsgBox(Information.Err().Number + " - " + ex2.Message, MsgBoxStyle.OkOnly, null);
+				Interaction.MsgBox(Information.Err().Number + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -82,12 +81,11 @@ namespace Print_QR_Code_Normal
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				if (Reader != null && !Reader.IsClosed)
 				{
 					Reader.Close();
 				}
-				MessageBox.Show(ex2.Message, "PrintInv (1)");
+				MessageBox.Show(ex.Message, "PrintInv (1)");
 				ProjectData.ClearProjectError();
 				return;
 			}
@@ -204,8 +202,7 @@ namespace Print_QR_Code_Normal
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex3 = ex;
-				MessageBox.Show(ex3.Message, "PrintInv (2)");
+				MessageBox.Show(ex.Message, "PrintInv (2)");
 				ProjectData.ClearProjectError();
 			}
 		}

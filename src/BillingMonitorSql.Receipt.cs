@@ -158,8 +158,7 @@ namespace Print_QR_Code_Normal
                 {
                     Reader.Close();
                 }
-                int vbNumber = Information.Err().Number;
-                Interaction.MsgBox(vbNumber.ToString() + " - " + ex.Message);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
             }
         }
 

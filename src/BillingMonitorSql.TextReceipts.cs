@@ -59,7 +59,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -85,8 +85,7 @@ namespace Print_QR_Code_Normal
                     TextPrint += "فاتورة ضريبية مبسطة\r\n" + "Simplified Tax Invoice\r\n";
                 }
 
-                string str30 = "متجر الواحة";
-                TextPrint += CenterText(str30, totalCharCount) + "\r\n";
+                TextPrint += CenterText("متجر الواحة", totalCharCount) + "\r\n";
 
                 if (Operators.CompareString(ModuleQR.MyVatNo, "", false) != 0)
                 {
@@ -179,8 +178,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(ex);
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -234,7 +232,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -247,8 +245,7 @@ namespace Print_QR_Code_Normal
                 TextPrint = "";
                 TextPrint += pad1 + "\r\n";
 
-                string str30 = "متجر الواحة";
-                TextPrint += CenterText(str30, totalCharCount) + "\r\n";
+                TextPrint += CenterText("متجر الواحة", totalCharCount) + "\r\n";
 
                 if (Operators.CompareString(ModuleQR.MyVatNo, "", false) != 0)
                 {
@@ -344,7 +341,6 @@ namespace Print_QR_Code_Normal
                 TextPrint += "* البضائع المباعة لا تستبدل إلا عن طريق الفاتورة\r\n";
                 TextPrint += "شكراً لزيارتكم ... ونرحب بعودتكم\r\n";
 
-                _ = TextPrint;
                 pageNumber = 0;
             }
             catch (Exception ex)
@@ -352,8 +348,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(ex);
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -424,7 +419,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -481,18 +476,15 @@ namespace Print_QR_Code_Normal
                 TextPrint += "* البـضـاعــة المـباعــة لا تـسـتـبـدل إلا عـن طـريـق الفاتـورة\r\n\r\n";
                 TextPrint += "شـكـراً لزيـارتـكــم ... ونـرحــب بـعـودتــكم\r\n";
                 TextPrint += "D\r\n";
-                _ = TextPrint;
                 pageNumber = 0;
                 Command.Connection = null;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception1 = ex;
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + exception1.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
