@@ -112,8 +112,8 @@ namespace Print_QR_Code_Normal
                     Reader = Command.ExecuteReader();
                     while (Reader.Read())
                     {
-                        var stfrm = (float)Conversions.ToDouble(Reader["QTY1"]);
-                        TextPrint2 = Conversions.ToString(Operators.AddObject(TextPrint2, Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Reader["NOIT"], Strings.ChrW(255)), Math.Round(stfrm, 2)), Strings.ChrW(255)), Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00")), Strings.ChrW(255)), Strings.Format(RuntimeHelpers.GetObjectValue(Reader["VAT"]), "0.00")), Strings.ChrW(255)), Strings.Format(Operators.MultiplyObject(Reader["QTY1"], Operators.AddObject(Reader["PRICE"], Reader["VAT"])), "0.00")), "\r\n")));
+                        var qty = (float)Conversions.ToDouble(Reader["QTY1"]);
+                        TextPrint2 = Conversions.ToString(Operators.AddObject(TextPrint2, Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Reader["NOIT"], Strings.ChrW(255)), Math.Round(qty, 2)), Strings.ChrW(255)), Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00")), Strings.ChrW(255)), Strings.Format(RuntimeHelpers.GetObjectValue(Reader["VAT"]), "0.00")), Strings.ChrW(255)), Strings.Format(Operators.MultiplyObject(Reader["QTY1"], Operators.AddObject(Reader["PRICE"], Reader["VAT"])), "0.00")), "\r\n")));
                         TextPrint2 = Conversions.ToString(Operators.AddObject(TextPrint2, Operators.ConcatenateObject(Reader["NAME1"] ?? "", "\r\n")));
                     }
                     Reader.Close();
@@ -305,9 +305,9 @@ namespace Print_QR_Code_Normal
                 }
 
             }
-            catch (Exception posalline)
+            catch (Exception ex)
             {
-                MessageBox.Show(posalline.Message, "SetLinePrn");
+                MessageBox.Show(ex.Message, "SetLinePrn");
             }
         }
 
@@ -386,9 +386,9 @@ namespace Print_QR_Code_Normal
                 X1 = (float)((double)(e.PageSettings.PaperSize.Width - Image1.Width) / 2);
                 e.Graphics.DrawImage(Image2, X1, (DY1 + PrintTextHeight + 10));
             }
-            catch (Exception PrintPosal_PrintPage)
+            catch (Exception ex)
             {
-                MessageBox.Show(Conversions.ToString(Information.Err().Number) + " - " + PrintPosal_PrintPage.Message, "PrintPosal_PrintPage");
+                MessageBox.Show(Conversions.ToString(Information.Err().Number) + " - " + ex.Message, "PrintPosal_PrintPage");
             }
         }
     }

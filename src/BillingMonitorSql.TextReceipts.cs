@@ -117,12 +117,12 @@ namespace Print_QR_Code_Normal
                 while (Reader.Read())
                 {
                     QTY = Conversions.ToSingle(Reader["QTY1"]);
-                    double num11 = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
+                    double lineTotal = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
 
                     string itemNo = Reader["NOIT"].ToString();
                     string qty = QTY.ToString("0.##"); // Remove unnecessary decimal places
                     string price = Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00");
-                    string total = Strings.Format(num11, "0.00");
+                    string total = Strings.Format(lineTotal, "0.00");
 
                     // Align the data under their respective headers
                     TextPrint += "│ " + itemNo.PadRight(11) + " │ " + qty.PadRight(7) + " │ " + price.PadRight(8) + " │ " + total.PadRight(8) + " │\r\n";
@@ -387,7 +387,7 @@ namespace Print_QR_Code_Normal
                 double DAA1 = 0;
                 double DAB1 = 0;
                 float QTY;
-                double num;
+                double lineVat;
                 string SQLX = "SELECT * FROM " + TableName + "1 WHERE NO1 = @No1";
                 Command.Connection = ModuleQR.Conn;
                 Command.CommandText = SQLX;
@@ -443,10 +443,10 @@ namespace Print_QR_Code_Normal
                 while (Reader.Read())
                 {
                     QTY = Conversions.ToSingle(Reader["QTY1"]);
-                    double num11 = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
-                    TextPrint += Reader["NOIT"].ToString() + "     " + QTY.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00") + "  " + Strings.Format(num11, "0.00") + "\r\n";
-                    num = num11 * (Conversion.Val(VatAmount) / DAT1);
-                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(num, "0.00") + "\r\n";
+                    double lineTotal = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
+                    TextPrint += Reader["NOIT"].ToString() + "     " + QTY.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00") + "  " + Strings.Format(lineTotal, "0.00") + "\r\n";
+                    lineVat = lineTotal * (Conversion.Val(VatAmount) / DAT1);
+                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(lineVat, "0.00") + "\r\n";
                     TextPrint += "ــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــ\r\n";
                 }
                 Reader.Close();
