@@ -59,7 +59,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -85,8 +85,7 @@ namespace Print_QR_Code_Normal
                     TextPrint += "فاتورة ضريبية مبسطة\r\n" + "Simplified Tax Invoice\r\n";
                 }
 
-                string str30 = "متجر الواحة";
-                TextPrint += CenterText(str30, totalCharCount) + "\r\n";
+                TextPrint += CenterText("متجر الواحة", totalCharCount) + "\r\n";
 
                 if (Operators.CompareString(ModuleQR.MyVatNo, "", false) != 0)
                 {
@@ -118,12 +117,12 @@ namespace Print_QR_Code_Normal
                 while (Reader.Read())
                 {
                     QTY = Conversions.ToSingle(Reader["QTY1"]);
-                    double num11 = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
+                    double lineTotal = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
 
                     string itemNo = Reader["NOIT"].ToString();
                     string qty = QTY.ToString("0.##"); // Remove unnecessary decimal places
                     string price = Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00");
-                    string total = Strings.Format(num11, "0.00");
+                    string total = Strings.Format(lineTotal, "0.00");
 
                     // Align the data under their respective headers
                     TextPrint += "│ " + itemNo.PadRight(11) + " │ " + qty.PadRight(7) + " │ " + price.PadRight(8) + " │ " + total.PadRight(8) + " │\r\n";
@@ -179,8 +178,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(ex);
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -234,7 +232,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -247,8 +245,7 @@ namespace Print_QR_Code_Normal
                 TextPrint = "";
                 TextPrint += pad1 + "\r\n";
 
-                string str30 = "متجر الواحة";
-                TextPrint += CenterText(str30, totalCharCount) + "\r\n";
+                TextPrint += CenterText("متجر الواحة", totalCharCount) + "\r\n";
 
                 if (Operators.CompareString(ModuleQR.MyVatNo, "", false) != 0)
                 {
@@ -344,7 +341,6 @@ namespace Print_QR_Code_Normal
                 TextPrint += "* البضائع المباعة لا تستبدل إلا عن طريق الفاتورة\r\n";
                 TextPrint += "شكراً لزيارتكم ... ونرحب بعودتكم\r\n";
 
-                _ = TextPrint;
                 pageNumber = 0;
             }
             catch (Exception ex)
@@ -352,8 +348,7 @@ namespace Print_QR_Code_Normal
                 ProjectData.SetProjectError(ex);
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -392,7 +387,7 @@ namespace Print_QR_Code_Normal
                 double DAA1 = 0;
                 double DAB1 = 0;
                 float QTY;
-                double num;
+                double lineVat;
                 string SQLX = "SELECT * FROM " + TableName + "1 WHERE NO1 = @No1";
                 Command.Connection = ModuleQR.Conn;
                 Command.CommandText = SQLX;
@@ -424,7 +419,7 @@ namespace Print_QR_Code_Normal
                     Reader.Close();
                     SQLX = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     SQLX = SQLX + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Conversions.ToString(No1);
-                    Interaction.MsgBox((object)SQLX, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(SQLX, MsgBoxStyle.Critical, "");
                     return;
                 }
                 Reader.Close();
@@ -448,10 +443,10 @@ namespace Print_QR_Code_Normal
                 while (Reader.Read())
                 {
                     QTY = Conversions.ToSingle(Reader["QTY1"]);
-                    double num11 = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
-                    TextPrint += Reader["NOIT"].ToString() + "     " + QTY.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00") + "  " + Strings.Format(num11, "0.00") + "\r\n";
-                    num = num11 * (Conversion.Val(VatAmount) / DAT1);
-                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(num, "0.00") + "\r\n";
+                    double lineTotal = Conversions.ToDouble(Operators.MultiplyObject(QTY, Reader["PRICE"]));
+                    TextPrint += Reader["NOIT"].ToString() + "     " + QTY.ToString("0.##") + " * " + Strings.Format(RuntimeHelpers.GetObjectValue(Reader["PRICE"]), "0.00") + "  " + Strings.Format(lineTotal, "0.00") + "\r\n";
+                    lineVat = lineTotal * (Conversion.Val(VatAmount) / DAT1);
+                    TextPrint += "   " + Reader["NAME_A"].ToString() + " || VAT = " + Strings.Format(lineVat, "0.00") + "\r\n";
                     TextPrint += "ــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــــ\r\n";
                 }
                 Reader.Close();
@@ -481,18 +476,15 @@ namespace Print_QR_Code_Normal
                 TextPrint += "* البـضـاعــة المـباعــة لا تـسـتـبـدل إلا عـن طـريـق الفاتـورة\r\n\r\n";
                 TextPrint += "شـكـراً لزيـارتـكــم ... ونـرحــب بـعـودتــكم\r\n";
                 TextPrint += "D\r\n";
-                _ = TextPrint;
                 pageNumber = 0;
                 Command.Connection = null;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception1 = ex;
                 if (Reader != null && !Reader.IsClosed)
                     Reader.Close();
-                int errNum = Information.Err().Number;
-                Interaction.MsgBox(errNum.ToString() + " - " + exception1.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
