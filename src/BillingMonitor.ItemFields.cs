@@ -40,8 +40,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
 
@@ -129,8 +128,7 @@ namespace Print_QR_Code_Normal
                             catch (Exception ex)
                             {
                                 ProjectData.SetProjectError(ex);
-                                Exception ex2 = ex;
-                                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                                 ProjectData.ClearProjectError();
                             }
                         }
@@ -208,8 +206,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
 
@@ -318,8 +315,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -349,8 +345,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -380,8 +375,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -411,8 +405,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -442,8 +435,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -473,8 +465,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -511,8 +502,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -542,8 +532,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -573,8 +562,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -604,8 +592,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -635,8 +622,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -666,8 +652,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -697,8 +682,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -728,8 +712,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -759,8 +742,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -790,8 +772,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -820,8 +801,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -850,8 +830,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -875,8 +854,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
 
@@ -908,8 +886,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -938,8 +915,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             DR2.Close();
                             ProjectData.ClearProjectError();
                         }
@@ -958,8 +934,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
 
@@ -986,8 +961,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
 
@@ -1029,8 +1003,7 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             if (DR2 != null && !DR2.IsClosed) DR2.Close();
                             ProjectData.ClearProjectError();
                         }

@@ -54,12 +54,11 @@ namespace Print_QR_Code_Normal
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             if (DataReader != null && !DataReader.IsClosed)
                             {
                                 DataReader.Close();
                             }
-                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex2.Message);
+                            Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
                         string text = "";
@@ -150,12 +149,11 @@ namespace Print_QR_Code_Normal
                 catch (Exception ex3)
                 {
                     ProjectData.SetProjectError(ex3);
-                    Exception ex4 = ex3;
                     if (DataReader != null && !DataReader.IsClosed)
                     {
                         DataReader.Close();
                     }
-                    Interaction.MsgBox(Information.Err().Number + " - " + ex4.Message);
+                    Interaction.MsgBox(Information.Err().Number + " - " + ex3.Message);
                     ItemsGrid[0, index].Value = 0;
                     ProjectData.ClearProjectError();
                 }

@@ -318,7 +318,8 @@ namespace Print_QR_Code_Normal
 
                 switch (Kind)
                 {
-                    case var @case when @case == Conversions.ToInteger("2") || @case == Conversions.ToInteger("4"):
+                    case 2:
+                    case 4:
                     {
                         if (Operators.CompareString(ModuleQR.PRNSAL, "", false) != 0)
                         {

@@ -142,8 +142,7 @@ namespace Print_QR_Code_Normal
                 {
                     DataReader.Close();
                 }
-                int errCode = Microsoft.VisualBasic.Information.Err().Number;
-                Microsoft.VisualBasic.Interaction.MsgBox($"{errCode} - {ex.Message}", MsgBoxStyle.OkOnly, null);
+                Microsoft.VisualBasic.Interaction.MsgBox($"{Microsoft.VisualBasic.Information.Err().Number} - {ex.Message}", MsgBoxStyle.OkOnly, null);
             }
         }
 

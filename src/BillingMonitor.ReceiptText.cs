@@ -28,7 +28,7 @@ namespace Print_QR_Code_Normal
                 this.DataReader = this.ReceiptCommand.ExecuteReader();
                 if (DataReader.Read())
                 {
-                    INV = Strings.Format((object)DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
+                    INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
                     INT = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "hh:mm tt");
                     TOTAL1 = Conversions.ToDouble(DataReader["TOTAL1"]);
                     DIS = Conversions.ToDouble(DataReader["DIS"]);
@@ -51,7 +51,7 @@ namespace Print_QR_Code_Normal
                     this.DataReader.Close();
                     RSQL = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     RSQL = RSQL + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Strings.Trim(Conversion.Str(No1));
-                    Interaction.MsgBox((object)RSQL, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(RSQL, MsgBoxStyle.Critical, "");
                     return;
                 }
                 this.DataReader.Close();
@@ -135,10 +135,9 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exResume = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                     this.DataReader.Close();
-                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + exResume.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -276,12 +275,10 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                     this.DataReader.Close();
 
-                int num = Information.Err().Number;
-                Interaction.MsgBox(num.ToString() + " - " + e.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -344,7 +341,7 @@ namespace Print_QR_Code_Normal
                     DataReader.Close();
                     RSQL = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     RSQL = RSQL + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Strings.Trim(Conversion.Str(No1));
-                    Interaction.MsgBox((object)RSQL, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(RSQL, MsgBoxStyle.Critical, "");
                     return;
                 }
 
@@ -413,13 +410,11 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                 {
                     this.DataReader.Close();
                 }
-                int number = Information.Err().Number;
-                Interaction.MsgBox((object)(number.ToString() + " - " + ex2.Message), MsgBoxStyle.OkOnly, (object)null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
