@@ -13,7 +13,7 @@ namespace Print_QR_Code_Normal
     {
         private void PrintInv()
         {
-            bool CanDoMaxInv = false;
+            bool ReadNatAdr = false;
             PageNumber = 1;
             ACCNAME2 = "";
             EXP = "";
@@ -82,12 +82,12 @@ namespace Print_QR_Code_Normal
                             {
                                 case 1:
                                 case 2:
-                                    CanDoMaxInv = true;
+                                    ReadNatAdr = true;
                                     KIND = "فاتورة مبيعات نقدية";
                                     break;
                                 case 3:
                                 case 4:
-                                    CanDoMaxInv = true;
+                                    ReadNatAdr = true;
                                     KIND = "مردود مبيعات نقدي";
                                     break;
                                 case 5:
@@ -120,12 +120,12 @@ namespace Print_QR_Code_Normal
                             {
                                 case 1:
                                 case 2:
-                                    CanDoMaxInv = true;
+                                    ReadNatAdr = true;
                                     KIND = "فاتورة مبيعات آجلة";
                                     break;
                                 case 3:
                                 case 4:
-                                    CanDoMaxInv = true;
+                                    ReadNatAdr = true;
                                     KIND = "مردود مبيعات آجل";
                                     break;
                                 case 5:
@@ -252,7 +252,7 @@ namespace Print_QR_Code_Normal
 
                     try
                     {
-                        if (CanDoMaxInv)
+                        if (ReadNatAdr)
                         {
                             Rs2.Connection = Conn2;
                             Rs2.CommandText = "SELECT * FROM NATADR WHERE NO1 = @NO1";

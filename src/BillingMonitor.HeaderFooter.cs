@@ -13,7 +13,7 @@ namespace Print_QR_Code_Normal
 
 private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Drawing.Printing.PrintPageEventArgs e)
 {
-	double ge = 0;
+	double balance = 0;
 	try
 	{
 		try
@@ -178,7 +178,7 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 			{
 				PrintFont = ModuleQR.LoadFont(Conversions.ToString(DR["FONT1"]));
 				RectDraw = new RectangleF(X1, printY, W1, H1);
-				string n = "***";
+				string balanceText = "***";
 				try
 				{
 					if (Information.IsNothing(DR3) == false && DR3.IsClosed == false)
@@ -194,18 +194,18 @@ private void SetPrnHF(ref MySql.Data.MySqlClient.MySqlDataReader DR, System.Draw
 					DR3 = Rs3.ExecuteReader();
 					if (DR3.Read())
 					{
-						ge = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(DR3["SUM1"])), 0, RuntimeHelpers.GetObjectValue(DR3["SUM1"])));
+						balance = Conversions.ToDouble(Interaction.IIf(Information.IsDBNull(RuntimeHelpers.GetObjectValue(DR3["SUM1"])), 0, RuntimeHelpers.GetObjectValue(DR3["SUM1"])));
 					}
 
 					DR3.Close();
-					n = ge.ToString("0.00");
+					balanceText = balance.ToString("0.00");
 				}
 				catch (Exception ex)
 				{
 					ShowPrintError(ex);
 				}
 
-				FldStr = n;
+				FldStr = balanceText;
 				strFormat.Trimming = StringTrimming.Word;
 				e.Graphics.MeasureFitted(FldStr, PrintFont, sizeMeasure, strFormat, out numChars, out numLines);
 				stringForPage = FldStr.Substring(0, numChars);

@@ -15,7 +15,7 @@ namespace Print_QR_Code_Normal
         private void PrintChk()
         {
             MySqlCommand sqlCommand = new MySqlCommand();
-            string str = "";
+            string PRINTER = "";
             int index = 0;
             AllNo1 = "";
             while (index < ItemsGrid.Rows.Count)
@@ -30,7 +30,7 @@ namespace Print_QR_Code_Normal
                         CusDate = "";
                         aTOTAL2 = "";
                         VatAmount = "";
-                        str = Conversions.ToString(ItemsGrid[5, index].Value);
+                        PRINTER = Conversions.ToString(ItemsGrid[5, index].Value);
                         NoInv = Conversions.ToInteger(ItemsGrid[1, index].Value);
                         GetTblRep(Conversions.ToInteger(ItemsGrid[2, index].Value));
                         SqlCmd = GetSqlCmd(Conversions.ToInteger(ItemsGrid[2, index].Value));
@@ -61,60 +61,60 @@ namespace Print_QR_Code_Normal
                             Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message);
                             ProjectData.ClearProjectError();
                         }
-                        string text = "";
-                        string text2 = "";
-                        string text3 = "";
-                        string text4 = "";
-                        string text5 = "";
-                        string text6 = "";
-                        string text7 = "";
-                        string text8 = "";
+                        string ARCODEdoc = "";
+                        string CRNdoc = "";
+                        string ODCRdoc = "";
+                        string CRYNdoc = "";
+                        string ARCODEhd = "";
+                        string CRNhd = "";
+                        string ODCRhd = "";
+                        string CRYNhd = "";
                         QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                        string text9 = ModuleQR.SetTLVstr(ModuleQR.PharName, ModuleQR.MyVatNo, CusDate, aTOTAL2, VatAmount, text, text2, text3, text4);
-                        string text10 = ModuleQR.SetTLVstr(ModuleQR.PharName, ModuleQR.MyVatNo, CusDate, aTOTAL2, VatAmount, text5, text6, text7, text8);
+                        string StrData = ModuleQR.SetTLVstr(ModuleQR.PharName, ModuleQR.MyVatNo, CusDate, aTOTAL2, VatAmount, ARCODEdoc, CRNdoc, ODCRdoc, CRYNdoc);
+                        string StrData2 = ModuleQR.SetTLVstr(ModuleQR.PharName, ModuleQR.MyVatNo, CusDate, aTOTAL2, VatAmount, ARCODEhd, CRNhd, ODCRhd, CRYNhd);
                         if (!ModuleQR.Dmatrix1)
                         {
                             switch (ModuleQR.QRec1)
                             {
                                 case 1:
-                                    Image1 = new QRCode(qrGenerator.CreateQrCode(text9, QRCodeGenerator.ECCLevel.H)).GetGraphic(ModuleQR.QRsize1);
+                                    Image1 = new QRCode(qrGenerator.CreateQrCode(StrData, QRCodeGenerator.ECCLevel.H)).GetGraphic(ModuleQR.QRsize1);
                                     break;
                                 case 2:
-                                    Image1 = new QRCode(qrGenerator.CreateQrCode(text9, QRCodeGenerator.ECCLevel.Q)).GetGraphic(ModuleQR.QRsize1);
+                                    Image1 = new QRCode(qrGenerator.CreateQrCode(StrData, QRCodeGenerator.ECCLevel.Q)).GetGraphic(ModuleQR.QRsize1);
                                     break;
                                 case 3:
-                                    Image1 = new QRCode(qrGenerator.CreateQrCode(text9, QRCodeGenerator.ECCLevel.M)).GetGraphic(ModuleQR.QRsize1);
+                                    Image1 = new QRCode(qrGenerator.CreateQrCode(StrData, QRCodeGenerator.ECCLevel.M)).GetGraphic(ModuleQR.QRsize1);
                                     break;
                                 case 4:
-                                    Image1 = new QRCode(qrGenerator.CreateQrCode(text9, QRCodeGenerator.ECCLevel.L)).GetGraphic(ModuleQR.QRsize1);
+                                    Image1 = new QRCode(qrGenerator.CreateQrCode(StrData, QRCodeGenerator.ECCLevel.L)).GetGraphic(ModuleQR.QRsize1);
                                     break;
                             }
                         }
                         else
                         {
-                            Image1 = new QRCode(qrGenerator.CreateQrCode(text9, QRCodeGenerator.ECCLevel.L)).GetGraphic(1);
+                            Image1 = new QRCode(qrGenerator.CreateQrCode(StrData, QRCodeGenerator.ECCLevel.L)).GetGraphic(1);
                         }
                         if (!ModuleQR.Dmatrix2)
                         {
                             switch (ModuleQR.QRec2)
                             {
                                 case 1:
-                                    Image2 = new QRCode(qrGenerator.CreateQrCode(text10, QRCodeGenerator.ECCLevel.H)).GetGraphic(ModuleQR.QRsize2);
+                                    Image2 = new QRCode(qrGenerator.CreateQrCode(StrData2, QRCodeGenerator.ECCLevel.H)).GetGraphic(ModuleQR.QRsize2);
                                     break;
                                 case 2:
-                                    Image2 = new QRCode(qrGenerator.CreateQrCode(text10, QRCodeGenerator.ECCLevel.Q)).GetGraphic(ModuleQR.QRsize2);
+                                    Image2 = new QRCode(qrGenerator.CreateQrCode(StrData2, QRCodeGenerator.ECCLevel.Q)).GetGraphic(ModuleQR.QRsize2);
                                     break;
                                 case 3:
-                                    Image2 = new QRCode(qrGenerator.CreateQrCode(text10, QRCodeGenerator.ECCLevel.M)).GetGraphic(ModuleQR.QRsize2);
+                                    Image2 = new QRCode(qrGenerator.CreateQrCode(StrData2, QRCodeGenerator.ECCLevel.M)).GetGraphic(ModuleQR.QRsize2);
                                     break;
                                 case 4:
-                                    Image2 = new QRCode(qrGenerator.CreateQrCode(text10, QRCodeGenerator.ECCLevel.L)).GetGraphic(ModuleQR.QRsize2);
+                                    Image2 = new QRCode(qrGenerator.CreateQrCode(StrData2, QRCodeGenerator.ECCLevel.L)).GetGraphic(ModuleQR.QRsize2);
                                     break;
                             }
                         }
                         else
                         {
-                            Image2 = new QRCode(qrGenerator.CreateQrCode(text10, QRCodeGenerator.ECCLevel.L)).GetGraphic(1);
+                            Image2 = new QRCode(qrGenerator.CreateQrCode(StrData2, QRCodeGenerator.ECCLevel.L)).GetGraphic(1);
                         }
                         KindInv = Conversions.ToInteger(ItemsGrid[2, index].Value);
                         switch (KindInv)
@@ -129,9 +129,9 @@ namespace Print_QR_Code_Normal
                                 PrintPosal.Print();
                                 break;
                             default:
-                                if (Operators.CompareString(str, "", false) != 0)
+                                if (Operators.CompareString(PRINTER, "", false) != 0)
                                 {
-                                    PrintDoc.PrinterSettings.PrinterName = str;
+                                    PrintDoc.PrinterSettings.PrinterName = PRINTER;
                                 }
                                 else if (Operators.CompareString(ModuleQR.PRNUSER, "", false) != 0)
                                 {
