@@ -10,11 +10,11 @@ namespace Print_QR_Code_Normal
         // Removes the old print queue (view and table) before CreateTBLPRNQR makes it anew.
         private void DeleteTBLPRNQR()
         {
-            ReceiptCommand.Connection = Conn;
-            ReceiptCommand.CommandText = "DROP VIEW IF EXISTS VIEWPRNQR;";
-            ReceiptCommand.ExecuteNonQuery();
-            ReceiptCommand.CommandText = "DROP TABLE IF EXISTS TBLPRNQR;";
-            ReceiptCommand.ExecuteNonQuery();
+            Command.Connection = Conn;
+            Command.CommandText = "DROP VIEW IF EXISTS VIEWPRNQR;";
+            Command.ExecuteNonQuery();
+            Command.CommandText = "DROP TABLE IF EXISTS TBLPRNQR;";
+            Command.ExecuteNonQuery();
         }
 
         // Version 2 of the print tables (CHKVER): PRNSAL1 keeps the default-margins choice DEFMARG.

@@ -76,18 +76,18 @@ namespace Print_QR_Code_Normal
                             }
                         }
 
-                        this.StaticEnabled = Conversions.ToBoolean(this.DR2["RECTD"]);
+                        this.DrawFrames = Conversions.ToBoolean(this.DR2["RECTD"]);
                         ADDSPC = Conversions.ToSingle(this.DR2["ADDSPC"]);
 
                         if (!this.PrintDoc.DefaultPageSettings.Landscape)
                         {
                             SH = Conversions.ToSingle(Operators.SubtractObject(this.DR2["SH"], Operators.DivideObject(this.DR2["FL"], 0.254)));
-                            this.StaticScale = Conversions.ToSingle(Operators.AddObject(Operators.SubtractObject(SH, Operators.DivideObject(this.DR2["HL"], 0.254)), 5));
+                            this.FrameHeight = Conversions.ToSingle(Operators.AddObject(Operators.SubtractObject(SH, Operators.DivideObject(this.DR2["HL"], 0.254)), 5));
                         }
                         else
                         {
                             SH = Conversions.ToSingle(Operators.SubtractObject(this.DR2["SW"], Operators.DivideObject(this.DR2["FL"], 0.254)));
-                            this.StaticScale = Conversions.ToSingle(Operators.AddObject(Operators.SubtractObject(SH, Operators.DivideObject(this.DR2["HL"], 0.254)), 5));
+                            this.FrameHeight = Conversions.ToSingle(Operators.AddObject(Operators.SubtractObject(SH, Operators.DivideObject(this.DR2["HL"], 0.254)), 5));
                         }
                     }
 
@@ -101,7 +101,7 @@ namespace Print_QR_Code_Normal
                     ProjectData.ClearProjectError();
                 }
                 
-                if (this.StaticEnabled)
+                if (this.DrawFrames)
                 {
                     try
                     {
@@ -115,7 +115,7 @@ namespace Print_QR_Code_Normal
                             this.X1 = Conversions.ToSingle(this.DR2["X"]);
                             this.printY = Conversions.ToSingle(this.DR2["Y"]);
                             this.W1 = Conversions.ToSingle(this.DR2["W"]);
-                            this.H1 = this.StaticScale;
+                            this.H1 = this.FrameHeight;
                             ModuleQR.DrawRoundedRectangle(e.Graphics, checked((int)Math.Round((double)this.X1)), checked((int)Math.Round((double)this.printY)), checked((int)Math.Round((double)this.W1)), checked((int)Math.Round((double)this.H1)), 20);
                         }
 
@@ -211,13 +211,13 @@ namespace Print_QR_Code_Normal
                         this.DataReader.Close();
                     }
 
-                    this.StaticText = @"SELECT *,(SELECT NAME_A FROM CARDPAR WHERE NO_M = NOIT) NAME_A,(SELECT NAME_E FROM CARDPAR WHERE NO_M = NOIT) NAME_E FROM " + this.TablePrefix + @"2 WHERE NO1 = " + Conversions.ToString(this.NoInv) + @" AND INDEX1 > " + Conversions.ToString(this.StaticCount) + @" ORDER BY INDEX1;";
-                    this.ReceiptCommand.Connection = this.Conn;
-                    this.ReceiptCommand.CommandText = this.StaticText;
-                    this.DataReader = this.ReceiptCommand.ExecuteReader();
+                    this.ItemsSql = @"SELECT *,(SELECT NAME_A FROM CARDPAR WHERE NO_M = NOIT) NAME_A,(SELECT NAME_E FROM CARDPAR WHERE NO_M = NOIT) NAME_E FROM " + this.TablePrefix + @"2 WHERE NO1 = " + Conversions.ToString(this.NoInv) + @" AND INDEX1 > " + Conversions.ToString(this.LastIndex1) + @" ORDER BY INDEX1;";
+                    this.Command.Connection = this.Conn;
+                    this.Command.CommandText = this.ItemsSql;
+                    this.DataReader = this.Command.ExecuteReader();
                     while (this.DataReader.Read())
                     {
-                        this.StaticCount = Conversions.ToInteger(this.DataReader["INDEX1"]);
+                        this.LastIndex1 = Conversions.ToInteger(this.DataReader["INDEX1"]);
                         this.N1 = checked(this.N1 + 1);
                         
                         try
@@ -228,7 +228,7 @@ namespace Print_QR_Code_Normal
                                 if (AryX[ii] != 0.0)
                                 {
                                     PrintFont = ModuleQR.LoadFont(AryFONT[ii]);
-                                    FldStr = GetFldStr(ii, ref this.DataReader, this.StaticCount);
+                                    FldStr = GetFldStr(ii, ref this.DataReader, this.LastIndex1);
                                     if (AryRL[ii] == 1)
                                     {
                                         FldStr = SetArabic(FldStr);
@@ -287,7 +287,7 @@ namespace Print_QR_Code_Normal
                     }
 
                     this.DataReader.Close();
-                    this.StaticCount = -1;
+                    this.LastIndex1 = -1;
                     this.N1 = 0;
                 }
                 catch (Exception exc7)
@@ -300,11 +300,11 @@ namespace Print_QR_Code_Normal
                 
                 try
                 {
-                    this.ReceiptCommand.Connection = this.Conn;
-                    this.ReceiptCommand.CommandText = @"SELECT * FROM PRNSAL2 WHERE KINDREP = 3 AND PCNAME1 = @PCNAME1";
-                    this.ReceiptCommand.Parameters.Clear();
-                    this.ReceiptCommand.Parameters.AddWithValue("@PCNAME1", ModuleQR.MyNameRep);
-                    this.DataReader = this.ReceiptCommand.ExecuteReader();
+                    this.Command.Connection = this.Conn;
+                    this.Command.CommandText = @"SELECT * FROM PRNSAL2 WHERE KINDREP = 3 AND PCNAME1 = @PCNAME1";
+                    this.Command.Parameters.Clear();
+                    this.Command.Parameters.AddWithValue("@PCNAME1", ModuleQR.MyNameRep);
+                    this.DataReader = this.Command.ExecuteReader();
                     while (this.DataReader.Read())
                     {
                         this.SetPrnHF(ref this.DataReader, e);

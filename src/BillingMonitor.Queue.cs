@@ -71,9 +71,9 @@ namespace Print_QR_Code_Normal
                 }
 
                 ItemsGrid.Rows.Clear();
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = "SELECT * FROM VIEWPRNQR ORDER BY INDEX1";
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = "SELECT * FROM VIEWPRNQR ORDER BY INDEX1";
+                DataReader = Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     ItemsGrid.Rows.Add(
@@ -142,9 +142,9 @@ namespace Print_QR_Code_Normal
             VatAmount = "";
             try // Get D
             {
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Conversions.ToString(NoInv);
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Conversions.ToString(NoInv);
+                DataReader = Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     CusName = Conversions.ToString(DataReader["NAME1"]);

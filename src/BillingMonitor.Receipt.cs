@@ -40,9 +40,9 @@ namespace Print_QR_Code_Normal
                 XPAID1 = 0d;
                 XPAID2 = 0d;
                 tStr = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Microsoft.VisualBasic.Conversion.Str(No1).Trim();
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = tStr;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = tStr;
+                DataReader = Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     dDate = Microsoft.VisualBasic.Strings.Format(DateTime.FromOADate(Convert.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -95,9 +95,9 @@ namespace Print_QR_Code_Normal
 
                 TextPrint2 = "";
                 tStr = "SELECT NOIT,QTY1,PRICE,NAME1,(PRICE * (RATEVAT/100)) AS VAT,(SELECT NAME_A FROM CARDPAR WHERE NO_M = NOIT) AS NAME_A,(SELECT NAME_E FROM CARDPAR WHERE NO_M = NOIT) AS NAME_E FROM " + TablePrefix + "2 WHERE NO1 = " + Microsoft.VisualBasic.Conversion.Str(No1).Trim();
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = tStr;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = tStr;
+                DataReader = Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     dQty = Convert.ToSingle(DataReader["QTY1"]);
@@ -134,7 +134,7 @@ namespace Print_QR_Code_Normal
                 }
 
                 PageNumber = 0;
-                ReceiptCommand.Connection = null;
+                Command.Connection = null;
             }
             catch (Exception ex)
             {

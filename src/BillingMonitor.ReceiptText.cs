@@ -23,9 +23,9 @@ namespace Print_QR_Code_Normal
                 double PAID2 = 0d;
                 float QTY1;
                 string RSQL = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Strings.Trim(Conversion.Str(No1));
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -87,9 +87,9 @@ namespace Print_QR_Code_Normal
                 this.TextPrint += "├─────────────┼─────────┼──────────┼──────────┤\r\n";
 
                 RSQL = "SELECT AS2.NOIT,AS2.QTY1,AS2.PRICE,CARDPAR.NAME_A, CARDPAR.NAME_E FROM " + TablePrefix + "2 AS AS2, CARDPAR, PRICE WHERE AS2.NOIT = CARDPAR.NO_M AND AS2.NOIT = PRICE.NO_M AND PRICE.UNIT3 = AS2.UNIT1 AND AS2.NO1 = " + Conversions.ToString(No1) + " ORDER BY AS2.INDEX1";
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -157,9 +157,9 @@ namespace Print_QR_Code_Normal
                 double VatAmount = 0d;
 
                 string RSQL = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Conversions.ToString(No1);
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = RSQL;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = RSQL;
+                DataReader = Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -219,9 +219,9 @@ namespace Print_QR_Code_Normal
                 // Items loop
                 RSQL = "SELECT NOIT,QTY1,PRICE,(SELECT NAME_A FROM CARDPAR WHERE NO_M=NOIT) AS NAME_A FROM "
                        + TablePrefix + "2 WHERE NO1 = " + Conversions.ToString(No1);
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = RSQL;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = RSQL;
+                DataReader = Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -312,9 +312,9 @@ namespace Print_QR_Code_Normal
 
                 // Invoice header details
                 string RSQL = "SELECT * FROM " + this.TablePrefix + "1 WHERE NO1 = " + Strings.Trim(Conversion.Str(No1));
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -361,9 +361,9 @@ namespace Print_QR_Code_Normal
 
                 // Invoice items
                 RSQL = "SELECT AS2.NOIT,AS2.QTY1,AS2.PRICE,CARDPAR.NAME_A, CARDPAR.NAME_E FROM " + this.TablePrefix + "2 AS AS2, CARDPAR, PRICE WHERE AS2.NOIT = CARDPAR.NO_M AND AS2.NOIT = PRICE.NO_M AND PRICE.UNIT3 = AS2.UNIT1 AND AS2.NO1 = " + Strings.Trim(Conversion.Str(No1)) + " ORDER BY AS2.INDEX1";
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     float QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -405,7 +405,7 @@ namespace Print_QR_Code_Normal
                 this.TextPrint = this.TextPrint + "D" + "\r\n";
 
                 this.PageNumber = 0;
-                this.ReceiptCommand.Connection = null;
+                this.Command.Connection = null;
             }
             catch (Exception ex)
             {

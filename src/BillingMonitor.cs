@@ -21,7 +21,7 @@ namespace Print_QR_Code_Normal
         private PrintDocument PrintDoc = new PagePrintDocument();
         private PrintDocument PrintPosal = new PagePrintDocument();
         private readonly DateTime StartTime = DateTime.Now;
-        private MySqlCommand ReceiptCommand = new MySqlCommand();
+        private MySqlCommand Command = new MySqlCommand();
         private MySqlDataReader DataReader;
         private DataGridView ItemsGrid = new DataGridView();
         private MySqlCommand Rs2 = new MySqlCommand();
@@ -129,13 +129,13 @@ namespace Print_QR_Code_Normal
         private readonly SqlCeCommand RsCe = new SqlCeCommand();
         private bool FindPc = false;
         private bool ExitSub = false;
-        private int StaticCount;
-        private StaticLocalInitFlag StaticCountInitFlag;
-        private string StaticText;
-        private bool StaticEnabled;
-        private StaticLocalInitFlag StaticTextInitFlag;
-        private float StaticScale;
-        private StaticLocalInitFlag StaticScaleInitFlag;
+        private int LastIndex1;
+        private StaticLocalInitFlag LastIndex1InitFlag;
+        private string ItemsSql;
+        private bool DrawFrames;
+        private StaticLocalInitFlag ItemsSqlInitFlag;
+        private float FrameHeight;
+        private StaticLocalInitFlag FrameHeightInitFlag;
 
         public BillingMonitor()
         {
@@ -257,12 +257,12 @@ namespace Print_QR_Code_Normal
         {
             try
             {
-                ReceiptCommand.Connection = Conn;
+                Command.Connection = Conn;
                 DeleteTBLPRNQR();
-                ReceiptCommand.CommandText = "CREATE TABLE TBLPRNQR(PCNAME NVARCHAR(512) DEFAULT '',SELPRN NVARCHAR(1024) DEFAULT '',KIND SMALLINT,NO1 INT,STATE1 SMALLINT,DBNAME NVARCHAR(256) DEFAULT '',INDEX1 INT AUTO_INCREMENT PRIMARY KEY);";
-                ReceiptCommand.ExecuteNonQuery();
-                ReceiptCommand.CommandText = "CREATE VIEW VIEWPRNQR AS SELECT KIND,NO1,INDEX1,PCNAME,SELPRN,DBNAME FROM TBLPRNQR WHERE STATE1 = 1;";
-                ReceiptCommand.ExecuteNonQuery();
+                Command.CommandText = "CREATE TABLE TBLPRNQR(PCNAME NVARCHAR(512) DEFAULT '',SELPRN NVARCHAR(1024) DEFAULT '',KIND SMALLINT,NO1 INT,STATE1 SMALLINT,DBNAME NVARCHAR(256) DEFAULT '',INDEX1 INT AUTO_INCREMENT PRIMARY KEY);";
+                Command.ExecuteNonQuery();
+                Command.CommandText = "CREATE VIEW VIEWPRNQR AS SELECT KIND,NO1,INDEX1,PCNAME,SELPRN,DBNAME FROM TBLPRNQR WHERE STATE1 = 1;";
+                Command.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
