@@ -23,12 +23,12 @@ namespace Print_QR_Code_Normal
                 double PAID2 = 0d;
                 float QTY1;
                 string RSQL = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Strings.Trim(Conversion.Str(No1));
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 if (DataReader.Read())
                 {
-                    INV = Strings.Format((object)DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
+                    INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
                     INT = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "hh:mm tt");
                     TOTAL1 = Conversions.ToDouble(DataReader["TOTAL1"]);
                     DIS = Conversions.ToDouble(DataReader["DIS"]);
@@ -51,7 +51,7 @@ namespace Print_QR_Code_Normal
                     this.DataReader.Close();
                     RSQL = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     RSQL = RSQL + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Strings.Trim(Conversion.Str(No1));
-                    Interaction.MsgBox((object)RSQL, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(RSQL, MsgBoxStyle.Critical, "");
                     return;
                 }
                 this.DataReader.Close();
@@ -87,9 +87,9 @@ namespace Print_QR_Code_Normal
                 this.TextPrint += "├─────────────┼─────────┼──────────┼──────────┤\r\n";
 
                 RSQL = "SELECT AS2.NOIT,AS2.QTY1,AS2.PRICE,CARDPAR.NAME_A, CARDPAR.NAME_E FROM " + TablePrefix + "2 AS AS2, CARDPAR, PRICE WHERE AS2.NOIT = CARDPAR.NO_M AND AS2.NOIT = PRICE.NO_M AND PRICE.UNIT3 = AS2.UNIT1 AND AS2.NO1 = " + Conversions.ToString(No1) + " ORDER BY AS2.INDEX1";
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -135,10 +135,9 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exResume = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                     this.DataReader.Close();
-                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + exResume.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -158,9 +157,9 @@ namespace Print_QR_Code_Normal
                 double VatAmount = 0d;
 
                 string RSQL = "SELECT * FROM " + TablePrefix + "1 WHERE NO1 = " + Conversions.ToString(No1);
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = RSQL;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = RSQL;
+                DataReader = Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -220,9 +219,9 @@ namespace Print_QR_Code_Normal
                 // Items loop
                 RSQL = "SELECT NOIT,QTY1,PRICE,(SELECT NAME_A FROM CARDPAR WHERE NO_M=NOIT) AS NAME_A FROM "
                        + TablePrefix + "2 WHERE NO1 = " + Conversions.ToString(No1);
-                ReceiptCommand.Connection = Conn;
-                ReceiptCommand.CommandText = RSQL;
-                DataReader = ReceiptCommand.ExecuteReader();
+                Command.Connection = Conn;
+                Command.CommandText = RSQL;
+                DataReader = Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -276,12 +275,10 @@ namespace Print_QR_Code_Normal
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception e = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                     this.DataReader.Close();
 
-                int num = Information.Err().Number;
-                Interaction.MsgBox(num.ToString() + " - " + e.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
@@ -315,9 +312,9 @@ namespace Print_QR_Code_Normal
 
                 // Invoice header details
                 string RSQL = "SELECT * FROM " + this.TablePrefix + "1 WHERE NO1 = " + Strings.Trim(Conversion.Str(No1));
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 if (DataReader.Read())
                 {
                     INV = Strings.Format(DateTime.FromOADate(Conversions.ToDouble(DataReader["DTINV"])), "dd/MM/yyyy");
@@ -344,7 +341,7 @@ namespace Print_QR_Code_Normal
                     DataReader.Close();
                     RSQL = "حـدث خـطــأ غـيــر مـتـوقـــع !!!!\r\n";
                     RSQL = RSQL + "لـم يـتـمـكـن روتـيـن الـطـبـاعـــة مـن إيـجـــاد الـفـاتــورة رقـــم : " + Strings.Trim(Conversion.Str(No1));
-                    Interaction.MsgBox((object)RSQL, MsgBoxStyle.Critical, (object)"");
+                    Interaction.MsgBox(RSQL, MsgBoxStyle.Critical, "");
                     return;
                 }
 
@@ -364,9 +361,9 @@ namespace Print_QR_Code_Normal
 
                 // Invoice items
                 RSQL = "SELECT AS2.NOIT,AS2.QTY1,AS2.PRICE,CARDPAR.NAME_A, CARDPAR.NAME_E FROM " + this.TablePrefix + "2 AS AS2, CARDPAR, PRICE WHERE AS2.NOIT = CARDPAR.NO_M AND AS2.NOIT = PRICE.NO_M AND PRICE.UNIT3 = AS2.UNIT1 AND AS2.NO1 = " + Strings.Trim(Conversion.Str(No1)) + " ORDER BY AS2.INDEX1";
-                this.ReceiptCommand.Connection = this.Conn;
-                this.ReceiptCommand.CommandText = RSQL;
-                this.DataReader = this.ReceiptCommand.ExecuteReader();
+                this.Command.Connection = this.Conn;
+                this.Command.CommandText = RSQL;
+                this.DataReader = this.Command.ExecuteReader();
                 while (DataReader.Read())
                 {
                     float QTY1 = Conversions.ToSingle(DataReader["QTY1"]);
@@ -408,18 +405,16 @@ namespace Print_QR_Code_Normal
                 this.TextPrint = this.TextPrint + "D" + "\r\n";
 
                 this.PageNumber = 0;
-                this.ReceiptCommand.Connection = null;
+                this.Command.Connection = null;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 if (this.DataReader != null && !this.DataReader.IsClosed)
                 {
                     this.DataReader.Close();
                 }
-                int number = Information.Err().Number;
-                Interaction.MsgBox((object)(number.ToString() + " - " + ex2.Message), MsgBoxStyle.OkOnly, (object)null);
+                Interaction.MsgBox(Information.Err().Number.ToString() + " - " + ex.Message, MsgBoxStyle.OkOnly, null);
                 ProjectData.ClearProjectError();
             }
         }
