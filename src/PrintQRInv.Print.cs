@@ -73,14 +73,14 @@ namespace Print_QR_Code_Normal
                     bool qrOne = Operators.ConditionalCompareObjectEqual(DR["NAME1"], "LblQR1", false);
                     Image qrImage = qrOne ? Image1 : Image2;
                     bool dotMatrix = qrOne ? ModuleQR.Dmatrix1 : ModuleQR.Dmatrix2;
-                    int qrSpacing = qrOne ? ModuleQR.QRspc1 : ModuleQR.QRspc2;
+                    int qrSide = qrOne ? ModuleQR.QRspc1 : ModuleQR.QRspc2;
                     if (dotMatrix)
                     {
                         WH = qrImage.Width * 3;
                     }
-                    else if (qrSpacing != 0)
+                    else if (qrSide != 0)
                     {
-                        WH = (float)(qrSpacing / 0.254);
+                        WH = (float)(qrSide / 0.254);
                     }
                     else
                     {
